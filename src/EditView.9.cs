@@ -1,0 +1,653 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using QuadeRo.ButtonDesign;
+using System.Net;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace QuadeRo
+{
+    public partial class EditView : UserControl
+    {
+        #region ZeitProgramme
+        private void LadeZeitprogrammWinter(uint Tag, ZeitProgammEditTag ZpTag)
+        {
+            try
+            {
+                Ifc.Devices[0].Parameters[(ushort)537].WriteToDevice<uint>(Tag, 0);
+
+                ZpTag.Startzeit1 = Ifc.Devices[0].Parameters[(ushort)542].ReadFromDevice<ushort>(0);
+                ZpTag.Endzeit1 = Ifc.Devices[0].Parameters[(ushort)542].ReadFromDevice<ushort>(1);
+                ZpTag.Luftstufe1 = Ifc.Devices[0].Parameters[(ushort)542].ReadFromDevice<ushort>(2);
+
+                ZpTag.Startzeit2 = Ifc.Devices[0].Parameters[(ushort)543].ReadFromDevice<ushort>(0);
+                ZpTag.Endzeit2 = Ifc.Devices[0].Parameters[(ushort)543].ReadFromDevice<ushort>(1);
+                ZpTag.Luftstufe2 = Ifc.Devices[0].Parameters[(ushort)543].ReadFromDevice<ushort>(2);
+
+                ZpTag.Startzeit3 = Ifc.Devices[0].Parameters[(ushort)544].ReadFromDevice<ushort>(0);
+                ZpTag.Endzeit3 = Ifc.Devices[0].Parameters[(ushort)544].ReadFromDevice<ushort>(1);
+                ZpTag.Luftstufe3 = Ifc.Devices[0].Parameters[(ushort)544].ReadFromDevice<ushort>(2);
+
+                ZpTag.Startzeit4 = Ifc.Devices[0].Parameters[(ushort)548].ReadFromDevice<ushort>(0);
+                ZpTag.Endzeit4 = Ifc.Devices[0].Parameters[(ushort)548].ReadFromDevice<ushort>(1);
+                ZpTag.Luftstufe4 = Ifc.Devices[0].Parameters[(ushort)548].ReadFromDevice<ushort>(2);
+            }
+            catch { }
+        }
+        private uint ZpHoleLuftstufe(uint Value)
+        {
+            uint result = 0;
+            uint dotsPerHour = 15;
+
+            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour * ((24*60 + dotsPerHour) / dotsPerHour)));
+
+            return result;
+        }
+        private uint ZpHoleStartzeit(uint Value)
+        {
+            uint result = 0;
+            uint dotsPerHour = 15;
+
+            result = Value % ((24*60 + dotsPerHour) / dotsPerHour);
+
+            return result;
+        }
+        private uint ZpHoleEndzeit(uint Value)
+        {
+            uint result = 0;
+            uint dotsPerHour = 15;
+
+            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour)) % ((24*60 + dotsPerHour) / dotsPerHour);
+
+            return result;
+        }
+        private UInt16 ZpSetzeSegment(uint StartZeit, uint EndZeit, uint Luftstufe)
+        {
+            UInt16 result = 0;
+            uint dotsPerHour = 15;
+
+            uint StartZ = 0;
+            uint EndZ = 0;
+            uint LS = Luftstufe;
+
+            if (StartZeit == (23 * 60 + 59))
+            {
+                StartZeit = 1440;
+            }
+            if (EndZeit == (23 * 60 + 59))
+            {
+                EndZeit = 1440;
+            }
+
+            StartZ = StartZeit / 15;
+            EndZ = EndZeit / 15;
+
+            result = (UInt16)(StartZ + EndZ * ((24*60 + dotsPerHour) / dotsPerHour) + LS * ((24*60 + dotsPerHour) / dotsPerHour) * ((24*60 + dotsPerHour) / dotsPerHour));
+            return result;
+        }
+
+        private void SpeichernZeitprogramm(uint Jahreszeit, uint Tag, ZeitProgammEditTag ZpTag)
+        {
+            byte[] ZpArray = new byte[112];
+            uint zpWert = 0;
+            uint i = 0;
+            uint arrayLn = 112;
+            uint j = 0, k = 0, m = 0;
+            try
+            {
+                ZpArray = Ifc.Devices[0].Parameters[524].ReadFromDevice<byte>();
+            }
+            catch { }
+            if (ZpArray != null)
+            {
+                for (i = 0; i < arrayLn; i++)
+                {
+                    zpWert = ZpArray[i + 1];
+                    zpWert <<= 8;
+                    zpWert |= ZpArray[i];
+                    i++;
+
+                    if (i >= 56)
+                        j = 1;
+                    if (((i - 1) % 8) == 0 && (i - 1) != 0)
+                    {
+                        m++;
+                        m %= 7;
+                    }
+
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Startzeit = ZpHoleStartzeit(zpWert) * 15;
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Endzeit = ZpHoleEndzeit(zpWert) * 15;
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Ls = ZpHoleLuftstufe(zpWert);
+
+                    k++;
+                    k %= 4;
+                }
+                for (i = 0; i < 7; i++)
+                {
+                    if (IsDaySelected[i] == true)
+                    {
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[0].Startzeit = ZeitProgrammEditTag.Startzeit1;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[1].Startzeit = ZeitProgrammEditTag.Startzeit2;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[2].Startzeit = ZeitProgrammEditTag.Startzeit3;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[3].Startzeit = ZeitProgrammEditTag.Startzeit4;
+
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[0].Endzeit = ZeitProgrammEditTag.Endzeit1;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[1].Endzeit = ZeitProgrammEditTag.Endzeit2;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[2].Endzeit = ZeitProgrammEditTag.Endzeit3;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[3].Endzeit = ZeitProgrammEditTag.Endzeit4;
+
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[0].Ls = ZeitProgrammEditTag.Luftstufe1;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[1].Ls = ZeitProgrammEditTag.Luftstufe2;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[2].Ls = ZeitProgrammEditTag.Luftstufe3;
+                        ZeitProgrammKomplett.Jahreszeit[Jahreszeit].Tag[i].Segment[3].Ls = ZeitProgrammEditTag.Luftstufe4;
+                    }
+                }
+                j = 0;
+                m = 0;
+                k = 0;
+                for (i = 0; i < arrayLn; i++)
+                {
+                    if (i >= 56)
+                        j = 1;
+                    if ((i % 8) == 0 && i != 0)
+                    {
+                        m++;
+                        m %= 7;
+                    }
+
+                    zpWert = ZpSetzeSegment(ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Startzeit, ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Endzeit, ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Ls);
+                    ZpArray[i] = (byte)(zpWert & 0xFF);
+                    ZpArray[i + 1] = (byte)((zpWert >> 8) & 0xFF);
+                    i++;
+
+                    k++;
+                    k %= 4;
+                }
+                Ifc.Devices[0].Parameters[524].WriteToDevice<byte>(ZpArray);
+            }
+        }
+
+        private void KopierenZeitprogramm(uint QuellJahreszeit, uint QuellTag,  bool[] TargetsInSummer, bool[] TargetsInWinter)
+        {
+            byte[] ZpArray = new byte[112];
+            uint zpWert = 0;
+            uint i = 0;
+            uint arrayLn = 112;
+            uint j = 0, k = 0, m = 0;
+            try
+            {
+                ZpArray = Ifc.Devices[0].Parameters[524].ReadFromDevice<byte>();
+            }
+            catch { }
+            if (ZpArray != null)
+            {
+                for (i = 0; i < arrayLn; i++)
+                {
+                    zpWert = ZpArray[i + 1];
+                    zpWert <<= 8;
+                    zpWert |= ZpArray[i];
+                    i++;
+
+                    if (i >= 56)
+                        j = 1;
+                    if (((i - 1) % 8) == 0 && (i - 1) != 0)
+                    {
+                        m++;
+                        m %= 7;
+                    }
+
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Startzeit = ZpHoleStartzeit(zpWert) * 15;
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Endzeit = ZpHoleEndzeit(zpWert) * 15;
+                    ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Ls = ZpHoleLuftstufe(zpWert);
+
+                    k++;
+                    k %= 4;
+                }
+                for (i = 0; i < 7; i++)
+                {
+                    if (TargetsInWinter[i] == true)
+                    {
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[0].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[1].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[2].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[3].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Startzeit;
+
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[0].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[1].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[2].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[3].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Endzeit;
+
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[0].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[1].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[2].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[0].Tag[i].Segment[3].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Ls;
+                    }
+                    if (TargetsInSummer[i] == true)
+                    {
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[0].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[1].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[2].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Startzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[3].Startzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Startzeit;
+
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[0].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[1].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[2].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Endzeit;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[3].Endzeit = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Endzeit;
+
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[0].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[0].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[1].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[1].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[2].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[2].Ls;
+                        ZeitProgrammKomplett.Jahreszeit[1].Tag[i].Segment[3].Ls = ZeitProgrammKomplett.Jahreszeit[QuellJahreszeit].Tag[QuellTag].Segment[3].Ls;
+                    }
+                }
+                j = 0;
+                m = 0;
+                k = 0;
+                for (i = 0; i < arrayLn; i++)
+                {
+                    if (i >= 56)
+                        j = 1;
+                    if ((i % 8) == 0 && i != 0)
+                    {
+                        m++;
+                        m %= 7;
+                    }
+
+                    zpWert = ZpSetzeSegment(ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Startzeit, ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Endzeit, ZeitProgrammKomplett.Jahreszeit[j].Tag[m].Segment[k].Ls);
+                    ZpArray[i] = (byte)(zpWert & 0xFF);
+                    ZpArray[i + 1] = (byte)((zpWert >> 8) & 0xFF);
+                    i++;
+
+                    k++;
+                    k %= 4;
+                }
+                Ifc.Devices[0].Parameters[524].WriteToDevice<byte>(ZpArray);
+            }
+        }
+        #endregion
+
+        #region UpdateAppearance
+        private void OnZeitprogrammWinterViewDaySelection(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon b = sender as ButtonWithoutIcon;
+            ZeitProgrammViewDaySelection = b.BTN_Index;
+            ZeitProgrammViewState = 1;
+            CreateEditView_ZeitprogrammWinterView();
+        }
+        private void OnZeitprogrammCopyDaySelection(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon b = sender as ButtonWithoutIcon;
+            ZeitProgrammEditDaySelection = b.BTN_Index;
+            if (ZeitProgrammJahreszeit == 0)
+            {
+                ZeitProgrammCopyState = 2;
+            }
+            else
+            {
+                ZeitProgrammCopyState = 1;
+            }
+            CreateView(0);
+        }
+        private void OnZeitprogrammSommerViewDaySelection(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon b = sender as ButtonWithoutIcon;
+            ZeitProgrammViewDaySelection = b.BTN_Index;
+            ZeitProgrammViewState = 1;
+            CreateEditView_ZeitprogrammSommerView();
+        }
+        private void OnZeitprogrammEditDaySelection(object sender, System.EventArgs e)
+        {
+            ButtonWithCheckbox b = sender as ButtonWithCheckbox;
+            ZeitProgrammEditDaySelection = b.BTN_Index;
+            ZeitProgrammEditState = 1;
+            OnValueChange(this, EventArgs.Empty);
+            OnRedirektSubmitEventhandler(this, EventArgs.Empty);
+        }
+        private void OnZeitprogrammCopyTargertDaySelectionSommer(object sender, System.EventArgs e)
+        {
+            ButtonWithCheckbox b = sender as ButtonWithCheckbox;
+            if (b.BTN_Index == 7)
+            {
+                ZeitProgrammCopyState = 2;
+                CreateView(0u);
+            }
+            else
+            {
+                if (ZeitProgrammCopyState == 2)
+                {
+                    IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
+                }
+                else
+                {
+                    IsTargetDaySelectedSommer[(int)b.BTN_Index] = b.IsSelected;
+                }
+                OnValueChange(this, EventArgs.Empty);
+                OnRedirektSubmitEventhandler(this, EventArgs.Empty);
+            }
+        }
+        private void OnZeitprogrammCopyTargertDaySelectionWinter(object sender, System.EventArgs e)
+        {
+            ButtonWithCheckbox b = sender as ButtonWithCheckbox;
+            if (b.BTN_Index == 7)
+            {
+                ZeitProgrammCopyState = 1;
+                CreateView(0u);
+            }
+            else
+            {
+
+                if (ZeitProgrammCopyState == 2)
+                {
+                    IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
+                }
+                else
+                {
+                    IsTargetDaySelectedSommer[(int)b.BTN_Index] = b.IsSelected;
+                }
+                OnValueChange(this, EventArgs.Empty);
+                OnRedirektSubmitEventhandler(this, EventArgs.Empty);
+            }
+        }
+        private void UpdateButtons(uint Selected)
+        {
+            ButtonWithoutIcon b;
+            foreach (Control item in splitContainer1.Panel2.Controls)
+            {
+                b = (item as ButtonWithoutIcon);
+                if (b.BTN_Index == Selected)
+                {
+                    b.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.HotTrack;
+                    b.BTN.FlatAppearance.BorderSize = 10;
+                    b.IsSelected = true;
+                }
+                else
+                {
+                    b.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+                    b.BTN.FlatAppearance.BorderSize = 2;
+                    b.IsSelected = false;
+                }
+            }
+        }
+        #endregion
+        #region ValueSelections
+        private void OnIpAddrSelection(object sender, System.EventArgs e)
+        {
+            IPAddress tempIP;
+            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+
+            bool bRet = IPAddress.TryParse(Temp.maskedTextBox1.Text, out tempIP);
+            if (bRet == true)
+            {
+
+                byte[] buffer = tempIP.GetAddressBytes();
+                ActualValue = (float)0;
+                if (buffer != null)
+                {
+                    uint T2 = buffer[0];
+                    T2 <<= 8;
+                    T2 |= buffer[1];
+                    T2 <<= 8;
+                    T2 |= buffer[2];
+                    T2 <<= 8;
+                    T2 |= buffer[3];
+                    TempIpSubnet = T2;
+                }
+                OnValueChange(this, EventArgs.Empty);
+            }
+        }
+        private void OnSubnetSelection(object sender, System.EventArgs e)
+        {
+            IPAddress tempIP;
+            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+
+            bool bRet = IPAddress.TryParse(Temp.maskedTextBox1.Text, out tempIP);
+            if (bRet == true)
+            {
+
+                byte[] Mask = tempIP.GetAddressBytes();
+
+                ActualValue = (float)0;
+                if (Mask != null)
+                {
+                    uint T2 = Mask[0];
+                    T2 <<= 8;
+                    T2 |= Mask[1];
+                    T2 <<= 8;
+                    T2 |= Mask[2];
+                    T2 <<= 8;
+                    T2 |= Mask[3];
+                    TempIpSubnet = T2;
+
+                    if ((Mask[0] == 0xFF) && ((Mask[1] == 0xFF) || (Mask[1] == 0x00)) && ((Mask[2] == 0xFF) || (Mask[2] == 0x00)) && ((Mask[3] == 0xFF) || (Mask[3] == 0x00)))
+                        OnValueChange(this, EventArgs.Empty);
+                }
+            }
+        }
+        private void OnDateSelection(object sender, System.EventArgs e)
+        {
+            int result;
+
+            DateTimePicker item = sender as DateTimePicker;
+
+            int buffer = (item.Value.Day) << 11;
+            result  = 0;
+            result |= buffer;
+            buffer = item.Value.Month << 7;
+            result |= buffer;
+            buffer = item.Value.Year - 2000;
+            result |= buffer;
+
+            ActualValue = result;
+            OnValueChange(this, EventArgs.Empty);
+        }
+
+        private void OnFerienbetriebDateSelection(object sender, System.EventArgs e)
+        {
+            int result;
+
+            DateTimePicker item = sender as DateTimePicker;
+
+            int buffer = (item.Value.Day) << 11;
+            result = 0;
+            result |= buffer;
+            buffer = item.Value.Month << 7;
+            result |= buffer;
+            buffer = item.Value.Year - 2000;
+            result |= buffer;
+
+            FerienbetriebDateTime = Convert.ToDateTime((new DateTime(item.Value.Year, item.Value.Month, item.Value.Day)));
+            FerienbetriebDatumAnkunft = (UInt16)result;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        private void OnTimeSelection(object sender, System.EventArgs e)
+        {
+            int result;
+
+            DateTimePicker item = sender as DateTimePicker;
+
+            int buffer = (int)(item.Value.DayOfWeek) << 11;
+            result = 0;
+            result |= buffer;
+            buffer = (item.Value.Hour) << 6;
+            result |= buffer;
+            buffer = item.Value.Minute;
+            result |= buffer;
+
+            ActualValue = result;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        public void OnValueSelection(object sender, System.EventArgs e)
+        {
+            ComboBox item = sender as ComboBox;
+            ComboboxItem Index = item.SelectedItem as ComboboxItem;
+            ActualValue = (float)Index.Value;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        public void OnValueSelectionInstallateurKennwort(object sender, System.EventArgs e)
+        {
+            OnValueChange(this, EventArgs.Empty);
+        }
+        public void OnValueSelectionInstallateurKennwortSubmit(object sender, System.EventArgs e)
+        {
+            EventArgsSaveSettings Args = new EventArgsSaveSettings();
+            Konfig.IsServiceModeEnabled = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
+            Args.ParameterHasAutoStoreFunction = false;
+            Args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NONE;
+            OnSettingsSaved(this, Args);
+        }
+        public void OnFerienbetriebValueSelection(object sender, System.EventArgs e)
+        {
+            ComboBox item = sender as ComboBox;
+            ComboboxItem Index = item.SelectedItem as ComboboxItem;
+            FerienbetriebAbsenktemperatur = (UInt16)Index.Value;
+            OnValueChange(this, EventArgs.Empty);
+        }
+
+        public void OnValueSelectionZpStartTime(object sender, System.EventArgs e)
+        {
+            uint value = 0;
+            ComboBox item = sender as ComboBox;
+            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
+            value = (Index.Hours * (60)) + Index.Minutes;
+            if (value == (23 * 60 + 59))
+            {
+                value = 24 * 60 + 0;
+            }
+            ActualValue = value;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        public void OnValueSelectionZpEndTime(object sender, System.EventArgs e)
+        {
+            uint value;
+            ComboBox item = sender as ComboBox;
+            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
+            value = (Index.Hours * (60)) + Index.Minutes;
+            if (value == (23 * 60 + 59))
+            {
+                value = 24 * 60 + 0;
+            }
+            ActualValue = value;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        public void OnValueSelectionZpLs(object sender, System.EventArgs e)
+        {
+            ComboBox item = sender as ComboBox;
+            ComboboxLsItem Index = item.SelectedItem as ComboboxLsItem;
+            ActualValue = Index.Value;
+            OnValueChange(this, EventArgs.Empty);
+        }
+        private void EditViewButtonPressed(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon button;
+            foreach (Control item in splitContainer1.Panel2.Controls)
+            {
+                button = (item as ButtonWithoutIcon);
+                if (button.BTN_Index == Name.BTN_Index)
+                {
+                    if (button.IsSelected == false)
+                    {
+                        button.IsSelected = true;
+                        ActualValue = button.BTN_Index;
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.HotTrack;
+                    button.BTN.FlatAppearance.BorderSize = 10;
+                }
+                else
+                {
+                    if (button.IsSelected == true)
+                    {
+                        button.IsSelected = false;
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+                    button.BTN.FlatAppearance.BorderSize = 2;
+                }
+            }
+        }
+        private void EditViewButtonPressedBetriebsart(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon button;
+            foreach (Control item in splitContainer1.Panel2.Controls)
+            {
+                button = (item as ButtonWithoutIcon);
+                if (button.BTN_Index == Name.BTN_Index)
+                {
+                    if (button.IsSelected == false)
+                    {
+                        button.IsSelected = true;
+                        ActualValue = button.BTN_Index;
+                        if (button.BTN_Index == 5)
+                        {
+                            OnRedirektSubmitEventhandler(this, EventArgs.Empty);
+                        }
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.HotTrack;
+                    button.BTN.FlatAppearance.BorderSize = 10;
+                }
+                else
+                {
+                    if (button.IsSelected == true)
+                    {
+                        if (button.BTN_Index == 5)
+                        {
+                            OnRestoreSubmitEventhandler(this, EventArgs.Empty);
+                        }
+                        button.IsSelected = false;
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+                    button.BTN.FlatAppearance.BorderSize = 2;
+                }
+            }
+        }
+        private void EditViewButtonPressedDatensatzLaden(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon button;
+            foreach (Control item in splitContainer1.Panel2.Controls)
+            {
+                button = (item as ButtonWithoutIcon);
+                if (button.BTN_Index == Name.BTN_Index)
+                {
+                    if (button.IsSelected == false)
+                    {
+                        button.IsSelected = true;
+                        ActualValue = button.BTN_Index;
+                        OnRedirektSubmitEventhandler(this, EventArgs.Empty);
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.HotTrack;
+                    button.BTN.FlatAppearance.BorderSize = 10;
+                }
+                else
+                {
+                    if (button.IsSelected == true)
+                    {
+                        button.IsSelected = false;
+                        OnValueChange(this, EventArgs.Empty);
+                    }
+                    button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+                    button.BTN.FlatAppearance.BorderSize = 2;
+                }
+            }
+        }
+        private void OnStoerungQuittierenButtonPressed(object sender, System.EventArgs e)
+        {
+            ButtonWithoutIcon button;
+            foreach (Control item in splitContainer1.Panel2.Controls)
+            {
+                button = (item as ButtonWithoutIcon);
+                button.IsSelected = true;
+                ActualValue = 1;
+                OnValueChange(this, EventArgs.Empty);
+                button.BTN.FlatAppearance.BorderColor = System.Drawing.SystemColors.HotTrack;
+                button.BTN.FlatAppearance.BorderSize = 10;
+            }
+        }
+        #endregion
+    }
+}
