@@ -651,7 +651,7 @@ namespace QuadeRo
         /// Step 0 also resets MenueStep; other steps leave it as the caller set it. Rebuilds the
         /// controls for the current setting and lays them out again.
         /// </summary>
-        public void CreateView(uint Step)
+        public void CreateView(uint Step = 0)
         {
             if (Step == 0)
             {

@@ -650,12 +650,14 @@ namespace QuadeRo
                                 this.GUI_State = GUI_States.Home;
                                 this.SettingsWindow.Ifc = ParaIfc;
                                 this.EditWindow.Ifc = ParaIfc;
+                                this.FilterView.Ifc = ParaIfc;
                                 this.Home.Ifc = ParaIfc;
                                 this.AbfrageElementShow.Ifc = ParaIfc;
                                 this.Schalttest.Ifc = ParaIfc;
 
                                 this.AbschlussInfo.Ifc = ParaIfc;
                                 this.AbschlussSpeichern.Ifc = ParaIfc;
+                                DatensatzHandlingView.Ifc = ParaIfc;
                                 ShowPanel();
                                 MainConfig.StartStopParameterTransfer(true);
                                 return;
