@@ -376,6 +376,29 @@ namespace QuadeRo
                 Hauptversion = Nebenversion = 0;
             }
 
+        /// <summary>
+        /// Wie die Hinweise: fuenf Plaetze, SubId waehlt einen. Parameter 300 meldet eine aktive
+        /// Stoerung, 301 und 302 ihre Nummer; sie steht im ersten Platz, die uebrigen zeigen
+        /// "Keine Stoerung".
+        /// </summary>
+        public static string GetParameterValue_Stoerungen(Device dev, ushort ParaId, ushort SubId)
+        {
+            string[] Result = new string[5];
+            ushort Errorid, Errorsubid;
+
+            for (int i = 0; i < 5; i++)
+            {
+                Result[i] = Resources.TXT_ERR_NoError;
+            }
+            if (dev.Parameters[(ushort)300].ReadFromDevice<byte>(0) > 0)
+            {
+                Errorid = dev.Parameters[(ushort)301].ReadFromDevice<ushort>(0);
+                Errorsubid = dev.Parameters[(ushort)302].ReadFromDevice<ushort>(0);
+                Result[0] = Resources.TXT_Fehler + " " + Errorid.ToString("00") + "-" + Errorsubid.ToString("00");
+            }
+            return Result[SubId];
+        }
+
             Result = Hauptversion.ToString();
             Result = Result + "." + (Nebenversion / 10).ToString();
             Result = Result + "." + (Nebenversion % 10).ToString();

@@ -183,6 +183,7 @@ namespace QuadeRo
             GALVAVAN_G3_FEAT_SOLAR_TENDENZ_AKTIV,
             GALVAVAN_G3_FEAT_SOLE_GEREGELT_AKTIV,
             GALVAVAN_G3_FEAT_OFEN_GEREGELT_AKTIV,
+            GALVAVAN_A_FEAT_ENDE
         }
 
         #region Uebersichtsbaum-Elements
@@ -457,6 +458,44 @@ namespace QuadeRo
             ELE_Count
         }
         #endregion // Grundansicht
+
+        #region Wertebereiche
+        // Werte der Geraeteparameter, wie HomeScreen und die EditViews sie anzeigen
+        public enum Wet_Betriebsart
+        {
+            AUS,
+            WARMWASSER,
+            MANUELL,
+            AUTO_ZEIT,
+            AUTO_SENSOR,
+            FERIEN,
+            NOTFALL
+        }
+
+        public enum Wet_AmiLuftstufe
+        {
+            Aus,
+            Feuchteschutz,
+            Reduziert,
+            Nenn,
+            Intensiv
+        }
+
+        public enum Wet_Sprache
+        {
+            DEUTSCH,
+            ENGLISCH,
+            FRANZOESISCH,
+            ITALIENISCH
+        }
+
+        public enum Wet_Raumfuehler
+        {
+            BEDIENTEIL,
+            EXTERN,
+            KNX
+        }
+        #endregion // Wertebereiche
 
         #endregion Enums
     }
