@@ -5,13 +5,6 @@ using System.IO.Ports;
 using HERMES.Interface;
 
 
-using HERMES.Core;
-using HERMES.Messages;
-using HERMES.Communication;
-using HERMES.Communication.PMZ;
-using HERMES.Collections;
-using HERMES.Components;
-using HERMES.Scripting;
 
 
 using System.Windows.Forms.DataVisualization.Charting;

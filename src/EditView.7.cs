@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using HERMES.Hardware;
-using HERMES.Hermes;
-using HERMES.Protocol;
-using HERMES.Serialbus;
 using QuadeRo.Properties;
 using QuadeRo.ButtonDesign;
 

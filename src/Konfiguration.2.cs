@@ -6,11 +6,6 @@ using System.Resources;
 using System.Net.NetworkInformation;
 using QuadeRo.Properties;
 
-using HERMES.MasterSetting;
-using HERMES.DeviceSetting;
-using HERMES.Core;
-using HERMES.Core.Configuration;
-using HERMES.Tools;
 using HERMES.Interface;
 
 using PdfSharp.Charting;
