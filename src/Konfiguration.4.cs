@@ -376,6 +376,11 @@ namespace QuadeRo
                 Hauptversion = Nebenversion = 0;
             }
 
+            Result = Hauptversion.ToString();
+            Result = Result + "." + (Nebenversion / 10).ToString();
+            Result = Result + "." + (Nebenversion % 10).ToString();
+            return Result;
+        }
         /// <summary>
         /// Wie die Hinweise: fuenf Plaetze, SubId waehlt einen. Parameter 300 meldet eine aktive
         /// Stoerung, 301 und 302 ihre Nummer; sie steht im ersten Platz, die uebrigen zeigen
@@ -399,11 +404,6 @@ namespace QuadeRo
             return Result[SubId];
         }
 
-            Result = Hauptversion.ToString();
-            Result = Result + "." + (Nebenversion / 10).ToString();
-            Result = Result + "." + (Nebenversion % 10).ToString();
-            return Result;
-        }
         /// <summary>
         /// Collects up to five notice texts in the fixed order of the checks below. When more than
         /// five are active, the later ones are dropped, so reordering the checks changes what is
