@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using HERMES.Interface;
+using QuadeRo.ButtonDesign;
+using Xunit;
+
+namespace QuadeRo.Tests
+{
+    public class ViewTests
+    {
+        public ViewTests()
+        {
+            // Ohne Nachrichtenschleife darf kein Fenster-Kontext den Abschluss des Hintergrund-Lesers der Konfiguration abfangen.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
+        [Fact]
+        public void SettingsViewShowsOneButtonWithValuePerElementWithItsValueText()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (Form Host = new Form())
+            {
+                HERMESParaInterface Ifc = Unit.Connect();
+                Konfiguration Konfig = UnitFixture.ReadKonfiguration(Ifc);
+                SettingsView View = new SettingsView();
+                View.Konfig = Konfig;
+                View.Ifc = Ifc;
+                Host.Controls.Add(View);
+
+                // Grundeinstellungen auf Benutzerebene
+                View.CreateFlowControlFromIndex(0, 0);
+
+                ButtonWithValue[] Buttons = View.Controls[0].Controls.Cast<ButtonWithValue>().ToArray();
+                Konfiguration.Element[] Elements = Konfig.EinstellungElements[0].Elements;
+                Assert.Equal(Elements.Count(E => E.Info.UserLevel != Konfiguration.UserLevels.USER_LEVEL_SERVICE), Buttons.Length);
+                foreach (ButtonWithValue Btn in Buttons)
+                {
+                    Assert.Equal(Elements[Btn.BTN_Index].WertText, Btn.LBL_Wert.Text);
+                    Assert.EndsWith(Elements[Btn.BTN_Index].Bezeichnung, Btn.BTN.Text);
+                }
+                // IP-Adresse 32 des Geraets
+                Assert.Equal("192.168.000.050", Buttons.Single(B => B.BTN_Index == 17).LBL_Wert.Text);
+            }
+        }
+
+        [Fact]
+        public void EditViewWritesTheChosenYesNoValueToTheUnit()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (Form Host = new Form())
+            {
+                HERMESParaInterface Ifc = Unit.Connect();
+                EditView View = new EditView();
+                View.Konfig = new Konfiguration();
+                View.Ifc = Ifc;
+                // Grundeinstellungen, Legionellenschutz (958, Ja/Nein), im Geraet 0
+                View.ActualIndex = 0;
+                View.ActualSubIndex = 4;
+                View.OnValueChange = delegate { };
+                EventArgsSaveSettings Saved = null;
+                View.OnSettingsSaved = (s, e) => Saved = e as EventArgsSaveSettings;
+                Host.Controls.Add(View);
+                Host.Show();
+
+                View.CreateView(0);
+                SplitContainer Split = (SplitContainer)View.Controls[0];
+                ButtonWithoutIcon Ja = Split.Panel2.Controls.Cast<ButtonWithoutIcon>().Single(B => B.BTN_Index == 1);
+                Ja.BTN.PerformClick();
+                View.OnSubmitValueChange(View, EventArgs.Empty);
+
+                Assert.NotNull(Saved);
+                Assert.Equal(Konfiguration.StorageRegion.STORAGE_REGION_FLASH, Saved.ParameterStorageRegion);
+                Assert.Equal(1, Unit.Connect().Devices[0].Parameters[958].ReadFromDevice<ushort>(0));
+            }
+        }
+    }
+}
