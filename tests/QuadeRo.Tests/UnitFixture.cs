@@ -42,6 +42,8 @@ namespace QuadeRo.Tests
             Konfig.ReadInformation(Ifc);
             for (int i = 0; i < 600 && !Konfig.MyBackgroudWorkerHasStopped; i++)
             {
+                // Das Ende des Lesers kommt ueber die Nachrichtenschleife, wenn Fenster den Test-Thread haben
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(50);
             }
             Assert.True(Konfig.MyBackgroudWorkerHasStopped);

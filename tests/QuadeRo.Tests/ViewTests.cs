@@ -9,12 +9,6 @@ namespace QuadeRo.Tests
 {
     public class ViewTests
     {
-        public ViewTests()
-        {
-            // Ohne Nachrichtenschleife darf kein Fenster-Kontext den Abschluss des Hintergrund-Lesers der Konfiguration abfangen.
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-        }
-
         [Fact]
         public void SettingsViewShowsOneButtonWithValuePerElementWithItsValueText()
         {
