@@ -382,6 +382,29 @@ namespace QuadeRo
             return Result;
         }
         /// <summary>
+        /// Wie die Hinweise: fuenf Plaetze, SubId waehlt einen. Parameter 300 meldet eine aktive
+        /// Stoerung, 301 und 302 ihre Nummer; sie steht im ersten Platz, die uebrigen zeigen
+        /// "Keine Stoerung".
+        /// </summary>
+        public static string GetParameterValue_Stoerungen(Device dev, ushort ParaId, ushort SubId)
+        {
+            string[] Result = new string[5];
+            ushort Errorid, Errorsubid;
+
+            for (int i = 0; i < 5; i++)
+            {
+                Result[i] = Resources.TXT_ERR_NoError;
+            }
+            if (dev.Parameters[(ushort)300].ReadFromDevice<byte>(0) > 0)
+            {
+                Errorid = dev.Parameters[(ushort)301].ReadFromDevice<ushort>(0);
+                Errorsubid = dev.Parameters[(ushort)302].ReadFromDevice<ushort>(0);
+                Result[0] = Resources.TXT_Fehler + " " + Errorid.ToString("00") + "-" + Errorsubid.ToString("00");
+            }
+            return Result[SubId];
+        }
+
+        /// <summary>
         /// Collects up to five notice texts in the fixed order of the checks below. When more than
         /// five are active, the later ones are dropped, so reordering the checks changes what is
         /// shown. The ParaId argument is not used; the parameters are fixed. Example:
