@@ -124,5 +124,11 @@ namespace QuadeRo
             this.LBL_PDFspeichern.Text = "PDF speichern...OK";
             this.LBL_PDFspeichern.Visible = false;
         }
+
+        /* OK im letzten Schritt (GalvavanForm.OnAbschlussSaveData): Bericht erstellen und speichern.
+           Platzhalter, damit GalvavanForm baut; der Bericht selbst ist noch offen. */
+        public void OnOkButtonPresssed(object sender, EventArgs e)
+        {
+        }
     }
 }

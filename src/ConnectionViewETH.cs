@@ -339,6 +339,7 @@ namespace QuadeRo
             this.LBL_Info.TextAlign = ContentAlignment.MiddleLeft;
 
             this.GB_IpAddr.Visible = true;
+            this.MTB_IpAddr.Focus();
 
             this.ResizeToFit();
         }

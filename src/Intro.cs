@@ -97,7 +97,7 @@ namespace QuadeRo
             this.LBL_Version.AutoSize = true;
             this.LBL_Version.ForeColor = System.Drawing.Color.White;
             this.LBL_Version.Name = "LBL_Version";
-            this.LBL_Version.Text = "Version " + Application.ProductVersion;
+            this.LBL_Version.Text = "Version 1.0.0";
             // 
             // LBL_Inbetriebnahme
             // 
@@ -113,7 +113,7 @@ namespace QuadeRo
             this.LBL_Beschreibung.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
             this.LBL_Beschreibung.ForeColor = System.Drawing.Color.White;
             this.LBL_Beschreibung.Name = "LBL_Beschreibung";
-            this.LBL_Beschreibung.Text = "DorviVo";
+            this.LBL_Beschreibung.Text = "Service-Software";
             // 
             // pictureBox1
             // 
@@ -129,7 +129,7 @@ namespace QuadeRo
             this.LBL_Info.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
             this.LBL_Info.ForeColor = System.Drawing.Color.White;
             this.LBL_Info.Name = "LBL_Info";
-            this.LBL_Info.Text = "Verbindung zum DorviVo über:";
+            this.LBL_Info.Text = "Verbindung über:";
             // 
             // BTN_Usb
             // 
@@ -146,6 +146,7 @@ namespace QuadeRo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.splitContainer1);
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Name = "Intro";
             this.Size = new System.Drawing.Size(500, 500);
             this.splitContainer1.Panel1.ResumeLayout(false);
@@ -181,8 +182,14 @@ namespace QuadeRo
         /// </summary>
         public void ResizeToFit()
         {
-            // Parent must be set. Panel1 links mit Bild und Texten, Panel2 rechts mit den
-            // beiden Verbindungsarten, je mittig.
+            // GalvavanForm startet im Zustand Intro, OnFormSizeChanged ruft dies daher schon
+            // während InitializeComponent, bevor die View einen Parent hat: dann nichts tun.
+            // Panel1 links mit Bild und Texten, Panel2 rechts mit den beiden Verbindungsarten,
+            // je mittig.
+            if (this.Parent == null)
+            {
+                return;
+            }
             this.Width = this.Parent.Width;
             this.Height = this.Parent.Height;
             this.splitContainer1.Width = this.Parent.Width;
@@ -198,6 +205,16 @@ namespace QuadeRo
             this.LBL_Info.Location = new Point(this.splitContainer1.Panel2.Width / 2 - this.LBL_Info.Width / 2, this.splitContainer1.Panel2.Height / 4 - this.LBL_Info.Height);
             this.BTN_Usb.Location = new Point(this.splitContainer1.Panel2.Width / 2 - this.BTN_Usb.Width / 2, this.splitContainer1.Panel2.Height / 4 * 2 - this.BTN_Usb.Height / 2);
             this.BTN_Ethernet.Location = new Point(this.splitContainer1.Panel2.Width / 2 - this.BTN_Ethernet.Width / 2, this.splitContainer1.Panel2.Height / 4 * 3 - this.BTN_Ethernet.Height / 2);
+        }
+
+        /// <summary>
+        /// Die Größe des Inhaltspanels steht erst nach dem SizeChanged der Form fest; mit Dock Fill
+        /// folgt die View ihm und ordnet hier neu an.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ResizeToFit();
         }
 
         /// <summary>

@@ -71,9 +71,18 @@ namespace QuadeRo
         /// </summary>
         public void ResizeToFit()
         {
-            // Parent must be set.
+            // OnFormSizeChanged ruft dies im Zustand Edit auch, wenn die View nicht im Panel liegt:
+            // ohne Parent nichts tun.
+            if (this.Parent == null)
+            {
+                return;
+            }
             this.Width = this.Parent.Width;
             this.Height = this.Parent.Height;
+            // OnSettingsSaved blockiert danach den UI-Thread. Unter Mono zeichnet Update() eine
+            // eben eingefügte View nicht; erst das Abarbeiten der Nachrichten bringt den Hinweis
+            // während des Speicherns auf den Schirm.
+            Application.DoEvents();
         }
     }
 }
