@@ -124,5 +124,239 @@ namespace QuadeRo
             this.LBL_PDFspeichern.Text = "PDF speichern...OK";
             this.LBL_PDFspeichern.Visible = false;
         }
+
+        /* OK im letzten Schritt: Einstellungen laden und speichern, Protokoll als PDF erzeugen und speichern */
+        public void OnOkButtonPresssed(object sender, EventArgs e)
+        {
+            /* Eingaben der vorigen Schritte stehen im Hauptfenster */
+            GalvavanForm MainForm = sender as GalvavanForm;
+            InbetriebnahmeInfos Infos = MainForm.InbetriebnahmeProtokollInfo;
+            String PdfDateiname;
+
+            ResetWindowState();
+
+            /* 1. Einstellungen aus dem Gerät laden: Werte der Elemente lesen und warten, bis der Hintergrundleser fertig ist */
+            Konfig.MyBackgroudWorkerHasStopped = false;
+            Konfig.ReadInformation(Ifc);
+            while (!Konfig.MyBackgroudWorkerHasStopped)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            Ifc.Devices[0].ReadAllParameterValues(false);
+            this.LBL_EinstellungenLaden.Visible = true;
+            Application.DoEvents();
+
+            /* 2. Speicherpfad auswählen; bei Abbruch wird nichts geschrieben */
+            SaveFileDialog Dlg = new SaveFileDialog();
+            Dlg.DefaultExt = "pdf";
+            Dlg.Title = "Speicherort für das Protokoll auswählen";
+            Dlg.Filter = "PDF-Datei (.pdf)|*.pdf";
+            Dlg.FilterIndex = 1;
+            if (Dlg.ShowDialog() != DialogResult.OK)
+            {
+                ResetWindowState();
+                return;
+            }
+            PdfDateiname = Dlg.FileName;
+            this.LBL_Speicherpfad.Visible = true;
+            Application.DoEvents();
+
+            /* 3. Einstellungen als Parameterdatei neben dem Protokoll speichern */
+            Ifc.Devices[0].WriteToFile(System.IO.Path.ChangeExtension(PdfDateiname, ".xml"));
+            this.LBL_EinstellungenSpeichern.Visible = true;
+            Application.DoEvents();
+
+            /* 4. PDF erzeugen */
+            PdfDocument Doc = new PdfDocument();
+            PdfDoc = Doc;
+            PdfInfos = Infos;
+            PdfGfx = null;
+            PdfSeite = 0;
+            /* Schriften erst hier anlegen: sie brauchen den beim Programmstart gesetzten FontResolver */
+            PdfFontTitel = new XFont("Arial", 14, XFontStyleEx.Bold);
+            PdfFontUeberschrift = new XFont("Arial", 11, XFontStyleEx.Bold);
+            PdfFontText = new XFont("Arial", 9, XFontStyleEx.Regular);
+            if (Infos.IstInbetriebnahme)
+            {
+                PdfTitel = "Inbetriebnahmeprotokoll";
+            }
+            else
+            {
+                PdfTitel = "Wartungsprotokoll";
+            }
+            Doc.Info.Title = PdfTitel;
+            NeueSeite();
+
+            /* Eingegebene Daten */
+            BlockBeginnen("Projektdaten", 2 * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            ZeileAusgeben("Bezeichnung:", Infos.Projekt.Bezeichnung);
+            ZeileAusgeben("Nummer:", Infos.Projekt.Nummer);
+            BlockBeenden();
+            AdressdatenAusgeben("Planer", Infos.Planer);
+            AdressdatenAusgeben("Installateur", Infos.Installateur);
+            AdressdatenAusgeben("Kundendaten", Infos.Kunde);
+
+            /* Gerätedaten: Typ und Hardware-Informationen; ohne Quelle im Programm bleibt "-" */
+            String[] HardwareInfo = new String[(int)HardwareInfo_e.INFO_COUNT];
+            for (int i = 0; i < (int)HardwareInfo_e.INFO_COUNT; i++)
+            {
+                HardwareInfo[i] = "-";
+            }
+            HardwareInfo[(int)HardwareInfo_e.INFO_FIRMWARE_VERSION] = Konfiguration.GetParameterValue_SwVersionSteuerung(Ifc.Devices[0], 2, 0);
+            HardwareInfo[(int)HardwareInfo_e.INFO_SERIENNUMMER] = Infos.Geraet.Seriennummer;
+            BlockBeginnen("Gerätedaten", (1 + (int)HardwareInfo_e.INFO_COUNT) * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            ZeileAusgeben("Typ:", Infos.Geraet.Typ);
+            for (int i = 0; i < (int)HardwareInfo_e.INFO_COUNT; i++)
+            {
+                ZeileAusgeben(Pdf_HardwareInfoTexte[i] + ":", HardwareInfo[i]);
+            }
+            BlockBeenden();
+
+            /* Notizen im Notizfeld */
+            BlockBeginnen("Notizen", (double)ScreenDimensions_e.MY_NOTES_HEIGHT);
+            XRect NotizRect = new XRect((double)ScreenDimensions_e.MY_LINE_START, PdfZeile, (double)ScreenDimensions_e.MY_NOTES_WIDTH, (double)ScreenDimensions_e.MY_NOTES_HEIGHT);
+            PdfGfx.DrawRectangle(PdfPen, NotizRect);
+            NotizRect.Inflate(-2 * (double)ScreenDimensions_e.MY_LETTER_SPACE, -2 * (double)ScreenDimensions_e.MY_LETTER_SPACE);
+            new PdfSharp.Drawing.Layout.XTextFormatter(PdfGfx).DrawString(Infos.Notizen, PdfFontText, XBrushes.Black, NotizRect, XStringFormats.TopLeft);
+            PdfZeile += (double)ScreenDimensions_e.MY_NOTES_HEIGHT;
+            BlockBeenden();
+
+            /* Einstellungen des Geräts; Dummy-Gruppen werden nicht ausgegeben */
+            for (int k = 0; k < Pdf_EinstellungselementeTexte.Length; k++)
+            {
+                if (IstDummyText(Pdf_EinstellungselementeTexte[k]))
+                {
+                    continue;
+                }
+                BlockBeginnen(Pdf_EinstellungselementeTexte[k], Konfig.EinstellungElements[k].ElementsCount * (double)ScreenDimensions_e.MY_LINE_SPACE);
+                for (int i = 0; i < Konfig.EinstellungElements[k].ElementsCount; i++)
+                {
+                    ZeileAusgeben(Konfig.EinstellungElements[k].Elements[i].Bezeichnung, Konfig.EinstellungElements[k].Elements[i].WertText);
+                }
+                BlockBeenden();
+            }
+
+            /* Abfragewerte des Geräts */
+            for (int k = 0; k < Pdf_AbfrageelementeTexte.Length; k++)
+            {
+                BlockBeginnen(Pdf_AbfrageelementeTexte[k], Konfig.AbfrageElements[k].ElementsCount * (double)ScreenDimensions_e.MY_LINE_SPACE);
+                for (int i = 0; i < Konfig.AbfrageElements[k].ElementsCount; i++)
+                {
+                    ZeileAusgeben(Konfig.AbfrageElements[k].Elements[i].Bezeichnung, Konfig.AbfrageElements[k].Elements[i].WertText);
+                }
+                BlockBeenden();
+            }
+            PdfGfx.Dispose();
+            this.LBL_PDFerzeugen.Visible = true;
+            Application.DoEvents();
+
+            /* 5. PDF speichern */
+            Doc.Save(PdfDateiname);
+            Doc.Close();
+            this.LBL_PDFspeichern.Visible = true;
+        }
+
+        /* Zustand der PDF-Erzeugung */
+        private PdfDocument PdfDoc;
+        private XGraphics PdfGfx;
+        private InbetriebnahmeInfos PdfInfos;
+        private String PdfTitel;
+        private int PdfSeite;
+        private double PdfZeile;
+        private XFont PdfFontTitel;
+        private XFont PdfFontUeberschrift;
+        private XFont PdfFontText;
+        private XPen PdfPen = new XPen(XColors.Gray, 0.5);
+
+        /* Neue Seite mit Kopf (Datum, Titel, Seitenzahl) und Fußzeile (Gerät, Projekt) */
+        private void NeueSeite()
+        {
+            double Links = (double)ScreenDimensions_e.MY_LINE_START;
+            double Oben = (double)ScreenDimensions_e.MY_LINE_START;
+            double Breite = (double)ScreenDimensions_e.MY_NOTES_WIDTH;
+
+            if (PdfGfx != null)
+            {
+                PdfGfx.Dispose();
+            }
+            PdfGfx = CreateGraphic(CreateNewPage(PdfDoc));
+            PdfSeite++;
+
+            XRect KopfLinks = new XRect(Links, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_LEFT_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_LEFT_HEIGHT);
+            XRect KopfMitte = new XRect(KopfLinks.Right, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_MIDDLE_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_MIDDLE_HEIGHT);
+            XRect KopfRechts = new XRect(KopfMitte.Right, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_RIGHT_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_RIGHT_HEIGHT);
+            PdfGfx.DrawRectangle(XPens.Black, KopfLinks);
+            PdfGfx.DrawRectangle(XPens.Black, KopfMitte);
+            PdfGfx.DrawRectangle(XPens.Black, KopfRechts);
+            PdfGfx.DrawString("Datum: " + DateTime.Now.ToString("dd.MM.yyyy"), PdfFontText, XBrushes.Black, KopfLinks, XStringFormats.Center);
+            PdfGfx.DrawString(PdfTitel, PdfFontTitel, XBrushes.Black, KopfMitte, XStringFormats.Center);
+            PdfGfx.DrawString("Seite " + PdfSeite, PdfFontText, XBrushes.Black, KopfRechts, XStringFormats.Center);
+
+            double Fuss = (double)ScreenDimensions_e.MY_FOOTER_START;
+            PdfGfx.DrawLine(XPens.Black, Links, Fuss, Links + Breite, Fuss);
+            XRect FussRect = new XRect(Links, Fuss + (double)ScreenDimensions_e.MY_LETTER_SPACE, Breite, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            PdfGfx.DrawString(Ifc.Devices[0].Description, PdfFontText, XBrushes.Black, FussRect, XStringFormats.CenterLeft);
+            PdfGfx.DrawString("Projekt: " + PdfInfos.Projekt.Bezeichnung, PdfFontText, XBrushes.Black, FussRect, XStringFormats.CenterRight);
+
+            PdfZeile = KopfLinks.Bottom + (double)ScreenDimensions_e.MY_LINE_SPACE;
+        }
+
+        /* Überschrift eines Blocks; passt der Block mit seinen Zeilen nicht mehr auf die Seite, beginnt eine neue */
+        private void BlockBeginnen(String Ueberschrift, double Hoehe)
+        {
+            if (PdfZeile + (double)ScreenDimensions_e.MY_HEADING_SPACE + Hoehe > (double)ScreenDimensions_e.MY_FOOTER_START - (double)ScreenDimensions_e.MY_LINE_SPACE)
+            {
+                NeueSeite();
+            }
+            XRect Rect = new XRect((double)ScreenDimensions_e.MY_HEADING_TEXT_START, PdfZeile, (double)ScreenDimensions_e.MY_NOTES_WIDTH, (double)ScreenDimensions_e.MY_HEADING_SPACE);
+            PdfGfx.DrawString(Ueberschrift, PdfFontUeberschrift, XBrushes.Black, Rect, XStringFormats.BottomLeft);
+            PdfZeile += (double)ScreenDimensions_e.MY_HEADING_SPACE + (double)ScreenDimensions_e.MY_LETTER_SPACE;
+        }
+
+        private void BlockBeenden()
+        {
+            PdfZeile += (double)ScreenDimensions_e.MY_BLOCK_SPACE - (double)ScreenDimensions_e.MY_LINE_SPACE;
+        }
+
+        /* Eine Zeile: Bezeichnung in der linken, Wert in der rechten Hälfte */
+        private void ZeileAusgeben(String Bezeichnung, String Wert)
+        {
+            if (PdfZeile + (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT > (double)ScreenDimensions_e.MY_FOOTER_START - (double)ScreenDimensions_e.MY_LINE_SPACE)
+            {
+                NeueSeite();
+            }
+            double Abstand = 2 * (double)ScreenDimensions_e.MY_LETTER_SPACE;
+            XRect Links = new XRect((double)ScreenDimensions_e.MY_LINE_START, PdfZeile, (double)ScreenDimensions_e.MY_RECT_HALF_LINE, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            XRect Rechts = new XRect(Links.Right, PdfZeile, (double)ScreenDimensions_e.MY_RECT_HALF_LINE, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            PdfGfx.DrawRectangle(PdfPen, Links);
+            PdfGfx.DrawRectangle(PdfPen, Rechts);
+            Links.Inflate(-Abstand, 0);
+            Rechts.Inflate(-Abstand, 0);
+            PdfGfx.DrawString(Bezeichnung, PdfFontText, XBrushes.Black, Links, XStringFormats.CenterLeft);
+            PdfGfx.DrawString(Wert, PdfFontText, XBrushes.Black, Rechts, XStringFormats.CenterLeft);
+            PdfZeile += (double)ScreenDimensions_e.MY_LINE_SPACE;
+        }
+
+        private void AdressdatenAusgeben(String Ueberschrift, InbetriebnahmeInfoDaten Daten)
+        {
+            BlockBeginnen(Ueberschrift, 8 * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            ZeileAusgeben("Firma:", Daten.Firma);
+            ZeileAusgeben("Straße:", Daten.Strasse);
+            ZeileAusgeben("PLZ/Ort:", Daten.Plz);
+            ZeileAusgeben("Land:", Daten.Land);
+            ZeileAusgeben("Name:", Daten.Name);
+            ZeileAusgeben("Vorname:", Daten.Vorname);
+            ZeileAusgeben("Telefon:", Daten.Telefon);
+            ZeileAusgeben("E-mail:", Daten.Email);
+            BlockBeenden();
+        }
+
+        /* Platzhalter-Gruppen (Dummy) in Pdf_EinstellungselementeTexte */
+        private bool IstDummyText(String Text)
+        {
+            return (Text == Properties.Resources.PDF_TXT_Dummy1) || (Text == Properties.Resources.PDF_TXT_Dummy2) || (Text == Properties.Resources.PDF_TXT_Dummy3)
+                || (Text == Properties.Resources.PDF_TXT_Dummy4) || (Text == Properties.Resources.PDF_TXT_Dummy5) || (Text == Properties.Resources.PDF_TXT_Dummy6);
+        }
     }
 }

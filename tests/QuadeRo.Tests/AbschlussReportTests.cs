@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HERMES.Interface;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
+using Xunit;
+
+namespace QuadeRo.Tests
+{
+    public class AbschlussReportTests
+    {
+        [Fact]
+        public void SaveStepWritesTheReportWithHeaderEnteredDataAndUnitValues()
+        {
+            // Wie in Program.Main
+            if (GlobalFontSettings.FontResolver == null)
+            {
+                GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+            }
+            string Ziel = Path.Combine(Path.GetTempPath(), "Protokoll_" + Guid.NewGuid().ToString("N"));
+            using (UnitFixture Unit = new UnitFixture())
+            using (GalvavanForm MainForm = new GalvavanForm())
+            {
+                HERMESParaInterface Ifc = Unit.Connect();
+                Konfiguration Konfig = UnitFixture.ReadKonfiguration(Ifc);
+                // Eingaben der Schritte davor, wie OnInbetriebnahmeInfosChanged sie ablegt
+                MainForm.InbetriebnahmeProtokollInfo.IstInbetriebnahme = false;
+                MainForm.InbetriebnahmeProtokollInfo.Projekt.Bezeichnung = "Haus Ahorn";
+                MainForm.InbetriebnahmeProtokollInfo.Kunde.Name = "Kunz";
+                MainForm.InbetriebnahmeProtokollInfo.Notizen = "Filter geprüft";
+                AbschlussViewStore View = new AbschlussViewStore();
+                View.Ifc = Ifc;
+                View.Konfig = Konfig;
+
+                // Den Dateidialog des Views bedienen wie von Hand: Dateiname eintragen, Speichern
+                Timer Bediener = new Timer();
+                Bediener.Interval = 200;
+                Bediener.Tick += delegate
+                {
+                    Form Dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(F => F.Modal);
+                    if (Dlg != null)
+                    {
+                        Bediener.Stop();
+                        Dlg.ActiveControl.Text = Ziel;
+                        Dlg.AcceptButton.PerformClick();
+                    }
+                };
+                Bediener.Start();
+                View.OnOkButtonPresssed(MainForm, EventArgs.Empty);
+
+                PdfDocument Doc = PdfReader.Open(Ziel + ".pdf", PdfDocumentOpenMode.Import);
+                string[] Texte = Doc.Pages.Cast<PdfPage>()
+                    .SelectMany(P => ContentReader.ReadContent(P).OfType<COperator>())
+                    .Where(O => O.OpCode.Name == "Tj")
+                    .SelectMany(O => O.Operands.OfType<CString>().Select(S => S.Value)).ToArray();
+                Assert.True(Doc.PageCount > 0);
+                Assert.Contains("Wartungsprotokoll", Texte);
+                Assert.Contains("Haus Ahorn", Texte);
+                Assert.Contains("Kunz", Texte);
+                Assert.Contains("geprüft", Texte);
+                // IP-Adresse 32 des Geraets, wie Konfig sie haelt
+                Assert.Contains(Konfig.EinstellungElements[0].Elements[17].Bezeichnung, Texte);
+                Assert.Contains("192.168.000.050", Texte);
+                Assert.True(File.Exists(Ziel + ".xml"));
+                File.Delete(Ziel + ".pdf");
+                File.Delete(Ziel + ".xml");
+            }
+        }
+    }
+}
