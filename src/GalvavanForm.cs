@@ -626,8 +626,8 @@ namespace QuadeRo
         /// <summary>
         /// Handles a connection request from ConnectionViewETH. Senders of any other type are
         /// ignored. A missing address, a failed search or a failed device check all raise
-        /// ConnectionViaIpAddrFailed. This path wires fewer views and skips
-        /// MainConfig.ReadInformation, unlike the name-based path.
+        /// ConnectionViaIpAddrFailed. Like the name-based path, it wires the views and starts
+        /// MainConfig.ReadInformation.
         /// </summary>
         private void OnConnectToDeviceByIP(Object sender, EventArgs e)
         {
@@ -658,6 +658,7 @@ namespace QuadeRo
                                 this.AbschlussInfo.Ifc = ParaIfc;
                                 this.AbschlussSpeichern.Ifc = ParaIfc;
                                 DatensatzHandlingView.Ifc = ParaIfc;
+                                MainConfig.ReadInformation(ParaIfc);
                                 ShowPanel();
                                 MainConfig.StartStopParameterTransfer(true);
                                 return;
