@@ -319,7 +319,8 @@ namespace QuadeRo
                 //Schalttest started, setup flow panel view
                 case SchalttestStates.SchalttestState_Active:
                     this.flowLayoutPanel1.AutoScroll = true;
-                    CreateFlowControlFromIndex(this.ActualIndexElement, this.ActualSubIndexElement);
+                    // Knöpfe der ganzen Gruppe (Sub-Index 0); ActualSubIndexElement hält nach einem Tastendruck das gedrückte Element
+                    CreateFlowControlFromIndex(this.ActualIndexElement, 0);
                     CancelAllowed = 0;
                     break;
 

@@ -67,9 +67,9 @@ namespace QuadeRo.ButtonDesign
             | System.Windows.Forms.AnchorStyles.Right)));
             this.LBL_Wert.BackColor = System.Drawing.Color.LightBlue;
             this.LBL_Wert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.LBL_Wert.Location = new System.Drawing.Point(4, 30);
+            this.LBL_Wert.Location = new System.Drawing.Point(4, 18);
             this.LBL_Wert.Name = "LBL_Wert";
-            this.LBL_Wert.Size = new System.Drawing.Size(466, 22);
+            this.LBL_Wert.Size = new System.Drawing.Size(466, 34);
             this.LBL_Wert.TabIndex = 5;
             this.LBL_Wert.Text = "-";
             this.LBL_Wert.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
