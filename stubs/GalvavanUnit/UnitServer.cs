@@ -1,8 +1,10 @@
 // Stand-in for the ventilation unit (the real device is not available). It answers the line
 // protocol of the HERMES replacement in stubs/HERMES on 127.0.0.1, keeps the parameters listed in
 // unit-parameters.txt, stores what is written and reads it back. Simuliert wird nur: der
-// Speicherbefehl in Parameter 4 fällt nach dem Speichern auf 0 zurück, und der Soft-Reset-Wert
-// in Parameter 28 startet das Gerät neu, was alle Verbindungen trennt.
+// Speicherbefehl in Parameter 4 fällt nach dem Speichern auf 0 zurück, 2 in Parameter 313
+// quittiert die Störung (Parameter 300 wird 0), 1 in Parameter 241 (Filter gewechselt) löscht
+// die Filtermeldung 243 bzw. 244, und der Soft-Reset-Wert in Parameter 28 startet das Gerät neu,
+// was alle Verbindungen trennt.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -245,6 +247,14 @@ namespace GalvavanUnit
                             if (Para.Id == 4)
                             {
                                 Para.Values[0] = "0";           // gespeichert, Befehl erledigt
+                            }
+                            if (Para.Id == 313 && Fields[3] == "2")
+                            {
+                                Parameters[300].Values[0] = "0";  // Störung quittiert
+                            }
+                            if (Para.Id == 241 && Fields[3] == "1")
+                            {
+                                Parameters[(ushort)(243 + int.Parse(Fields[2], CultureInfo.InvariantCulture))].Values[0] = "0";  // Filtermeldung gelöscht
                             }
                             if (Para.Id == 28 && Fields[3] == SoftResetValue.ToString(CultureInfo.InvariantCulture))
                             {
