@@ -95,12 +95,17 @@ namespace HERMES.Interface
             Dev.Close();
         }
 
+        /// <summary>
+        /// Meldet den Verlust auf einem eigenen Thread, wie eine Bibliothek mit eigener Kommunikation:
+        /// der Leser, der den Abriss bemerkt, kehrt mit seiner Ausnahme zurück und hält niemanden auf,
+        /// der auf sein Ende wartet.
+        /// </summary>
         internal void OnDeviceLost()
         {
             EventHandler Handler = DeviceLost;
             if (Handler != null)
             {
-                Handler(this, EventArgs.Empty);
+                System.Threading.ThreadPool.QueueUserWorkItem(State => Handler(this, EventArgs.Empty));
             }
         }
     }
