@@ -66,16 +66,22 @@ namespace QuadeRo.Tests
         private static void AnswerFileDialog(string Pfad)
         {
             System.Windows.Forms.Timer Warten = new System.Windows.Forms.Timer { Interval = 100 };
+            bool Beantwortet = false;
+            // Solange der Dialog offen ist, bei jedem Tick erneut: ein zu frueher Klick geht unter Mono verloren
             Warten.Tick += (s, e) =>
             {
-                Form Dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(F => F.Modal);
+                Form Dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(F => F.Modal && F.Visible);
                 if (Dialog == null)
                 {
+                    if (Beantwortet)
+                    {
+                        Warten.Dispose();
+                    }
                     return;
                 }
-                Warten.Dispose();
                 Find<ComboBox>(Dialog).Single(C => C.DropDownStyle == ComboBoxStyle.DropDown).Text = Pfad;
                 ((Button)Dialog.AcceptButton).PerformClick();
+                Beantwortet = true;
             };
             Warten.Start();
         }
