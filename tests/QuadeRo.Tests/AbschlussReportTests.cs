@@ -10,6 +10,8 @@ using PdfSharp.Pdf.Content.Objects;
 using PdfSharp.Pdf.IO;
 using Xunit;
 
+using static QuadeRo.Tests.Bedienung;
+
 namespace QuadeRo.Tests
 {
     public class AbschlussReportTests
@@ -38,21 +40,8 @@ namespace QuadeRo.Tests
                 View.Konfig = Konfig;
 
                 // Den Dateidialog des Views bedienen wie von Hand: Dateiname eintragen, Speichern
-                Timer Bediener = new Timer();
-                Bediener.Interval = 200;
-                // Solange der Dialog offen ist, bei jedem Tick erneut: ein zu frueher Klick geht unter Mono verloren
-                Bediener.Tick += delegate
-                {
-                    Form Dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(F => F.Modal && F.Visible);
-                    if (Dlg != null)
-                    {
-                        NamensFeld(Dlg).Text = Ziel;
-                        Dlg.AcceptButton.PerformClick();
-                    }
-                };
-                Bediener.Start();
+                AnswerFileDialog(Ziel);
                 View.OnOkButtonPresssed(MainForm, EventArgs.Empty);
-                Bediener.Dispose();
 
                 PdfDocument Doc = PdfReader.Open(Ziel + ".pdf", PdfDocumentOpenMode.Import);
                 string[] Texte = Doc.Pages.Cast<PdfPage>()
@@ -71,25 +60,6 @@ namespace QuadeRo.Tests
                 File.Delete(Ziel + ".pdf");
                 File.Delete(Ziel + ".xml");
             }
-        }
-
-        /// <summary>Das Dateinamensfeld des Dialogs (unter Mono das aufklappbare Eingabefeld).</summary>
-        private static Control NamensFeld(Control Root)
-        {
-            foreach (Control Child in Root.Controls)
-            {
-                ComboBox Feld = Child as ComboBox;
-                if (Feld != null && Feld.DropDownStyle == ComboBoxStyle.DropDown)
-                {
-                    return Feld;
-                }
-                Control Gefunden = NamensFeld(Child);
-                if (Gefunden != null)
-                {
-                    return Gefunden;
-                }
-            }
-            return null;
         }
     }
 }

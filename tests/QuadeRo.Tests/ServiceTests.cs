@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using QuadeRo.ButtonDesign;
 using Xunit;
 
+using static QuadeRo.Tests.Bedienung;
+
 namespace QuadeRo.Tests
 {
     /// <summary>
@@ -123,77 +125,6 @@ namespace QuadeRo.Tests
             Unit.Server.SetValue(301, 0, Id);
             Unit.Server.SetValue(302, 0, SubId);
             Unit.Server.SetValue(300, 0, "1");
-        }
-
-        /// <summary>Verbinden über die Adresse 127.0.0.1, wie StartTests.</summary>
-        private static GalvavanForm ConnectByAddress()
-        {
-            GalvavanForm Form = new GalvavanForm();
-            Form.Show();
-            Application.DoEvents();
-            ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-            Eth.MyIpAddr = IPAddress.Loopback;
-            Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
-            ButtonWithIcon Betriebsart = HomeButton(Form, HomeScreenElements.HSE_Betriebsart);
-            Pump(() => Betriebsart.BTN.Text != "-");
-            return Form;
-        }
-
-        private static void Ok(GalvavanForm Form)
-        {
-            Click(Form, "OnEditOkClicked");
-        }
-
-        private static void Home(GalvavanForm Form)
-        {
-            Click(Form, "OnHomeButtonClicked");
-        }
-
-        private static void Click(GalvavanForm Form, string Handler)
-        {
-            Form.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(MouseEventArgs) }, null)
-                .Invoke(Form, new object[] { Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        }
-
-        private static ButtonWithIcon HomeButton(GalvavanForm Form, HomeScreenElements Element)
-        {
-            return Find<ButtonWithIcon>(Field<HomeScreen>(Form, "Home"), B => B.BTN_Index == (ushort)Element).Single();
-        }
-
-        private static string State(GalvavanForm Form)
-        {
-            return Field<object>(Form, "GUI_State").ToString();
-        }
-
-        private static T Field<T>(object Owner, string Name)
-        {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Owner);
-        }
-
-        private static List<T> Find<T>(Control Root, Func<T, bool> Match) where T : Control
-        {
-            List<T> Found = new List<T>();
-            foreach (Control Child in Root.Controls)
-            {
-                T Typed = Child as T;
-                if (Typed != null && Match(Typed))
-                {
-                    Found.Add(Typed);
-                }
-                Found.AddRange(Find(Child, Match));
-            }
-            return Found;
-        }
-
-        /// <summary>Nachrichtenschleife laufen lassen, bis die Bedingung gilt.</summary>
-        private static void Pump(Func<bool> Until)
-        {
-            Stopwatch Watch = Stopwatch.StartNew();
-            while (!Until() && Watch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         #endregion

@@ -11,6 +11,8 @@ using HERMES.Interface;
 using QuadeRo.ButtonDesign;
 using Xunit;
 
+using static QuadeRo.Tests.Bedienung;
+
 namespace QuadeRo.Tests
 {
     /// <summary>
@@ -178,78 +180,9 @@ namespace QuadeRo.Tests
 
         #region Bedienung
 
-        /// <summary>Die Form wie Program.Main sie zeigt, im Zustand Intro.</summary>
-        private static GalvavanForm Start()
-        {
-            GalvavanForm Form = new GalvavanForm();
-            Form.Show();
-            Application.DoEvents();
-            return Form;
-        }
-
-        /// <summary>Verbinden über die Adresse 127.0.0.1, wie der Knopf Verbinden der Ethernet-Ansicht.</summary>
-        private static GalvavanForm ConnectByAddress()
-        {
-            GalvavanForm Form = Start();
-            ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-            Eth.MyIpAddr = IPAddress.Loopback;
-            Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
-            // Der Home-Screen zeigt die Werte des Geraets nach seinem ersten Timer-Tick
-            ButtonWithIcon Betriebsart = HomeButton(Form, HomeScreenElements.HSE_Betriebsart);
-            Pump(() => Betriebsart.BTN.Text != "-");
-            return Form;
-        }
-
-        private static void Ok(GalvavanForm Form)
-        {
-            Form.GetType().GetMethod("OnEditOkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Form, new object[] { Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        }
-
-        private static ButtonWithIcon HomeButton(GalvavanForm Form, HomeScreenElements Element)
-        {
-            return Find<ButtonWithIcon>(Field<HomeScreen>(Form, "Home"), B => B.BTN_Index == (ushort)Element).Single();
-        }
-
-        private static string State(GalvavanForm Form)
-        {
-            return Field<object>(Form, "GUI_State").ToString();
-        }
-
         private static Control Content(GalvavanForm Form)
         {
             return Field<SplitContainer>(Form, "splitContainer2").Panel1;
-        }
-
-        private static T Field<T>(object Owner, string Name)
-        {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Owner);
-        }
-
-        private static List<T> Find<T>(Control Root, Func<T, bool> Match) where T : Control
-        {
-            List<T> Found = new List<T>();
-            foreach (Control Child in Root.Controls)
-            {
-                T Typed = Child as T;
-                if (Typed != null && Match(Typed))
-                {
-                    Found.Add(Typed);
-                }
-                Found.AddRange(Find(Child, Match));
-            }
-            return Found;
-        }
-
-        /// <summary>Nachrichtenschleife laufen lassen, bis die Bedingung gilt (Timer, Invoke aus Hintergrund-Threads).</summary>
-        private static void Pump(Func<bool> Until)
-        {
-            Stopwatch Watch = Stopwatch.StartNew();
-            while (!Until() && Watch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         #endregion

@@ -10,6 +10,8 @@ using HERMES.Interface;
 using QuadeRo.ButtonDesign;
 using Xunit;
 
+using static QuadeRo.Tests.Bedienung;
+
 namespace QuadeRo.Tests
 {
     /// <summary>
@@ -91,8 +93,7 @@ namespace QuadeRo.Tests
                 Druecken(Test, 1);
                 Assert.True(Find<ButtonWithValue>(Test, B => true).All(B => B.Enabled));
 
-                Form.GetType().GetMethod("OnHomeButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(MouseEventArgs) }, null)
-                    .Invoke(Form, new object[] { Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Home(Form);
                 Assert.Equal("Schalttest", State(Form));
                 Ok(Form);
                 Assert.Equal("Home", State(Form));
@@ -127,65 +128,6 @@ namespace QuadeRo.Tests
         {
             ButtonWithValue Knopf = Find<ButtonWithValue>(Test, B => B.BTN_Index == Index).Single();
             Knopf.ButtonPressed(Knopf, EventArgs.Empty);
-        }
-
-        private static GalvavanForm ConnectByAddress()
-        {
-            GalvavanForm Form = new GalvavanForm();
-            Form.Show();
-            Application.DoEvents();
-            ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-            Eth.MyIpAddr = IPAddress.Loopback;
-            Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
-            Pump(() => State(Form) == "Home");
-            return Form;
-        }
-
-        private static void Ok(GalvavanForm Form)
-        {
-            Form.GetType().GetMethod("OnEditOkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Form, new object[] { Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        }
-
-        private static void Back(GalvavanForm Form)
-        {
-            Form.GetType().GetMethod("OnBackButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Form, new object[] { Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        }
-
-        private static string State(GalvavanForm Form)
-        {
-            return Field<object>(Form, "GUI_State").ToString();
-        }
-
-        private static T Field<T>(object Owner, string Name)
-        {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Owner);
-        }
-
-        private static List<T> Find<T>(Control Root, Func<T, bool> Match) where T : Control
-        {
-            List<T> Found = new List<T>();
-            foreach (Control Child in Root.Controls)
-            {
-                T Typed = Child as T;
-                if (Typed != null && Match(Typed))
-                {
-                    Found.Add(Typed);
-                }
-                Found.AddRange(Find(Child, Match));
-            }
-            return Found;
-        }
-
-        private static void Pump(Func<bool> Until)
-        {
-            Stopwatch Watch = Stopwatch.StartNew();
-            while (!Until() && Watch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         #endregion
