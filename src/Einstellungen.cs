@@ -11,13 +11,8 @@ namespace QuadeRo
     /// Einstellungs-Menü innerhalb eines Flowlayout Panels
     /// Je Einstellungsgruppe aus Konfiguration.EinstellungElements eine Taste
     /// </summary>
-    public class Einstellungen : UserControl
+    public class Einstellungen : MenueView
     {
-        private System.ComponentModel.IContainer components;
-
-        // Container
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-
         // External
         public Konfiguration MyKonfig;
         public bool IsServiceModeEnabled = false;
@@ -30,71 +25,11 @@ namespace QuadeRo
         public UInt16 ViewSubElement = 0;
 
         /// <summary>
-        /// Wird beim Druck einer Taste ohne Prüfung ausgelöst; GalvavanForm abonniert es im
-        /// Konstruktor.
-        /// </summary>
-        public System.EventHandler OnSelection;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Komponenten-Designer generierter Code
-
-        /// <summary>
-        /// Erforderliche Methode für die Designerunterstützung.
-        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.SuspendLayout();
-            // 
-            // flowLayoutPanel1
-            // 
-            this.flowLayoutPanel1.AutoScroll = true;
-            this.flowLayoutPanel1.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(500, 500);
-            this.flowLayoutPanel1.TabIndex = 0;
-            // 
-            // Einstellungen
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.flowLayoutPanel1);
-            this.Name = "Einstellungen";
-            this.Size = new System.Drawing.Size(500, 500);
-            this.ResumeLayout(false);
-        }
-
-        #endregion
-
-        /// <summary>
         /// Konstruktor für Einstellungen View
         /// </summary>
         public Einstellungen()
         {
-            InitializeComponent();
-            this.flowLayoutPanel1.Controls.Clear();
-        }
-
-        /// <summary>
-        /// Resize dieser View 
-        /// </summary>
-        public void ResizeToFit()
-        {
-            // Parent must be set.
-            this.Width = this.Parent.Width;
-            this.Height = this.Parent.Height;
+            this.Name = "Einstellungen";
         }
 
         /// <summary>
@@ -135,32 +70,10 @@ namespace QuadeRo
             flowLayoutPanel1.ResumeLayout();
         }
 
-        /// <summary>
-        /// Eine Taste je Gruppe; BTN_Index ist der Index in EinstellungElements.
-        /// </summary>
-        private void AddMenueButton(UInt16 Index, Image Icon, String Text)
+        protected override void GruppeGewaehlt(UInt16 Index)
         {
-            ButtonWithIcon btn = new ButtonWithIcon();
-            btn.ButtonSetImage(Icon);
-            btn.ButtonSetTexte(Text);
-            btn.BTN_Index = Index;
-            // Button-Hauptereignis installieren
-            btn.ButtonPressed += new System.EventHandler(ButtonPressed);
-            flowLayoutPanel1.Controls.Add(btn);
-        }
-
-        /// <summary>
-        /// Gruppe wurde ausgewählt
-        /// </summary>
-        private void ButtonPressed(Object sender, EventArgs e)
-        {
-            ButtonWithIcon btn = sender as ButtonWithIcon;
-
-            ViewElement = (UInt16)btn.BTN_Index;
+            ViewElement = Index;
             ViewSubElement = 0;
-
-            // Auswahl weitergeben
-            OnSelection.Invoke(this, EventArgs.Empty);
         }
     }
 }
