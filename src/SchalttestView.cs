@@ -249,7 +249,8 @@ namespace QuadeRo
                 {
                 }
                 // The state must be Active before CreateView, which then builds the buttons and
-                // resets CancelAllowed to 0.
+                // resets CancelAllowed to 0. The start lifts the locks that Init set on all buttons.
+                ResetStateSchalttest();
                 this.SchalttestState = (uint)SchalttestStates.SchalttestState_Active;  
                 CreateView();
             }
@@ -413,6 +414,9 @@ namespace QuadeRo
                         BTN_View.ButtonSelectText(Konfig.EinstellungElements[ViewIndex].Elements[i].Bezeichnung);
                         BTN_View.ButtonSelectValueString(Konfig.EinstellungElements[ViewIndex].Elements[i].WertText);
 
+                        // Sperren wie in ButtonPressed, damit nach der Ausstiegsfrage nur der laufende Test wählbar bleibt
+                        BTN_View.DisabledBySchalttest = IsSchaltTestButtonDisabled[i];
+                        BTN_View.Enabled = !IsSchaltTestButtonDisabled[i];
                         BTN_View.ButtonPressed += ButtonPressed;
                         flowLayoutPanel1.Controls.Add(BTN_View);
                     }

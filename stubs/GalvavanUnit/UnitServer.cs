@@ -3,7 +3,8 @@
 // unit-parameters.txt, stores what is written and reads it back. Simuliert wird nur: der
 // Speicherbefehl in Parameter 4 fällt nach dem Speichern auf 0 zurück, 2 in Parameter 313
 // quittiert die Störung (Parameter 300 wird 0), 1 in Parameter 241 (Filter gewechselt) löscht
-// die Filtermeldung 243 bzw. 244, und der Soft-Reset-Wert in Parameter 28 startet das Gerät neu,
+// die Filtermeldung 243 bzw. 244, ein Schreiben von Parameter 515 (Schalttest) schaltet die
+// Ausgänge des Schalttests ab, und der Soft-Reset-Wert in Parameter 28 startet das Gerät neu,
 // was alle Verbindungen trennt.
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,11 @@ namespace GalvavanUnit
         /// Wert, der in Parameter 28 geschrieben einen Soft-Reset auslöst.
         /// </summary>
         public const uint SoftResetValue = 336742804;
+
+        /// <summary>
+        /// Die Ausgänge, die der Schalttest einschaltet; ein Schreiben von Parameter 515 schaltet sie ab.
+        /// </summary>
+        private static readonly ushort[] SchalttestOutputs = { 508, 509, 511, 512, 513, 517, 518, 527, 528, 529, 530, 531, 532, 533, 534, 535 };
 
         /// <summary>
         /// Die Parameterdatei neben der Programmdatei (CodeBase, damit es auch bei
@@ -255,6 +261,13 @@ namespace GalvavanUnit
                             if (Para.Id == 241 && Fields[3] == "1")
                             {
                                 Parameters[(ushort)(243 + int.Parse(Fields[2], CultureInfo.InvariantCulture))].Values[0] = "0";  // Filtermeldung gelöscht
+                            }
+                            if (Para.Id == 515)
+                            {
+                                foreach (ushort Output in SchalttestOutputs)
+                                {
+                                    Parameters[Output].Values[0] = "0";  // Ausgänge des Schalttests aus
+                                }
                             }
                             if (Para.Id == 28 && Fields[3] == SoftResetValue.ToString(CultureInfo.InvariantCulture))
                             {

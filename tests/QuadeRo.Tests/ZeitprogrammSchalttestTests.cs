@@ -88,10 +88,16 @@ namespace QuadeRo.Tests
                 Assert.Single(Find<Label>(Test, L => L.Text == Properties.Resources.TXT_SchalttestEnde));
                 Back(Form);
                 Assert.Equal(Field<Konfiguration>(Form, "MainConfig").EinstellungElements[9].ElementsCount, Find<ButtonWithValue>(Test, B => true).Count);
+                // Die neu aufgebauten Zeilen behalten die Sperren: nur der laufende Test ist waehlbar
+                Assert.Equal(new ushort[] { 1 }, Find<ButtonWithValue>(Test, B => B.Enabled).Select(B => B.BTN_Index));
 
-                // Beenden mit demselben Knopf gibt alle wieder frei
+                // Beenden mit demselben Knopf schaltet den Ausgang ab und gibt alle wieder frei
                 Druecken(Test, 1);
                 Assert.True(Find<ButtonWithValue>(Test, B => true).All(B => B.Enabled));
+                Assert.Equal(0, Unit.Connect().Devices[0].Parameters[518].ReadFromDevice<byte>(0));
+                Fortluft = Find<ButtonWithValue>(Test, B => B.BTN_Index == 1).Single();
+                Pump(() => Fortluft.LBL_Wert.Text == "Aus");
+                Assert.Equal("Aus", Fortluft.LBL_Wert.Text);
 
                 Home(Form);
                 Assert.Equal("Schalttest", State(Form));
