@@ -147,7 +147,7 @@ namespace QuadeRo
             this.LBL_EinstellungenLaden.Visible = true;
             Application.DoEvents();
 
-            /* 2. Speicherpfad auswählen; bei Abbruch wird nichts geschrieben */
+            /* 2. Speicherpfad auswählen; bei Abbruch wird nichts geschrieben und OK wieder angeboten */
             SaveFileDialog Dlg = new SaveFileDialog();
             Dlg.DefaultExt = "pdf";
             Dlg.Title = "Speicherort für das Protokoll auswählen";
@@ -156,6 +156,7 @@ namespace QuadeRo
             if (Dlg.ShowDialog() != DialogResult.OK)
             {
                 ResetWindowState();
+                OnDisplayOkButton(this, EventArgs.Empty);
                 return;
             }
             PdfDateiname = Dlg.FileName;

@@ -147,6 +147,7 @@ namespace QuadeRo
             EditWindow.OnRestoreSubmitEventhandler += new EventHandler(this.RestoreEditWindowEventhandler);
             OnResetActualError += new EventHandler(EditWindow.OnSubmitErrorReset);
             AbfrageWindow.OnSelection += new EventHandler(this.OnSelectionAbfrage);
+            AbfrageElementShow.OnFilterButtonPressed += new EventHandler(OnFilterWechselEventhandler);
             ParaIfc.DeviceLost += new EventHandler(this.ConnectionLostToDevice);
             ConnectionLost_Worker.DoWork += new DoWorkEventHandler(this.ConnectionLostWorker_DoWork);
             this.OnResetViewToIntro += new EventHandler(this.ResetViewToIntro_Event);
@@ -160,6 +161,7 @@ namespace QuadeRo
             ConnectionViewETHPanel.ConnectToDeviceByIp += new EventHandler(this.OnConnectToDeviceByIP);
 
             AbschlussInfo.OnDisplayOkButton += new EventHandler(this.OnDisplayOkButton);
+            AbschlussSpeichern.OnDisplayOkButton += new EventHandler(this.OnDisplayOkButton);
             AbschlussInfo.OnUpdateInbetriebnahmeInfos += new EventHandler(this.OnInbetriebnahmeInfosChanged);
             AbschlussNotes.OnUpdateInbetriebnahmeInfos += new EventHandler(this.OnInbetriebnahmeInfosChanged);
             AbschlusAuswahl.OnUpdateInbetriebnahmeInfos += new EventHandler(this.OnInbetriebnahmeInfosChanged);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using HERMES.Interface;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
@@ -26,22 +25,36 @@ namespace QuadeRo.Tests
             }
             string Ziel = Path.Combine(Path.GetTempPath(), "Protokoll_" + Guid.NewGuid().ToString("N"));
             using (UnitFixture Unit = new UnitFixture())
-            using (GalvavanForm MainForm = new GalvavanForm())
+            using (GalvavanForm MainForm = ConnectByAddress())
             {
-                HERMESParaInterface Ifc = Unit.Connect();
-                Konfiguration Konfig = UnitFixture.ReadKonfiguration(Ifc);
+                // Installateur-Level, dann Abschluss vom Home-Screen: Auswahl, Daten, Notizen, Speichern
+                HomeButton(MainForm, HomeScreenElements.HSE_Einstellung).BTN.PerformClick();
+                Find<ButtonDesign.ButtonWithIcon>(Field<Einstellungen>(MainForm, "EinstellungsWindow"), B => B.BTN_Index == 13).Single().BTN.PerformClick();
+                Ok(MainForm);
+                Home(MainForm);
+                ButtonDesign.ButtonWithIcon Abschluss = HomeButton(MainForm, HomeScreenElements.HSE_Abschluss);
+                Pump(() => Abschluss.Visible);
+                Abschluss.BTN.PerformClick();
+                Ok(MainForm);
+                Ok(MainForm);
+                Ok(MainForm);
+                Assert.Equal("InbetriebnahmeAbschlussSpeichern", State(MainForm));
+                Konfiguration Konfig = Field<Konfiguration>(MainForm, "MainConfig");
                 // Eingaben der Schritte davor, wie OnInbetriebnahmeInfosChanged sie ablegt
                 MainForm.InbetriebnahmeProtokollInfo.IstInbetriebnahme = false;
                 MainForm.InbetriebnahmeProtokollInfo.Projekt.Bezeichnung = "Haus Ahorn";
                 MainForm.InbetriebnahmeProtokollInfo.Kunde.Name = "Kunz";
                 MainForm.InbetriebnahmeProtokollInfo.Notizen = "Filter geprüft";
-                AbschlussViewStore View = new AbschlussViewStore();
-                View.Ifc = Ifc;
-                View.Konfig = Konfig;
 
-                // Den Dateidialog des Views bedienen wie von Hand: Dateiname eintragen, Speichern
+                // Abgebrochener Dateidialog: nichts geschrieben, OK wieder angeboten
+                AnswerFileDialog(null);
+                Ok(MainForm);
+                Assert.True(Field<PictureBox>(MainForm, "PB_OkButton").Visible);
+                Assert.False(File.Exists(Ziel + ".pdf"));
+
+                // Den Dateidialog bedienen wie von Hand: Dateiname eintragen, Speichern
                 AnswerFileDialog(Ziel);
-                View.OnOkButtonPresssed(MainForm, EventArgs.Empty);
+                Ok(MainForm);
 
                 PdfDocument Doc = PdfReader.Open(Ziel + ".pdf", PdfDocumentOpenMode.Import);
                 string[] Texte = Doc.Pages.Cast<PdfPage>()

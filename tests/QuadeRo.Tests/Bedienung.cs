@@ -103,7 +103,8 @@ namespace QuadeRo.Tests
 
         /// <summary>
         /// Beantwortet den naechsten Dateidialog wie der Installateur: Pfad ins Namensfeld (unter
-        /// Mono das aufklappbare Eingabefeld des Dialogs), dann dessen Oeffnen/Speichern-Knopf.
+        /// Mono das aufklappbare Eingabefeld des Dialogs), dann dessen Oeffnen/Speichern-Knopf;
+        /// ohne Pfad (null) bricht er den Dialog ab.
         /// </summary>
         public static void AnswerFileDialog(string Pfad)
         {
@@ -121,8 +122,15 @@ namespace QuadeRo.Tests
                     }
                     return;
                 }
-                Find<ComboBox>(Dialog, C => C.DropDownStyle == ComboBoxStyle.DropDown).Single().Text = Pfad;
-                ((Button)Dialog.AcceptButton).PerformClick();
+                if (Pfad == null)
+                {
+                    ((Button)Dialog.CancelButton).PerformClick();
+                }
+                else
+                {
+                    Find<ComboBox>(Dialog, C => C.DropDownStyle == ComboBoxStyle.DropDown).Single().Text = Pfad;
+                    ((Button)Dialog.AcceptButton).PerformClick();
+                }
                 Beantwortet = true;
             };
             Warten.Start();

@@ -88,6 +88,7 @@ namespace QuadeRo.Tests
             using (UnitFixture Unit = new UnitFixture())
             {
                 Unit.Server.SetValue(243, 0, "1");
+                Unit.Server.SetValue(244, 0, "1");
                 // Hinweise Unterdruck (Bit 0), Tuer (Bit 2), Netz (Bit 7) und Feuchte (520 Bit 14)
                 Unit.Server.SetValue(521, 0, "133");
                 Unit.Server.SetValue(520, 0, "16384");
@@ -97,6 +98,22 @@ namespace QuadeRo.Tests
                     ButtonWithIcon Hinweise = HomeButton(Form, HomeScreenElements.HSE_Warnung);
                     Pump(() => Filter.Visible);
                     Assert.False(Hinweise.Visible);
+
+                    // Abfrage -> Filterwechsel -> Aussenfilter bietet den Filterwechsel schon vor dem Filter-Knopf an
+                    HomeButton(Form, HomeScreenElements.HSE_Abfrage).BTN.PerformClick();
+                    Find<ButtonWithIcon>(Field<Abfrage>(Form, "AbfrageWindow"), B => B.BTN_Index == 7).Single().BTN.PerformClick();
+                    ButtonWithValue Aussen = Find<ButtonWithValue>(Field<AbfrageView>(Form, "AbfrageElementShow"), B => B.BTN_Index == 1).Single();
+                    Aussen.ButtonPressed(Aussen, EventArgs.Empty);
+                    Assert.Equal("FilterwechselAussen", State(Form));
+                    Find<ButtonWithoutIcon>(Field<FilterwechselView>(Form, "FilterView"), B => B.BTN_Index == 1).Single().BTN.PerformClick();
+                    Ok(Form);
+                    Assert.Equal("1", Unit.Server.GetValue(241, 1));
+                    Assert.Equal("Filterwechsel", State(Form));
+                    Aussen = Find<ButtonWithValue>(Field<AbfrageView>(Form, "AbfrageElementShow"), B => B.BTN_Index == 1).Single();
+                    Pump(() => Aussen.LBL_Wert.Text == Properties.Resources.TXT_InOrdnung);
+                    Assert.Equal(Properties.Resources.TXT_InOrdnung, Aussen.LBL_Wert.Text);
+
+                    Home(Form);
                     Filter.BTN.PerformClick();
                     ButtonWithValue Geraet = Find<ButtonWithValue>(Field<AbfrageView>(Form, "AbfrageElementShow"), B => B.BTN_Index == 0).Single();
                     Geraet.ButtonPressed(Geraet, EventArgs.Empty);
