@@ -73,10 +73,9 @@ namespace QuadeRo
             else
             {
                 ButtonDesign.ButtonIpSubnetAddrSelection BTN_MaskedEdit = new ButtonDesign.ButtonIpSubnetAddrSelection();
-                // Each 0 requires a digit, so every octet takes exactly three digits. In a
-                // MaskedTextBox mask, '/' is the date separator, so the separator shown between
-                // octets follows the current culture.
-                BTN_MaskedEdit.maskedTextBox1.Mask = "000/000/000/000";
+                // Each 0 requires a digit, so every octet takes exactly three digits. The escaped
+                // dot is a literal, so the separator between octets does not follow the culture.
+                BTN_MaskedEdit.maskedTextBox1.Mask = @"000\.000\.000\.000";
                 // A blank prompt character leaves unfilled positions empty rather than showing the
                 // default underscore.
                 BTN_MaskedEdit.maskedTextBox1.PromptChar = ' ';
@@ -92,6 +91,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Controls.Clear();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
+                BTN_MaskedEdit.maskedTextBox1.Focus();
             }
         }
 
@@ -146,7 +146,7 @@ namespace QuadeRo
             else
             {
                 ButtonDesign.ButtonIpSubnetAddrSelection BTN_MaskedEdit = new ButtonDesign.ButtonIpSubnetAddrSelection();
-                BTN_MaskedEdit.maskedTextBox1.Mask = "000/000/000/000";
+                BTN_MaskedEdit.maskedTextBox1.Mask = @"000\.000\.000\.000";
                 BTN_MaskedEdit.maskedTextBox1.PromptChar = ' ';
                 BTN_MaskedEdit.OnInputChanged += new EventHandler(OnSubnetSelection);
 
@@ -160,6 +160,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Controls.Clear();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
+                BTN_MaskedEdit.maskedTextBox1.Focus();
             }
         }
 

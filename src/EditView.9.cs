@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuadeRo.ButtonDesign;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace QuadeRo
@@ -375,7 +376,8 @@ namespace QuadeRo
             IPAddress tempIP;
             ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
 
-            bool bRet = IPAddress.TryParse(Temp.maskedTextBox1.Text, out tempIP);
+            // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
+            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
             if (bRet == true)
             {
 
@@ -400,7 +402,8 @@ namespace QuadeRo
             IPAddress tempIP;
             ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
 
-            bool bRet = IPAddress.TryParse(Temp.maskedTextBox1.Text, out tempIP);
+            // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
+            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
             if (bRet == true)
             {
 

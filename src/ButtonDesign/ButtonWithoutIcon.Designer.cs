@@ -45,7 +45,7 @@ namespace QuadeRo.ButtonDesign
             this.BTN.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.BTN.Location = new System.Drawing.Point(0, 0);
             this.BTN.Name = "BTN";
-            this.BTN.Size = new System.Drawing.Size(238, 56);
+            this.BTN.Size = new System.Drawing.Size(238, 40);
             this.BTN.TabIndex = 4;
             this.BTN.Text = "Text";
             this.BTN.UseVisualStyleBackColor = false;
@@ -57,7 +57,7 @@ namespace QuadeRo.ButtonDesign
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.BTN);
             this.Name = "ButtonWithoutIcon";
-            this.Size = new System.Drawing.Size(238, 56);
+            this.Size = new System.Drawing.Size(238, 40);
             this.ResumeLayout(false);
 
         }

@@ -120,6 +120,16 @@ namespace QuadeRo.Tests
                 Assert.Contains(Shown, C => C is SettingsSaved);
                 Assert.Equal("Settings", State(Form));
                 Assert.Equal(1, Unit.Connect().Devices[0].Parameters[958].ReadFromDevice<ushort>(0));
+
+                // Element 17 IP-Adresse (32): die Eingabe bekommt den Fokus, jedes Oktett dezimal
+                Element = Find<ButtonWithValue>(Field<SettingsView>(Form, "SettingsWindow"), B => B.BTN_Index == 17).Single();
+                Element.ButtonPressed(Element, EventArgs.Empty);
+                ButtonIpSubnetAddrSelection Adresse = Find<ButtonIpSubnetAddrSelection>(Field<EditView>(Form, "EditWindow"), B => true).Single();
+                Assert.True(Adresse.maskedTextBox1.Focused);
+                Adresse.maskedTextBox1.Text = "192168001077";
+                Assert.True(Field<PictureBox>(Form, "PB_OkButton").Visible);
+                Ok(Form);
+                Assert.Equal(new byte[] { 192, 168, 1, 77 }, Unit.Connect().Devices[0].Parameters[32].ReadFromDevice<byte>());
             }
         }
 
