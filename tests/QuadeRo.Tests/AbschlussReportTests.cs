@@ -7,6 +7,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
 using PdfSharp.Pdf.Content.Objects;
 using PdfSharp.Pdf.IO;
+using QuadeRo.ButtonDesign;
 using Xunit;
 
 using static QuadeRo.Tests.Bedienung;
@@ -28,11 +29,9 @@ namespace QuadeRo.Tests
             using (GalvavanForm MainForm = ConnectByAddress())
             {
                 // Installateur-Level, dann Abschluss vom Home-Screen: Auswahl, Daten, Notizen, Speichern
-                HomeButton(MainForm, HomeScreenElements.HSE_Einstellung).BTN.PerformClick();
-                Find<ButtonDesign.ButtonWithIcon>(Field<Einstellungen>(MainForm, "EinstellungsWindow"), B => B.BTN_Index == 13).Single().BTN.PerformClick();
-                Ok(MainForm);
+                Installateur(MainForm);
                 Home(MainForm);
-                ButtonDesign.ButtonWithIcon Abschluss = HomeButton(MainForm, HomeScreenElements.HSE_Abschluss);
+                ButtonWithIcon Abschluss = HomeButton(MainForm, HomeScreenElements.HSE_Abschluss);
                 Pump(() => Abschluss.Visible);
                 Abschluss.BTN.PerformClick();
                 Ok(MainForm);

@@ -38,6 +38,14 @@ namespace QuadeRo.Tests
             return Form;
         }
 
+        /// <summary>Installateur-Level: Einstellungen → Installateur, beliebiger Code, OK; danach im Einstellungsmenue.</summary>
+        public static void Installateur(GalvavanForm Form)
+        {
+            HomeButton(Form, HomeScreenElements.HSE_Einstellung).BTN.PerformClick();
+            Find<ButtonWithIcon>(Field<Einstellungen>(Form, "EinstellungsWindow"), B => B.BTN_Index == 13).Single().BTN.PerformClick();
+            Ok(Form);
+        }
+
         public static void Ok(GalvavanForm Form)
         {
             Click(Form, "OnEditOkClicked");

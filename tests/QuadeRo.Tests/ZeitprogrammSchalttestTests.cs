@@ -68,8 +68,7 @@ namespace QuadeRo.Tests
             // liefe sonst in den folgenden Tests gegen das beendete Geraet weiter.
             using (SchalttestView Test = Field<SchalttestView>(Form, "Schalttest"))
             {
-                Einstellung(Form, 13);                      // Installateur, beliebiger Code
-                Ok(Form);
+                Installateur(Form);
                 Einstellung(Form, 9);                       // Schalttest
                 Ok(Form);
                 Assert.Equal(1u, Unit.Connect().Devices[0].Parameters[515].ReadFromDevice<uint>(0));
