@@ -129,6 +129,7 @@ namespace QuadeRo
             flowLayoutPanel1.AutoScroll = true;
 
             // Alle Elemente löschen
+            flowLayoutPanel1.Controls.DisposeAll<Control>();
             flowLayoutPanel1.Controls.Clear();
 
             // Layout stays suspended while buttons are added and resumes at the end.
@@ -257,9 +258,10 @@ namespace QuadeRo
         public void ElementTimerKill()
         {
             timer1.Stop();
-            foreach ( ButtonWithValue b in flowLayoutPanel1.Controls)
+            // In den Fehler- und Hinweisansichten (Index 5 und 6) hält das Panel andere Knöpfe
+            foreach (Control b in flowLayoutPanel1.Controls)
             {
-                b.ElementTimerKill();
+                (b as ButtonWithValue)?.ElementTimerKill();
             }
 
             // Device-Verbindung beenden

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace QuadeRo
@@ -22,6 +23,19 @@ namespace QuadeRo
             else
             {
                 action();
+            }
+        }
+
+        /// <summary>
+        /// Gibt die Controls des Typs T frei, vor Controls.Clear() für die, die danach nicht mehr
+        /// gebraucht werden; Dispose nimmt sie auch aus der Sammlung
+        /// </summary>
+        /// <param name="controls">Sammlung, aus der freigegeben wird</param>
+        public static void DisposeAll<T>(this Control.ControlCollection controls) where T : Control
+        {
+            foreach (T control in controls.OfType<T>().ToList())
+            {
+                control.Dispose();
             }
         }
     }

@@ -264,6 +264,7 @@ namespace QuadeRo
             switch ((SchalttestStates)this.SchalttestState)
             {
                 case SchalttestStates.SchalttestState_Init:
+                    this.flowLayoutPanel1.Controls.DisposeAll<ButtonDesign.ButtonWithValue>();
                     this.flowLayoutPanel1.Controls.Clear();
                     this.flowLayoutPanel1.AutoScroll = false;
 
@@ -333,6 +334,7 @@ namespace QuadeRo
                     this.flowLayoutPanel1.AutoScrollPosition = this.flowLayoutPanel1.PointToClient(new Point(0, 0));
                     this.flowLayoutPanel1.AutoScroll = false;
                     this.flowLayoutPanel1.Update();
+                    this.flowLayoutPanel1.Controls.DisposeAll<ButtonDesign.ButtonWithValue>();
                     this.flowLayoutPanel1.Controls.Clear();
                    
 
@@ -390,6 +392,7 @@ namespace QuadeRo
             }
 
             this.flowLayoutPanel1.AutoScroll = true;
+            this.flowLayoutPanel1.Controls.DisposeAll<ButtonDesign.ButtonWithValue>();
             this.flowLayoutPanel1.Controls.Clear();
             this.flowLayoutPanel1.SuspendLayout();
             this.ActualIndexElement = ViewIndex;
@@ -428,8 +431,8 @@ namespace QuadeRo
         }
 
         /// <summary>
-        /// Every panel control is cast without a null check, so this expects the panel to hold only
-        /// buttons, as it does in Active. In Init and End the panel holds TBL_Layout instead.
+        /// Stops the timers of the buttons in the panel. In Init and End the panel holds TBL_Layout
+        /// instead, which is skipped.
         /// </summary>
         public void ElementTimerKill()
         {
@@ -437,7 +440,7 @@ namespace QuadeRo
             foreach (Control control in this.flowLayoutPanel1.Controls)
             {
                 ButtonDesign.ButtonWithValue BTN_View = control as ButtonDesign.ButtonWithValue;
-                BTN_View.ElementTimerKill();
+                BTN_View?.ElementTimerKill();
             }
 
             Konfig.LostMyDevice();
@@ -733,12 +736,15 @@ namespace QuadeRo
                     {
                         sdfd = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
                         // The low pressure test is started only when 266 reads 0, by writing 5. If
-                        // it reads non-zero, nothing is written, yet the method still returns true
-                        // and marks the element active.
+                        // it reads non-zero, nothing is written and the method returns false.
                         if (sdfd == 0)
                         {
                             this.Ifc.Devices[0].Parameters[515].WriteToDevice<UInt32>(0, 0);		//Schalttest deactivate
                             this.Ifc.Devices[0].Parameters[266].WriteToDevice<UInt16>(5, 0);    //Start Schalttest
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
                     catch

@@ -134,6 +134,7 @@ namespace QuadeRo
 
             flowLayoutPanel1.AutoScroll = true;
             // Alle Elemente löschen
+            flowLayoutPanel1.Controls.DisposeAll<ButtonWithValue>();
             flowLayoutPanel1.Controls.Clear();
 
             flowLayoutPanel1.SuspendLayout();
@@ -211,6 +212,7 @@ namespace QuadeRo
             ButtonWithValue btn = sender as ButtonWithValue;
 
             // Erstelle die Selections View erstmal wird alles gelöscht
+            flowLayoutPanel1.Controls.DisposeAll<ButtonWithValue>();
             flowLayoutPanel1.Controls.Clear();
 
             // Aktueller Button
