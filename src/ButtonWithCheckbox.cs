@@ -64,7 +64,8 @@ namespace QuadeRo
             // both in step.
             CBX.Checked = IsSelected;
             // Raised after the change so handlers read the new IsSelected.
-            ButtonPressed(this, EventArgs.Empty);
+            if (ButtonPressed != null)
+                ButtonPressed(this, EventArgs.Empty);
         }
 
         // Mousemovements, no Hover function needed, because Aqua is HoverColor and Checked will stay Aqua

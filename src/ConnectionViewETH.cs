@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Text.RegularExpressions;
 
 using QuadeRo.ButtonDesign;
 
@@ -410,6 +411,7 @@ namespace QuadeRo
         {
             Panels.ConnectionViewEthHelpWindow Fenster = new Panels.ConnectionViewEthHelpWindow();
             Fenster.ShowDialog();
+            Fenster.Dispose();
         }
 
         /// <summary>
@@ -423,14 +425,18 @@ namespace QuadeRo
             
             string TextIpAddr = this.MTB_IpAddr.Text;
             // Spaces are removed first so that blank positions inside the masked text do not make
-            // the parse fail.
-            TextIpAddr = TextIpAddr.Replace(" ", "");
+            // the parse fail. Leading zeros are dropped, so each octet reads as decimal (001 → 1).
+            TextIpAddr = Regex.Replace(TextIpAddr.Replace(" ", ""), @"\b0+(?=\d)", "");
             try
             {
                 if (IPAddress.TryParse(TextIpAddr, out OutIpAddress))
                 {
                     this.BTN_Verbinden.Visible = true;
                     this.MyIpAddr = OutIpAddress;
+                }
+                else
+                {
+                    this.BTN_Verbinden.Visible = false;
                 }
             }
             catch { }

@@ -21,6 +21,8 @@ namespace QuadeRo
         public Konfiguration Konfig;
 
         private Device OfflineDevice;
+        // Fehler des letzten Einspielens, null wenn es gelang
+        private Exception LoadError;
 
         public DatensatzLadenSpeichernView()
         {
@@ -45,6 +47,7 @@ namespace QuadeRo
             MyBGW.DoWork += new DoWorkEventHandler(MyBGW_DoWork);
             MyBGW.WorkerReportsProgress = true;
             MyBGW.ProgressChanged += new ProgressChangedEventHandler(MyBGW_ProgressChanged);
+            MyBGW.RunWorkerCompleted += new RunWorkerCompletedEventHandler(MyBGW_RunWorkerCompleted);
 
             PB_Datensatz.Visible = false;
             LBL_Fortschritt.Visible = false;
@@ -52,6 +55,24 @@ namespace QuadeRo
             LBL_Info2.Visible = false;
             LBL_Info3.Visible = false;
             LBL_Info4.Visible = false;
+        }
+
+        private void MyBGW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Ein Fehler beim Lesen der Datei oder beim Schreiben eines Parameters
+            LoadError = e.Error;
+        }
+
+        /// <summary>
+        /// Die Übertragung ist fehlgeschlagen: das Gerät bleibt verbunden, die zyklische Abfrage
+        /// läuft weiter, die Knöpfe kommen zurück und der Grund steht darunter.
+        /// </summary>
+        private void TransferFailed(Exception Error)
+        {
+            OnRestartCyclicCommunication(this, EventArgs.Empty);
+            ResetView();
+            LBL_Info4.Text = Error.Message;
+            LBL_Info4.Visible = true;
         }
 
         private void MyBGW_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -72,7 +93,7 @@ namespace QuadeRo
             float PercStep = 0;
             float Perc = 0;
             OfflineDevice = Device.ReadFromFile(SaveLoadFilename);
-            if (OfflineDevice.Parameters.Count > 0)
+            if (OfflineDevice != null && OfflineDevice.Parameters.Count > 0)
             {
                 // With 40 parameters each one adds 2.5, so the reports run 3 (2.5 rounded), 5, 8,
                 // … up to 100.
@@ -191,8 +212,8 @@ namespace QuadeRo
                 SaveLoadFilename = Dlg.FileName;
 
                 // Callers must subscribe this event and OnKillConnenction first, since both are
-                // invoked without a null check. Cyclic communication is not restarted on this path
-                // because the connection is dropped at the end.
+                // invoked without a null check. Cyclic communication is restarted only when the
+                // transfer fails, because the connection is dropped at the end.
                 OnStopCyclicCommunication(this, EventArgs.Empty);
 
                 MyBGW.RunWorkerAsync(this);
@@ -205,6 +226,12 @@ namespace QuadeRo
                 {
                     System.Threading.Thread.Sleep(100);
                     Application.DoEvents();
+                }
+                if (LoadError != null)
+                {
+                    // Nichts speichern und nicht neu starten, was nicht übertragen wurde
+                    TransferFailed(LoadError);
+                    return;
                 }
 
                 LBL_Info3.Text = "Einstellungen werden gespeichert...";
@@ -268,9 +295,17 @@ namespace QuadeRo
                 PB_Datensatz.PerformStep();
                 // Runs on the UI thread, so the screen does not repaint until the read and the
                 // file write finish.
-                Ifc.Devices[0].ReadAllParameterValues(false);
-                PB_Datensatz.PerformStep();
-                Ifc.Devices[0].WriteToFile(DataSetFile);
+                try
+                {
+                    Ifc.Devices[0].ReadAllParameterValues(false);
+                    PB_Datensatz.PerformStep();
+                    Ifc.Devices[0].WriteToFile(DataSetFile);
+                }
+                catch (Exception Error)
+                {
+                    TransferFailed(Error);
+                    return;
+                }
                 PB_Datensatz.PerformStep();
                 // Unlike loading, the unit stays connected here, so cyclic communication resumes
                 // once the file is written.

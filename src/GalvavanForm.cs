@@ -505,7 +505,7 @@ namespace QuadeRo
                 {
                     return; // no device found
                 }
-                if (ParaIfc.Devices[0].Description.CompareTo("DRATELIO GALVAVAN G3") == 1)
+                if (ParaIfc.Devices[0].Description.StartsWith("DRATELIO GALVAVAN G3"))
                 {
                     // All parameters are read before the version bytes. Parameters 2 and 3 then
                     // hold the high and low version byte. Every view gets the interface before
@@ -577,7 +577,7 @@ namespace QuadeRo
                             {
                                 ConnectionViewETHPanel.ConnectionEstablished.Invoke(this, EventArgs.Empty);
                                 ParaIfc.Devices[0].DeviceInitialize(true, true);
-                                if (ParaIfc.Devices[0].Description.CompareTo("DRATELIO GALVAVAN G3") == 1)
+                                if (ParaIfc.Devices[0].Description.StartsWith("DRATELIO GALVAVAN G3"))
                                 {
                                     ParaIfc.Devices[0].ReadAllParameterValues(true);
                                     this.DeviceVersionHigh = ParaIfc.Devices[0].Parameters[2].ReadFromDevice<byte>();
@@ -644,7 +644,7 @@ namespace QuadeRo
                         {
                             ParaIfc.Devices[0].DeviceInitialize(true, true);
                             ConnectionViewETHPanel.ConnectionEstablished.Invoke(this, EventArgs.Empty);
-                            if (ParaIfc.Devices[0].Description.CompareTo("DRATELIO GALVAVAN G3") == 1)
+                            if (ParaIfc.Devices[0].Description.StartsWith("DRATELIO GALVAVAN G3"))
                             {
                                 ParaIfc.Devices[0].ReadAllParameterValues(true);
                                 this.DeviceVersionHigh = ParaIfc.Devices[0].Parameters[2].ReadFromDevice<byte>();

@@ -992,10 +992,10 @@ namespace QuadeRo
             float fValue = Value;
             float fTemp = 0;
 
-            // round as needed
+            // round as needed; below zero the remainder's amount is rounded and added with the sign
             fValue = fValue * 10;
-            fTemp = (fValue % 10);
-            fValue = fValue - fTemp;
+            fTemp = Math.Abs(fValue % 10);
+            fValue = fValue - (fValue % 10);
             if (fTemp < 2.5)
             {
                 fTemp = 0;
@@ -1008,7 +1008,7 @@ namespace QuadeRo
             {
                 fTemp = 10;
             }
-            fValue = fValue + fTemp;
+            fValue = fValue + (Value < 0 ? -fTemp : fTemp);
 
             // to dispaly value (C)
             fValue = fValue / 10;

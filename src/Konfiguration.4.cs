@@ -1040,6 +1040,7 @@ namespace QuadeRo
                 AussenfilterVorhanden = 0;
                 EvuSperreKonfiguriert = 0;
                 LegionellenschutzKonfiguriert = 0;
+                GsmKonfiguriert = 0;
                 SpracheEinstellenMoeglich = false;
                 if (ReadParameterValues_Worker.CancellationPending == true)
                 {

@@ -43,8 +43,9 @@ namespace QuadeRo.ButtonDesign
             // Sets the chart backrgound
             chart1.BackColor = Color.CornflowerBlue;
 
-            // Clear the Series
+            // Clear the Series and the titles of an earlier call
             chart1.Series.Clear();
+            chart1.Titles.Clear();
 
             // DayIndex counts from Sunday = 0 to Saturday = 6.
             if (ShowDay)
@@ -105,7 +106,9 @@ namespace QuadeRo.ButtonDesign
             chart1.ChartAreas[0].AxisY.Minimum = 0;
             chart1.ChartAreas[0].AxisY.Interval = 1;
             // Each label spans from its level to level + 0.1, which puts the text at that level's
-            // gridline. The ForeColor lines index the labels in the order they were added.
+            // gridline. The ForeColor lines index the labels in the order they were added, so the
+            // labels of an earlier call are removed first.
+            chart1.ChartAreas[0].AxisY.CustomLabels.Clear();
             chart1.ChartAreas[0].AxisY.CustomLabels.Add(0, 0.1, QuadeRo.Properties.Resources.TXT_WET_Luftstufe_Aus);
             chart1.ChartAreas[0].AxisY.CustomLabels[0].ForeColor = Color.White;
             chart1.ChartAreas[0].AxisY.CustomLabels.Add(1, 1.1, QuadeRo.Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz);

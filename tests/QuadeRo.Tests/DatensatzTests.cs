@@ -38,6 +38,26 @@ namespace QuadeRo.Tests
                 Pump(() => Datensatz.Visible && Field<Konfiguration>(Form, "MainConfig").MyBackgroudWorkerHasStopped);
                 Datensatz.BTN.PerformClick();
                 DatensatzLadenSpeichernView View = Field<DatensatzLadenSpeichernView>(Form, "DatensatzHandlingView");
+                Konfiguration Konfig = Field<Konfiguration>(Form, "MainConfig");
+
+                // Misslingt das Auslesen oder Einspielen, bleibt das Geraet verbunden, die Abfrage
+                // laeuft wieder, die Knoepfe und der Grund stehen da
+                void Misslingt(ButtonWithoutIcon Knopf)
+                {
+                    AnswerFileDialog(Datei);
+                    Knopf.BTN.PerformClick();
+                    Assert.Equal("DatensatzLadenSpeichern", State(Form));
+                    Assert.True(Knopf.Visible && Field<Label>(View, "LBL_Info4").Visible);
+                    Assert.False(Konfig.MyBackgroudWorkerStop);
+                }
+                // Ein Wert, den das Geraet nicht lesbar liefert
+                Unit.Server.SetValue(958, 0, "x");
+                Misslingt(View.BTN_DatensatzSpeichern);
+                Unit.Server.SetValue(958, 0, "0");
+                // Eine Datei, die kein Datensatz ist
+                File.WriteAllText(Datei, "kein Datensatz");
+                Misslingt(View.BTN_DatensatzLaden);
+                File.Delete(Datei);
 
                 AnswerFileDialog(Datei);
                 View.BTN_DatensatzSpeichern.BTN.PerformClick();

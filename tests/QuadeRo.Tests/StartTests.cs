@@ -58,6 +58,50 @@ namespace QuadeRo.Tests
         }
 
         [Fact]
+        public void TheAddressFieldOffersVerbindenOnlyForTheAddressItShows()
+        {
+            using (GalvavanForm Form = Start())
+            {
+                // Der Name des Geraets loest hier nicht auf: die Ansicht bietet die Adresse an
+                Find<ButtonWithoutIcon>(Field<Intro>(Form, "IntroWindow"), B => B.BTN.Text == "Ethernet").Single().BTN.PerformClick();
+                ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
+                ButtonWithoutIcon Verbinden = Field<ButtonWithoutIcon>(Eth, "BTN_Verbinden");
+
+                // Die Maske zeigt 192.168.001.077; 077 ist dezimal 77, nicht oktal 63
+                Eth.MTB_IpAddr.Text = "192168001077";
+                Assert.True(Verbinden.Visible);
+                Assert.Equal(IPAddress.Parse("192.168.1.77"), Eth.MyIpAddr);
+
+                // Letzter Block geloescht: keine Adresse mehr, kein Verbinden
+                Eth.MTB_IpAddr.Text = "192168001";
+                Assert.False(Verbinden.Visible);
+            }
+        }
+
+        [Fact]
+        public void OnlyAUnitOfTheTypeIsAccepted()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            {
+                FieldInfo Bezeichnung = typeof(GalvavanUnit.UnitServer).GetField("Description", BindingFlags.NonPublic | BindingFlags.Instance);
+                Bezeichnung.SetValue(Unit.Server, "DRATELIO GALVAVAN G3");
+                using (GalvavanForm Form = ConnectByAddress())
+                {
+                    Assert.Equal("Home", State(Form));
+                }
+
+                Bezeichnung.SetValue(Unit.Server, "DRATELIO GALVAVAN G4");
+                using (GalvavanForm Form = Start())
+                {
+                    ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
+                    Eth.MyIpAddr = IPAddress.Loopback;
+                    Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+                    Assert.NotEqual("Home", State(Form));
+                }
+            }
+        }
+
+        [Fact]
         public void UsbReachesHomeOnlyWhenTheUnitAnswers()
         {
             using (UnitFixture Unit = new UnitFixture())
@@ -107,12 +151,17 @@ namespace QuadeRo.Tests
                 Content(Form).ControlAdded += (s, e) => Shown.Add(e.Control);
 
                 HomeButton(Form, HomeScreenElements.HSE_Einstellung).BTN.PerformClick();
-                // Gruppe 0 Grundeinstellungen
+                // Gruppe 0 Grundeinstellungen, zweimal geoeffnet: die Liste davor wird freigegeben
                 Find<ButtonWithIcon>(Field<Einstellungen>(Form, "EinstellungsWindow"), B => B.BTN_Index == 0).Single().BTN.PerformClick();
-                Assert.Equal("Settings", State(Form));
-                // Element 4 Legionellenschutz (958, Ja/Nein), im Geraet 0
                 ButtonWithValue Element = Find<ButtonWithValue>(Field<SettingsView>(Form, "SettingsWindow"), B => B.BTN_Index == 4).Single();
+                Back(Form);
+                Find<ButtonWithIcon>(Field<Einstellungen>(Form, "EinstellungsWindow"), B => B.BTN_Index == 0).Single().BTN.PerformClick();
+                Assert.True(Element.IsDisposed);
+                Assert.Equal("Settings", State(Form));
+                // Element 4 Legionellenschutz (958, Ja/Nein), im Geraet 0; die Liste wird beim Druecken freigegeben
+                Element = Find<ButtonWithValue>(Field<SettingsView>(Form, "SettingsWindow"), B => B.BTN_Index == 4).Single();
                 Element.ButtonPressed(Element, EventArgs.Empty);
+                Assert.True(Element.IsDisposed);
                 Assert.Equal("Edit", State(Form));
                 Find<ButtonWithoutIcon>(Field<EditView>(Form, "EditWindow"), B => B.BTN_Index == 1).Single().BTN.PerformClick();
                 Ok(Form);
@@ -149,6 +198,11 @@ namespace QuadeRo.Tests
                 // Raumtemperatur des Geraets
                 Pump(() => Rows[0].LBL_Wert.Text != "-");
                 Assert.Equal("21.5 °C", Rows[0].LBL_Wert.Text);
+
+                // Zurueck und wieder geoeffnet: die Zeilen davor werden freigegeben
+                Back(Form);
+                Find<ButtonWithIcon>(Field<Abfrage>(Form, "AbfrageWindow"), B => B.BTN_Index == 1).Single().BTN.PerformClick();
+                Assert.True(Rows[0].IsDisposed);
             }
         }
 
