@@ -291,7 +291,7 @@ namespace QuadeRo
 
             // Clearing first replaces the previous edit control, so Panel2 holds exactly one
             // input.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(NewDateTime);
             splitContainer1.Panel2.Show();
         }
@@ -331,7 +331,7 @@ namespace QuadeRo
                 NewFerienbetriebAbsenk.CBOX_Selection.Items.AddRange(Item);
             }
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(NewFerienbetriebAbsenk);
             splitContainer1.Panel2.Show();
 
@@ -437,7 +437,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item);}
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -604,7 +604,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item); }
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -756,7 +756,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item); }
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -828,7 +828,7 @@ namespace QuadeRo
             ButtonInstallateurKennwort Input = new ButtonInstallateurKennwort();
             Input.OnInputChanged += OnValueSelectionInstallateurKennwort;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Input);
             splitContainer1.Panel2.Show();
         }

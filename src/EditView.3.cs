@@ -33,7 +33,7 @@ namespace QuadeRo
             {
                 // Panel1 is cleared and collapsed so the notice takes the whole view. Panel2 is
                 // cleared first so the notice is its only content.
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -88,7 +88,7 @@ namespace QuadeRo
                 tmp |= ((uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(3));
                 ActualValue = (float)tmp;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
                 BTN_MaskedEdit.maskedTextBox1.Focus();
@@ -110,7 +110,7 @@ namespace QuadeRo
 
             if (RTrip == 1)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -157,7 +157,7 @@ namespace QuadeRo
                 tmp |= ((uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(3));
                 ActualValue = (float)tmp;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
                 BTN_MaskedEdit.maskedTextBox1.Focus();
@@ -191,7 +191,7 @@ namespace QuadeRo
             // catches it.
             BTN_DateTimePicker.dateTimePicker1.Value = new DateTime((int)year, (int)month, (int)day);
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);
             splitContainer1.Panel2.Show();
         }
@@ -231,7 +231,7 @@ namespace QuadeRo
 
             BTN_DateTimePicker.dateTimePicker1.Value = new DateTime(year, month, day, hour, min, sec);
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);
             splitContainer1.Panel2.Show();
         }
@@ -256,7 +256,7 @@ namespace QuadeRo
             BTN_Nein.BTN_Index = 0;
 
             // Panel2 is cleared before the buttons are added, so only this pair is shown.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -318,7 +318,7 @@ namespace QuadeRo
             BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
             BTN_Nein.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -375,7 +375,7 @@ namespace QuadeRo
             // Index 2, not 0, distinguishes the second choice from the first.
             BTN_Nein.BTN_Index = 2;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -446,7 +446,7 @@ namespace QuadeRo
 
             if(Rückmeldung==0)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -493,7 +493,7 @@ namespace QuadeRo
                 BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
                 BTN_Nein.BTN_Index = 0;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 // The notice branch collapses Panel1. This reopens it in case an earlier call on
                 // the same splitContainer left it collapsed.
                 splitContainer1.Panel1Collapsed = false;
@@ -534,7 +534,7 @@ namespace QuadeRo
 
             if (Rückmeldung == 0)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -599,7 +599,7 @@ namespace QuadeRo
                 splitContainer1.Panel1Collapsed = false;
                 BTN_Nein.BTN_Index = 5;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Ja);
                 splitContainer1.Panel2.Controls.Add(BTN_Nein);
                 splitContainer1.Panel2.Show();

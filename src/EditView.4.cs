@@ -19,7 +19,7 @@ namespace QuadeRo
         {
             var label = new Label();
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel1.Controls.Clear();
             splitContainer1.AutoScroll = false;
             splitContainer1.Panel1Collapsed = true;
@@ -94,7 +94,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -187,7 +187,7 @@ namespace QuadeRo
                     // The only button in this view, so its index is 0. It uses its own handler
                     // rather than EditViewButtonPressed.
                     newButtonQuittieren.BTN_Index = 0;
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(newButtonQuittieren);
                     splitContainer1.Panel2.Show();
                     LBL_BezeichnungWert.Text = ErrorGetText(errorid, errorsubid);
@@ -197,7 +197,7 @@ namespace QuadeRo
                     LBL_BezeichnungWert.Text = ErrorGetText(errorid, errorsubid);
                     // Panel2 is still cleared and shown, so no button from an earlier view remains
                     // next to a fault that cannot be acknowledged.
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Show();
                 }
             }
@@ -653,7 +653,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -722,7 +722,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -794,7 +794,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 1;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();

@@ -31,7 +31,7 @@ namespace QuadeRo
 
             // Clearing first removes the previous screen's controls, so only this screen's choices
             // remain in Panel2.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Luftheizung);
             splitContainer1.Panel2.Controls.Add(BTN_LuftOderTwa);
             splitContainer1.Panel2.Show();
@@ -110,7 +110,7 @@ namespace QuadeRo
             BTN_Italienisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
             BTN_Italienisch.BTN_Index = 3;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Deutsch);
             splitContainer1.Panel2.Controls.Add(BTN_Englisch);
             splitContainer1.Panel2.Controls.Add(BTN_Franzoesisch);
@@ -175,7 +175,7 @@ namespace QuadeRo
             splitContainer1.Panel1.Controls.Clear();
             splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
             splitContainer1.Panel1.Show();
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Betriebsart_Aus);
             splitContainer1.Panel2.Controls.Add(BTN_Betriebsart_Warmwasser);
             splitContainer1.Panel2.Controls.Add(BTN_Betriebsart_Manuell);
@@ -233,7 +233,7 @@ namespace QuadeRo
                 case 0:
                 case 5:
                 case 6:
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel1.Controls.Clear();
                     splitContainer1.AutoScroll = false;
                     LBL_BezeichnungWert.Text = Properties.Resources.TXT_LuftstufeNichtMoeglich;
@@ -286,7 +286,7 @@ namespace QuadeRo
                     BTN_Luftstufe_Intensiv.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
                     BTN_Luftstufe_Intensiv.BTN_Index = 4;
 
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Aus);
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Feuchteschutz);
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Reduziert);
@@ -335,7 +335,7 @@ namespace QuadeRo
                     BTN_Luftstufe_Stoss.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
                     BTN_Luftstufe_Stoss.BTN_Index = 5;
 
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Aus_2);
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Feuchteschutz_2);
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Reduziert_2);
@@ -377,7 +377,7 @@ namespace QuadeRo
             BTN_Inaktiv.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
             BTN_Inaktiv.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Aktiv);
             splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
             splitContainer1.Panel2.Show();
@@ -460,7 +460,7 @@ namespace QuadeRo
                 // MenueStep at 0, that case shows the notice instead of the buttons.
                 if (Ventilationmod == 0 && MenueStep == 0)
                 {
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel1.Controls.Clear();
                     splitContainer1.AutoScroll = false;
                     // Panel1 is collapsed before TBL_Layout copies Panel2's width and height
@@ -515,7 +515,7 @@ namespace QuadeRo
                     // MenueStep is reset to 0 here, so a nonzero step skips the notice only once.
                     // The next call checks Ventilationmod again.
                     MenueStep = 0;
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(BTN_Aktiv);
                     splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
                     splitContainer1.Panel2.Show();

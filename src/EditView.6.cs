@@ -86,7 +86,7 @@ namespace QuadeRo
                 // Sunday while the index order starts at Sunday.
                 SO_Button.BTN_Index = 0;
 
-                this.splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 this.splitContainer1.Panel2.Controls.Add(MO_Button);
                 this.splitContainer1.Panel2.Controls.Add(DI_Button);
                 this.splitContainer1.Panel2.Controls.Add(MI_Button);
@@ -104,7 +104,7 @@ namespace QuadeRo
                 UInt32 counter = 0;
 
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
 
 
                 // Takes the lowest selected index as the day to load. Because Sunday is 0, a
@@ -179,7 +179,7 @@ namespace QuadeRo
             {
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
 
                 ZeitprogrammEditSegment Segment_0 = new ZeitprogrammEditSegment();
                 ZeitprogrammEditSegment Segment_1 = new ZeitprogrammEditSegment();
@@ -233,7 +233,7 @@ namespace QuadeRo
             }
             else if (ZeitProgrammEditState == 3)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
                 ButtonWithSelection SelectionButton = new ButtonWithSelection();
@@ -321,7 +321,7 @@ namespace QuadeRo
 
             else if (ZeitProgrammEditState == 4)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
                 ButtonWithSelection SelectionButton = new ButtonWithSelection();
@@ -399,7 +399,7 @@ namespace QuadeRo
 
             else if (ZeitProgrammEditState == 5)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
                 ButtonWithSelection SelectionButton = new ButtonWithSelection();
@@ -451,7 +451,7 @@ namespace QuadeRo
 
             else if (ZeitProgrammEditState == 6)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
                 // States 6 and 7 build the same chart preview from ZeitProgrammEditTag. They
@@ -471,7 +471,7 @@ namespace QuadeRo
             }
             else if (ZeitProgrammEditState == 7)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
                 ZeitProgrammView ZpView = new ZeitProgrammView();

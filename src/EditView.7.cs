@@ -71,7 +71,7 @@ namespace QuadeRo
                 BTN_Sonntag.BTN_Index = 0;
 
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
 
                 // Panel zum zuweisen der Laufzeit einrichten
                 splitContainer1.Panel2.Controls.Add(BTN_Montag);
@@ -93,7 +93,7 @@ namespace QuadeRo
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 // Every state throws away the controls of the previous view and builds new ones.
                 // Nothing in Panel2 survives a state change.
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 // The first selected day wins, counting from Sunday at index 0. If several days
                 // are selected, only the lowest index is edited. If none is selected,
                 // ZeitProgrammEditDaySelection keeps its previous value.
@@ -170,7 +170,7 @@ namespace QuadeRo
                 // This state does not call LadeZeitprogrammSommer. The segments are redrawn from
                 // ZeitProgrammEditTag as it stands, so values just picked in states 3 to 5 are
                 // shown rather than being overwritten by the stored program.
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 ZeitprogrammEditSegment BTN_Segment1 = new ZeitprogrammEditSegment();
                 ZeitprogrammEditSegment BTN_Segment2 = new ZeitprogrammEditSegment();
@@ -231,7 +231,7 @@ namespace QuadeRo
             else if (ZeitProgrammEditState == 3)
             {
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 ButtonWithSelection BTN_StartTime = new ButtonWithSelection();
 
@@ -318,7 +318,7 @@ namespace QuadeRo
             else if (ZeitProgrammEditState == 4)
             {
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 ButtonWithSelection BTN_EndTime = new ButtonWithSelection();
                 // Panel zum zuweisen der Laufzeit einrichten
@@ -393,7 +393,7 @@ namespace QuadeRo
             else if (ZeitProgrammEditState == 5)
             {
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 ButtonWithSelection BTN_Ls = new ButtonWithSelection();
                 // Panel zum zuweisen der Laufzeit einrichten
@@ -447,7 +447,7 @@ namespace QuadeRo
             else if (ZeitProgrammEditState == 6)
             {
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
 
                 // A new chart view is created on every visit, and the chart is built only when
@@ -468,7 +468,7 @@ namespace QuadeRo
             {
 
                 // Panel bereinigen
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
 
                 ZeitProgrammView ZpView = new ZeitProgrammView();

@@ -63,7 +63,7 @@ namespace QuadeRo
                 // Clearing first drops the buttons of the previous state. The buttons and their
                 // handlers are created fresh on every call, so nothing carries over except the
                 // selection arrays.
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Montag);
                 splitContainer1.Panel2.Controls.Add(BTN_Dienstag);
                 splitContainer1.Panel2.Controls.Add(BTN_Mittwoch);
@@ -125,7 +125,7 @@ namespace QuadeRo
                 // the season button apart from the day buttons. It always starts unchecked.
                 BTN_Winter.BTN_Index = 0x07;
                 BTN_Winter.SelectState(false);
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 // The source day is left out of the same-season target list, so a day cannot be
                 // picked as a copy target for itself. It is still built with its stored selection
                 // state, but it is not added to the panel.
@@ -194,7 +194,7 @@ namespace QuadeRo
                 BTN_Sonntag.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
                 BTN_Sonntag.BTN_Index = 0x00;
                 BTN_Sonntag.SelectState(false);
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Montag);
                 splitContainer1.Panel2.Controls.Add(BTN_Dienstag);
                 splitContainer1.Panel2.Controls.Add(BTN_Mittwoch);
@@ -252,7 +252,7 @@ namespace QuadeRo
                 BTN_Sonntag.ButtonSelectText(Properties.Resources.TXT_WET_Sonntag);
                 BTN_Sonntag.ButtonPressed += OnZeitprogrammCopyDaySelection;
                 BTN_Sonntag.BTN_Index = 0x00;
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Montag);
                 splitContainer1.Panel2.Controls.Add(BTN_Dienstag);
                 splitContainer1.Panel2.Controls.Add(BTN_Mittwoch);
@@ -310,7 +310,7 @@ namespace QuadeRo
                 BTN_Winter.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
                 BTN_Winter.BTN_Index = 0x07;
                 BTN_Winter.SelectState(false);
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 if (ZeitProgrammEditDaySelection != BTN_Montag.BTN_Index)
                     splitContainer1.Panel2.Controls.Add(BTN_Montag);
                 if (ZeitProgrammEditDaySelection != BTN_Dienstag.BTN_Index)
@@ -373,7 +373,7 @@ namespace QuadeRo
                 BTN_Sonntag.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionSommer;
                 BTN_Sonntag.BTN_Index = 0x00;
                 BTN_Sonntag.SelectState(false);
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Montag);
                 splitContainer1.Panel2.Controls.Add(BTN_Dienstag);
                 splitContainer1.Panel2.Controls.Add(BTN_Mittwoch);

@@ -30,7 +30,7 @@ namespace QuadeRo
 
             // Panel2 is reused by every editor, so the previous editor's controls are removed
             // before the new ones are added.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung1);
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung2);
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung3);
@@ -102,7 +102,7 @@ namespace QuadeRo
             // OnTextBoxGsmSimPin_ValueChanged once before any key is pressed.
             Inputfield.maskedTextBox1.Text = Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].WertText;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Inputfield);
             splitContainer1.Panel2.Show();
         }
@@ -126,7 +126,7 @@ namespace QuadeRo
             // through OnTextBoxGsmPwd_ValueChanged as soon as it is loaded.
             Inputfield.maskedTextBox1.Text = Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].WertText;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Inputfield);
             splitContainer1.Panel2.Show();
         }
@@ -151,7 +151,7 @@ namespace QuadeRo
             // OnTextBoxGsmNotfallNr_ValueChanged on load.
             Inputfield.maskedTextBox1.Text = Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].WertText;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Inputfield);
             splitContainer1.Panel2.Show();
         }
@@ -203,7 +203,7 @@ namespace QuadeRo
             ButtonWertAenderung9.ButtonPressed += EditViewButtonPressed;
             ButtonWertAenderung9.BTN_Index = 8;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung1);
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung2);
             splitContainer1.Panel2.Controls.Add(ButtonWertAenderung3);
@@ -323,7 +323,7 @@ namespace QuadeRo
                 // ZeitProgrammViewDaySelection then holds this index, not the button position.
                 ButtonWertAenderung7.BTN_Index = 0;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung1);
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung2);
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung3);
@@ -340,7 +340,7 @@ namespace QuadeRo
                 // View: Zeitprogramm (winter) - Tagesansicht
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBetrachten;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 ButtonDesign.ZeitProgrammView ZP_View = new ButtonDesign.ZeitProgrammView();
                 // The view is placed in the panel before ResizeToFit, so it is sized against
                 // Panel2.
@@ -419,7 +419,7 @@ namespace QuadeRo
                 // winter and summer programs read the same day for the same button.
                 ButtonWertAenderung7.BTN_Index = 0;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung1);
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung2);
                 splitContainer1.Panel2.Controls.Add(ButtonWertAenderung3);
@@ -436,7 +436,7 @@ namespace QuadeRo
                 // View: Zeitprogramm (sommer) - Tagesansicht
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitSommerBetrachten;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 ButtonDesign.ZeitProgrammView ZP_View = new ButtonDesign.ZeitProgrammView();
                 splitContainer1.Panel2.Controls.Add(ZP_View);
                 splitContainer1.Panel2.Show();

@@ -648,6 +648,24 @@ namespace QuadeRo
         }
 
         /// <summary>
+        /// Empties Panel2 for the next editor and disposes what it held, so the window handles of
+        /// each editor's controls go with it. TBL_Layout is kept: the notices fill it again.
+        /// </summary>
+        private void ClearPanel2()
+        {
+            Control[] Removed = new Control[this.splitContainer1.Panel2.Controls.Count];
+            this.splitContainer1.Panel2.Controls.CopyTo(Removed, 0);
+            this.splitContainer1.Panel2.Controls.Clear();
+            foreach (Control ctl in Removed)
+            {
+                if (ctl != TBL_Layout)
+                {
+                    ctl.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
         /// Step 0 also resets MenueStep; other steps leave it as the caller set it. Rebuilds the
         /// controls for the current setting and lays them out again.
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using HERMES.Interface;
@@ -67,6 +68,40 @@ namespace QuadeRo.Tests
                 Assert.Equal(Konfiguration.StorageRegion.STORAGE_REGION_FLASH, Saved.ParameterStorageRegion);
                 Assert.Equal(1, Unit.Connect().Devices[0].Parameters[958].ReadFromDevice<ushort>(0));
             }
+        }
+
+        [Fact]
+        public void AnEditorDisposesTheControlsOfTheOneBefore()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (Form Host = new Form())
+            {
+                EditView View = Editor(Unit.Connect(), Host, 0, 3);
+                // Raumfuehler, Luftheizung, IP-Adresse (Grundeinstellungen), Winter und Sommer bearbeiten (Zeitprogramm)
+                foreach (ushort[] Next in new[] { new ushort[] { 0, 3 }, new ushort[] { 0, 13 }, new ushort[] { 0, 17 }, new ushort[] { 11, 1 }, new ushort[] { 11, 4 }, new ushort[] { 11, 4, 1 } })
+                {
+                    List<Control> Before = ((SplitContainer)View.Controls[0]).Panel2.Controls.Cast<Control>().ToList();
+                    View.ActualIndex = Next[0];
+                    View.ActualSubIndex = Next[1];
+                    View.ZeitProgrammEditState = Next.Length > 2 ? Next[2] : 0u;
+                    View.CreateView(0);
+                    Assert.NotEmpty(Before);
+                    Assert.All(Before, C => Assert.True(C.IsDisposed));
+                }
+            }
+        }
+
+        private static EditView Editor(HERMESParaInterface Ifc, Form Host, ushort Index, ushort SubIndex)
+        {
+            EditView View = new EditView();
+            View.Konfig = new Konfiguration();
+            View.Ifc = Ifc;
+            View.ActualIndex = Index;
+            View.ActualSubIndex = SubIndex;
+            View.OnValueChange = delegate { };
+            Host.Controls.Add(View);
+            Host.Show();
+            return View;
         }
     }
 }
