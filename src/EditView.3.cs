@@ -187,9 +187,13 @@ namespace QuadeRo
             uint day = (uint)(tmp >> 11) & 0x1f;
 
             // If the month or day field is 0 or out of range, for example a raw word of 0, the
-            // DateTime constructor throws ArgumentOutOfRangeException. Nothing in this method
-            // catches it.
-            BTN_DateTimePicker.dateTimePicker1.Value = new DateTime((int)year, (int)month, (int)day);
+            // DateTime constructor throws ArgumentOutOfRangeException, as the picker does for a
+            // year outside its range. The picker then keeps today's date.
+            try
+            {
+                BTN_DateTimePicker.dateTimePicker1.Value = new DateTime((int)year, (int)month, (int)day);
+            }
+            catch (ArgumentOutOfRangeException) { }
 
             ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);
@@ -223,13 +227,18 @@ namespace QuadeRo
 
             tmp = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(0);
 
-            // Same date layout as CreateEditView_DateTimePicker. A zero month or day here also
-            // makes the DateTime constructor throw.
+            // Same date layout as CreateEditView_DateTimePicker. A zero month or day here, or an
+            // hour above 23 or minutes above 59, which the 5- and 6-bit fields allow, also makes
+            // the DateTime constructor throw; the picker then keeps the current date and time.
             int year = (tmp & 0x7f) + 2000;
             int month = (tmp >> 7) & 0xf;
             int day = (tmp >> 11) & 0x1f;
 
-            BTN_DateTimePicker.dateTimePicker1.Value = new DateTime(year, month, day, hour, min, sec);
+            try
+            {
+                BTN_DateTimePicker.dateTimePicker1.Value = new DateTime(year, month, day, hour, min, sec);
+            }
+            catch (ArgumentOutOfRangeException) { }
 
             ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);

@@ -71,6 +71,33 @@ namespace QuadeRo.Tests
         }
 
         [Fact]
+        public void TheDateAndTimeEditorsOpenOnDeviceWordsThatNameNoDateOrTime()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (Form Host = new Form())
+            {
+                EditView View = Editor(Unit.Connect(), Host, 0, 0);
+                // Datum und Uhrzeit (814) des Geraets: 15.06.2024 11:30 steht unveraendert in den Auswahlen
+                View.CreateView(0);
+                Assert.Equal(new DateTime(2024, 6, 15), Picker(View).Value);
+                View.ActualSubIndex = 1;
+                View.CreateView(0);
+                Assert.Equal(new DateTime(2024, 6, 15, 11, 30, 0), Picker(View).Value);
+
+                // Stunde 24 in Bit 6-10 der Uhrzeit, dann das ungesetzte Datum 0
+                Unit.Server.SetValue(814, 1, (24 << 6).ToString());
+                View.CreateView(0);
+                Assert.NotNull(Picker(View));
+                Unit.Server.SetValue(814, 0, "0");
+                View.CreateView(0);
+                Assert.NotNull(Picker(View));
+                View.ActualSubIndex = 0;
+                View.CreateView(0);
+                Assert.NotNull(Picker(View));
+            }
+        }
+
+        [Fact]
         public void AnEditorDisposesTheControlsOfTheOneBefore()
         {
             using (UnitFixture Unit = new UnitFixture())
@@ -102,6 +129,11 @@ namespace QuadeRo.Tests
             Host.Controls.Add(View);
             Host.Show();
             return View;
+        }
+
+        private static DateTimePicker Picker(EditView View)
+        {
+            return ((SplitContainer)View.Controls[0]).Panel2.Controls.Cast<ButtonDateSelection>().Single().dateTimePicker1;
         }
     }
 }
