@@ -156,20 +156,24 @@ namespace QuadeRo
                     // and no save event is raised, though the menu still returns to step 0.
                     if ((this.FerienbetriebAbsenktemperatur != 0) && (this.FerienbetriebDatumAnkunft != 0))
                     {
-                        // Write exceptions are swallowed, so the save event below is raised even
-                        // if neither value reached the device.
+                        // As in OnSubmitValueChange, the save event is raised only when both
+                        // values reached the device; a write that throws or fails raises none.
+                        bool bSuccessfullWritten;
                         try
                         {
-                            this.Ifc.Devices[0].Parameters[(ushort)547].WriteToDevice(FerienbetriebAbsenktemperatur, (ushort)0);
-                            Ifc.Devices[0].Parameters[(ushort)545].WriteToDevice(FerienbetriebDatumAnkunft, (ushort)0);
+                            bSuccessfullWritten = this.Ifc.Devices[0].Parameters[(ushort)547].WriteToDevice(FerienbetriebAbsenktemperatur, (ushort)0);
+                            bSuccessfullWritten &= Ifc.Devices[0].Parameters[(ushort)545].WriteToDevice(FerienbetriebDatumAnkunft, (ushort)0);
                         }
                         catch
                         {
-                            ;
+                            bSuccessfullWritten = false;
                         }
-                        args.ParameterHasAutoStoreFunction = true;
-                        args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
-                        this.OnSettingsSaved(this, args);
+                        if (bSuccessfullWritten)
+                        {
+                            args.ParameterHasAutoStoreFunction = true;
+                            args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
+                            this.OnSettingsSaved(this, args);
+                        }
                     }
                 }
             }

@@ -118,6 +118,32 @@ namespace QuadeRo.Tests
             }
         }
 
+        [Fact]
+        public void AHolidayModeThatDoesNotReachTheUnitIsNotReportedSaved()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (Form Host = new Form())
+            {
+                // Betriebsart (522) der Grundansicht: Ferien, Rueckkehrdatum, Absenktemperatur
+                EditView View = Editor(Unit.Connect(), Host, 10, 0);
+                EventArgs Saved = null;
+                View.OnSettingsSaved = (s, e) => Saved = e;
+                View.OnRedirektSubmitEventhandler = View.OnRestoreSubmitEventhandler = delegate { };
+                View.CreateView(0);
+                ((SplitContainer)View.Controls[0]).Panel2.Controls.Cast<ButtonWithoutIcon>().Single(B => B.BTN_Index == 5).BTN.PerformClick();
+                View.OnSubmitEditViewSelection(View, EventArgs.Empty);
+                Picker(View).Value = DateTime.Today.AddDays(7);
+                View.OnSubmitEditViewSelection(View, EventArgs.Empty);
+                ButtonWithSelection Absenk = ((SplitContainer)View.Controls[0]).Panel2.Controls.Cast<ButtonWithSelection>().Single();
+                Absenk.CBOX_Selection.SelectedIndex = 1;
+                Absenk.CBX_OnValueChangeCommitted(Absenk.CBOX_Selection, EventArgs.Empty);
+
+                Unit.Server.Stop();
+                View.OnSubmitEditViewSelection(View, EventArgs.Empty);
+                Assert.Null(Saved);
+            }
+        }
+
         private static EditView Editor(HERMESParaInterface Ifc, Form Host, ushort Index, ushort SubIndex)
         {
             EditView View = new EditView();
