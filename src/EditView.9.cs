@@ -89,7 +89,9 @@ namespace QuadeRo
 
         private void SpeichernZeitprogramm(uint Jahreszeit, uint Tag, ZeitProgammEditTag ZpTag)
         {
-            byte[] ZpArray = new byte[112];
+            // Stays null when the read below fails, so nothing is written back in place of the
+            // stored time program.
+            byte[] ZpArray = null;
             uint zpWert = 0;
             uint i = 0;
             uint arrayLn = 112;
@@ -170,7 +172,9 @@ namespace QuadeRo
 
         private void KopierenZeitprogramm(uint QuellJahreszeit, uint QuellTag,  bool[] TargetsInSummer, bool[] TargetsInWinter)
         {
-            byte[] ZpArray = new byte[112];
+            // Stays null when the read below fails, so nothing is written back in place of the
+            // stored time program.
+            byte[] ZpArray = null;
             uint zpWert = 0;
             uint i = 0;
             uint arrayLn = 112;

@@ -60,6 +60,38 @@ namespace QuadeRo.Tests
         }
 
         [Fact]
+        public void ATimeProgramThatCannotBeReadIsNotOverwritten()
+        {
+            using (UnitFixture Unit = new UnitFixture())
+            using (GalvavanForm Form = ConnectByAddress())
+            {
+                // Byte 0 des Zeitprogramms (524) ist keine Zahl: das Lesen wirft; Winter Freitag haelt 7
+                Unit.Server.SetValue(524, 0, "x");
+                Unit.Server.SetValue(524, 5 * 8, "7");
+                Einstellung(Form, 2);                       // Zeitprogramm
+                Zeile(Form, "SettingsWindow", 0);           // Winter
+                Zeile(Form, "SettingsWindow", 1);           // bearbeiten
+                EditView Edit = Field<EditView>(Form, "EditWindow");
+                Find<ButtonWithCheckbox>(Edit, B => B.BTN_Index == 2).Single().BTN.PerformClick();    // Dienstag
+                Ok(Form);
+                Find<ZeitprogrammEditSegment>(Edit, S => S.Segment == 2).Single().BTN_Ls.PerformClick();
+                ButtonWithSelection Auswahl = Find<ButtonWithSelection>(Edit, S => true).Single();
+                Auswahl.CBOX_Selection.SelectedIndex = 4;
+                Auswahl.CBX_OnValueChangeCommitted(Auswahl.CBOX_Selection, EventArgs.Empty);
+                Ok(Form);
+                Ok(Form);
+                Ok(Form);
+                Assert.Equal("7", Unit.Server.GetValue(524, 5 * 8));
+
+                Zeile(Form, "SettingsWindow", 2);           // kopieren
+                Find<ButtonWithoutIcon>(Edit, B => B.BTN_Index == 2).Single().BTN.PerformClick();     // Quelle Dienstag
+                Find<ButtonWithCheckbox>(Edit, B => B.BTN_Index == 5).Single().BTN.PerformClick();    // Winter Freitag
+                Ok(Form);
+                Assert.Equal("7", Unit.Server.GetValue(524, 5 * 8));
+            }
+        }
+
+        [Fact]
         public void ASwitchTestHoldsBackAndHomeUntilItIsEnded()
         {
             using (UnitFixture Unit = new UnitFixture())
