@@ -664,7 +664,7 @@ namespace QuadeRo
 
             ushort Co2MaxValue = 0;                     // ist der obere Grenzwert der Auswahl
             ushort Co2MinValue = 0;                     // ist der untere Grenzwert der Auswahl
-            ushort[] tmp = { 0, 0 };                    // ist die, wegen HERMES und XxxFromDevice vorgegebene Lesevariable
+            ushort[] tmp = { 0, ushort.MaxValue };      // ist die, wegen HERMES und XxxFromDevice vorgegebene Lesevariable
 
             // die aktuellen Co2 Werte aus der Parametrierung werden ausgelesen
             UInt16 ReadTrials = 3;
@@ -683,9 +683,8 @@ namespace QuadeRo
 
             // der Wert wird zugewiesen
             Co2MinValue = 1000;
-            // When every read failed, tmp[1] is 0, which is below 1500, so the maximum becomes 0.
-            // The range then runs from 1000 down to 0, and every item from 1000 up is clamped to
-            // 0.
+            // When every read failed, tmp[1] is still ushort.MaxValue, which is not below 1500, so
+            // the range stays 1000 to 1500.
             Co2MaxValue = 1500;
 
             // wenn der aktuell gespeicherte Co2 Max Wert kleiner als der vorgegebene Co2 Max Wert ist, wird der aktuell gespeicherte Co2 Max Wert als vorgegebener Co2 Max Wert verwendet

@@ -169,8 +169,8 @@ namespace QuadeRo
             splitContainer1.Panel1.Controls.Clear();
             splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
             splitContainer1.Panel1.Show();
-            // If either parameter read throws, the empty catch leaves everything as it was before
-            // the call: the label text and Panel2's contents are not updated.
+            // If either parameter read throws, the catch empties Panel2, so no button of an
+            // earlier view stays clickable, and shows the communication fault text.
             try
             {
                 // Parameter 301 supplies the fault id and parameter 302 the fault sub id, both
@@ -203,6 +203,8 @@ namespace QuadeRo
             }
             catch
             {
+                ClearPanel2();
+                LBL_BezeichnungWert.Text = Resources.TXT_ERR_Kommunikation;
             }
         }
 
