@@ -291,7 +291,7 @@ namespace QuadeRo
 
             // Clearing first replaces the previous edit control, so Panel2 holds exactly one
             // input.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(NewDateTime);
             splitContainer1.Panel2.Show();
         }
@@ -331,7 +331,7 @@ namespace QuadeRo
                 NewFerienbetriebAbsenk.CBOX_Selection.Items.AddRange(Item);
             }
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(NewFerienbetriebAbsenk);
             splitContainer1.Panel2.Show();
 
@@ -437,7 +437,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item);}
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -604,7 +604,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item); }
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -664,7 +664,7 @@ namespace QuadeRo
 
             ushort Co2MaxValue = 0;                     // ist der obere Grenzwert der Auswahl
             ushort Co2MinValue = 0;                     // ist der untere Grenzwert der Auswahl
-            ushort[] tmp = { 0, 0 };                    // ist die, wegen HERMES und XxxFromDevice vorgegebene Lesevariable
+            ushort[] tmp = { 0, ushort.MaxValue };      // ist die, wegen HERMES und XxxFromDevice vorgegebene Lesevariable
 
             // die aktuellen Co2 Werte aus der Parametrierung werden ausgelesen
             UInt16 ReadTrials = 3;
@@ -683,9 +683,8 @@ namespace QuadeRo
 
             // der Wert wird zugewiesen
             Co2MinValue = 1000;
-            // When every read failed, tmp[1] is 0, which is below 1500, so the maximum becomes 0.
-            // The range then runs from 1000 down to 0, and every item from 1000 up is clamped to
-            // 0.
+            // When every read failed, tmp[1] is still ushort.MaxValue, which is not below 1500, so
+            // the range stays 1000 to 1500.
             Co2MaxValue = 1500;
 
             // wenn der aktuell gespeicherte Co2 Max Wert kleiner als der vorgegebene Co2 Max Wert ist, wird der aktuell gespeicherte Co2 Max Wert als vorgegebener Co2 Max Wert verwendet
@@ -756,7 +755,7 @@ namespace QuadeRo
             if (Item != null) { Selection.CBOX_Selection.Items.AddRange(Item); }
 
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Selection);
             splitContainer1.Panel2.Show();
 
@@ -828,7 +827,7 @@ namespace QuadeRo
             ButtonInstallateurKennwort Input = new ButtonInstallateurKennwort();
             Input.OnInputChanged += OnValueSelectionInstallateurKennwort;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(Input);
             splitContainer1.Panel2.Show();
         }

@@ -33,7 +33,7 @@ namespace QuadeRo
             {
                 // Panel1 is cleared and collapsed so the notice takes the whole view. Panel2 is
                 // cleared first so the notice is its only content.
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -88,7 +88,7 @@ namespace QuadeRo
                 tmp |= ((uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(3));
                 ActualValue = (float)tmp;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
                 BTN_MaskedEdit.maskedTextBox1.Focus();
@@ -110,7 +110,7 @@ namespace QuadeRo
 
             if (RTrip == 1)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -157,7 +157,7 @@ namespace QuadeRo
                 tmp |= ((uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(3));
                 ActualValue = (float)tmp;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_MaskedEdit);
                 splitContainer1.Panel2.Show();
                 BTN_MaskedEdit.maskedTextBox1.Focus();
@@ -187,11 +187,15 @@ namespace QuadeRo
             uint day = (uint)(tmp >> 11) & 0x1f;
 
             // If the month or day field is 0 or out of range, for example a raw word of 0, the
-            // DateTime constructor throws ArgumentOutOfRangeException. Nothing in this method
-            // catches it.
-            BTN_DateTimePicker.dateTimePicker1.Value = new DateTime((int)year, (int)month, (int)day);
+            // DateTime constructor throws ArgumentOutOfRangeException, as the picker does for a
+            // year outside its range. The picker then keeps today's date.
+            try
+            {
+                BTN_DateTimePicker.dateTimePicker1.Value = new DateTime((int)year, (int)month, (int)day);
+            }
+            catch (ArgumentOutOfRangeException) { }
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);
             splitContainer1.Panel2.Show();
         }
@@ -223,15 +227,20 @@ namespace QuadeRo
 
             tmp = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(0);
 
-            // Same date layout as CreateEditView_DateTimePicker. A zero month or day here also
-            // makes the DateTime constructor throw.
+            // Same date layout as CreateEditView_DateTimePicker. A zero month or day here, or an
+            // hour above 23 or minutes above 59, which the 5- and 6-bit fields allow, also makes
+            // the DateTime constructor throw; the picker then keeps the current date and time.
             int year = (tmp & 0x7f) + 2000;
             int month = (tmp >> 7) & 0xf;
             int day = (tmp >> 11) & 0x1f;
 
-            BTN_DateTimePicker.dateTimePicker1.Value = new DateTime(year, month, day, hour, min, sec);
+            try
+            {
+                BTN_DateTimePicker.dateTimePicker1.Value = new DateTime(year, month, day, hour, min, sec);
+            }
+            catch (ArgumentOutOfRangeException) { }
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_DateTimePicker);
             splitContainer1.Panel2.Show();
         }
@@ -256,7 +265,7 @@ namespace QuadeRo
             BTN_Nein.BTN_Index = 0;
 
             // Panel2 is cleared before the buttons are added, so only this pair is shown.
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -318,7 +327,7 @@ namespace QuadeRo
             BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
             BTN_Nein.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -375,7 +384,7 @@ namespace QuadeRo
             // Index 2, not 0, distinguishes the second choice from the first.
             BTN_Nein.BTN_Index = 2;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Ja);
             splitContainer1.Panel2.Controls.Add(BTN_Nein);
             splitContainer1.Panel2.Show();
@@ -446,7 +455,7 @@ namespace QuadeRo
 
             if(Rückmeldung==0)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -493,7 +502,7 @@ namespace QuadeRo
                 BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
                 BTN_Nein.BTN_Index = 0;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 // The notice branch collapses Panel1. This reopens it in case an earlier call on
                 // the same splitContainer left it collapsed.
                 splitContainer1.Panel1Collapsed = false;
@@ -534,7 +543,7 @@ namespace QuadeRo
 
             if (Rückmeldung == 0)
             {
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel1.Controls.Clear();
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
@@ -599,7 +608,7 @@ namespace QuadeRo
                 splitContainer1.Panel1Collapsed = false;
                 BTN_Nein.BTN_Index = 5;
 
-                splitContainer1.Panel2.Controls.Clear();
+                ClearPanel2();
                 splitContainer1.Panel2.Controls.Add(BTN_Ja);
                 splitContainer1.Panel2.Controls.Add(BTN_Nein);
                 splitContainer1.Panel2.Show();

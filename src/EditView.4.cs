@@ -19,7 +19,7 @@ namespace QuadeRo
         {
             var label = new Label();
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel1.Controls.Clear();
             splitContainer1.AutoScroll = false;
             splitContainer1.Panel1Collapsed = true;
@@ -94,7 +94,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -169,8 +169,8 @@ namespace QuadeRo
             splitContainer1.Panel1.Controls.Clear();
             splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
             splitContainer1.Panel1.Show();
-            // If either parameter read throws, the empty catch leaves everything as it was before
-            // the call: the label text and Panel2's contents are not updated.
+            // If either parameter read throws, the catch empties Panel2, so no button of an
+            // earlier view stays clickable, and shows the communication fault text.
             try
             {
                 // Parameter 301 supplies the fault id and parameter 302 the fault sub id, both
@@ -187,7 +187,7 @@ namespace QuadeRo
                     // The only button in this view, so its index is 0. It uses its own handler
                     // rather than EditViewButtonPressed.
                     newButtonQuittieren.BTN_Index = 0;
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(newButtonQuittieren);
                     splitContainer1.Panel2.Show();
                     LBL_BezeichnungWert.Text = ErrorGetText(errorid, errorsubid);
@@ -197,12 +197,14 @@ namespace QuadeRo
                     LBL_BezeichnungWert.Text = ErrorGetText(errorid, errorsubid);
                     // Panel2 is still cleared and shown, so no button from an earlier view remains
                     // next to a fault that cannot be acknowledged.
-                    splitContainer1.Panel2.Controls.Clear();
+                    ClearPanel2();
                     splitContainer1.Panel2.Show();
                 }
             }
             catch
             {
+                ClearPanel2();
+                LBL_BezeichnungWert.Text = Resources.TXT_ERR_Kommunikation;
             }
         }
 
@@ -653,7 +655,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -722,7 +724,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 0;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();
@@ -794,7 +796,7 @@ namespace QuadeRo
             newButtonwinter.ButtonPressed += EditViewButtonPressed;
             newButtonwinter.BTN_Index = 1;
 
-            splitContainer1.Panel2.Controls.Clear();
+            ClearPanel2();
             splitContainer1.Panel2.Controls.Add(newButtonsummer);
             splitContainer1.Panel2.Controls.Add(newButtonwinter);
             splitContainer1.Panel2.Show();

@@ -156,20 +156,24 @@ namespace QuadeRo
                     // and no save event is raised, though the menu still returns to step 0.
                     if ((this.FerienbetriebAbsenktemperatur != 0) && (this.FerienbetriebDatumAnkunft != 0))
                     {
-                        // Write exceptions are swallowed, so the save event below is raised even
-                        // if neither value reached the device.
+                        // As in OnSubmitValueChange, the save event is raised only when both
+                        // values reached the device; a write that throws or fails raises none.
+                        bool bSuccessfullWritten;
                         try
                         {
-                            this.Ifc.Devices[0].Parameters[(ushort)547].WriteToDevice(FerienbetriebAbsenktemperatur, (ushort)0);
-                            Ifc.Devices[0].Parameters[(ushort)545].WriteToDevice(FerienbetriebDatumAnkunft, (ushort)0);
+                            bSuccessfullWritten = this.Ifc.Devices[0].Parameters[(ushort)547].WriteToDevice(FerienbetriebAbsenktemperatur, (ushort)0);
+                            bSuccessfullWritten &= Ifc.Devices[0].Parameters[(ushort)545].WriteToDevice(FerienbetriebDatumAnkunft, (ushort)0);
                         }
                         catch
                         {
-                            ;
+                            bSuccessfullWritten = false;
                         }
-                        args.ParameterHasAutoStoreFunction = true;
-                        args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
-                        this.OnSettingsSaved(this, args);
+                        if (bSuccessfullWritten)
+                        {
+                            args.ParameterHasAutoStoreFunction = true;
+                            args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
+                            this.OnSettingsSaved(this, args);
+                        }
                     }
                 }
             }
@@ -643,6 +647,24 @@ namespace QuadeRo
                     lbl.Left = (this.splitContainer1.Panel1.Width / 2) - (lbl.Width / 2) - 10;
                     lbl.AutoSize = false;
                     lbl.Refresh();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empties Panel2 for the next editor and disposes what it held, so the window handles of
+        /// each editor's controls go with it. TBL_Layout is kept: the notices fill it again.
+        /// </summary>
+        private void ClearPanel2()
+        {
+            Control[] Removed = new Control[this.splitContainer1.Panel2.Controls.Count];
+            this.splitContainer1.Panel2.Controls.CopyTo(Removed, 0);
+            this.splitContainer1.Panel2.Controls.Clear();
+            foreach (Control ctl in Removed)
+            {
+                if (ctl != TBL_Layout)
+                {
+                    ctl.Dispose();
                 }
             }
         }
