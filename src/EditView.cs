@@ -657,16 +657,8 @@ namespace QuadeRo
         /// </summary>
         private void ClearPanel2()
         {
-            Control[] Removed = new Control[this.splitContainer1.Panel2.Controls.Count];
-            this.splitContainer1.Panel2.Controls.CopyTo(Removed, 0);
-            this.splitContainer1.Panel2.Controls.Clear();
-            foreach (Control ctl in Removed)
-            {
-                if (ctl != TBL_Layout)
-                {
-                    ctl.Dispose();
-                }
-            }
+            this.splitContainer1.Panel2.Controls.Remove(TBL_Layout);
+            this.splitContainer1.Panel2.Controls.DisposeAll<Control>();
         }
 
         /// <summary>
