@@ -26,19 +26,8 @@ namespace QuadeRo.Tests
             using (UnitFixture Unit = new UnitFixture())
             using (GalvavanForm Form = ConnectByAddress())
             {
-                Einstellung(Form, 2);                       // Zeitprogramm
-                Zeile(Form, "SettingsWindow", 0);           // Winter
-                Zeile(Form, "SettingsWindow", 1);           // bearbeiten
-                EditView Edit = Field<EditView>(Form, "EditWindow");
-                Find<ButtonWithCheckbox>(Edit, B => B.BTN_Index == 2).Single().BTN.PerformClick();    // Dienstag
-                Ok(Form);
-                // Segment 2 auf Intensiv (4); Segment 1 kommt vom Geraet (6:00 bis 22:00, Stufe 2)
-                Find<ZeitprogrammEditSegment>(Edit, S => S.Segment == 2).Single().BTN_Ls.PerformClick();
-                ButtonWithSelection Auswahl = Find<ButtonWithSelection>(Edit, S => true).Single();
-                Auswahl.CBOX_Selection.SelectedIndex = 4;
-                Auswahl.CBX_OnValueChangeCommitted(Auswahl.CBOX_Selection, EventArgs.Empty);
-                Ok(Form);
-                Ok(Form);
+                // Segment 1 kommt vom Geraet (6:00 bis 22:00, Stufe 2)
+                EditView Edit = DienstagIntensiv(Form);
                 Assert.Single(Find<ZeitProgrammView>(Edit, V => true));
                 Ok(Form);
 
@@ -68,18 +57,7 @@ namespace QuadeRo.Tests
                 // Byte 0 des Zeitprogramms (524) ist keine Zahl: das Lesen wirft; Winter Freitag haelt 7
                 Unit.Server.SetValue(524, 0, "x");
                 Unit.Server.SetValue(524, 5 * 8, "7");
-                Einstellung(Form, 2);                       // Zeitprogramm
-                Zeile(Form, "SettingsWindow", 0);           // Winter
-                Zeile(Form, "SettingsWindow", 1);           // bearbeiten
-                EditView Edit = Field<EditView>(Form, "EditWindow");
-                Find<ButtonWithCheckbox>(Edit, B => B.BTN_Index == 2).Single().BTN.PerformClick();    // Dienstag
-                Ok(Form);
-                Find<ZeitprogrammEditSegment>(Edit, S => S.Segment == 2).Single().BTN_Ls.PerformClick();
-                ButtonWithSelection Auswahl = Find<ButtonWithSelection>(Edit, S => true).Single();
-                Auswahl.CBOX_Selection.SelectedIndex = 4;
-                Auswahl.CBX_OnValueChangeCommitted(Auswahl.CBOX_Selection, EventArgs.Empty);
-                Ok(Form);
-                Ok(Form);
+                EditView Edit = DienstagIntensiv(Form);
                 Ok(Form);
                 Assert.Equal("7", Unit.Server.GetValue(524, 5 * 8));
 
@@ -145,6 +123,24 @@ namespace QuadeRo.Tests
         {
             byte[] Zp = Unit.Connect().Devices[0].Parameters[524].ReadFromDevice<byte>();
             return new[] { (ushort)(Zp[Index] | Zp[Index + 1] << 8), (ushort)(Zp[Index + 2] | Zp[Index + 3] << 8) };
+        }
+
+        /// <summary>Zeitprogramm Winter bearbeiten: Dienstag, Segment 2 auf Intensiv (4), bis zur Vorschau vor dem Speichern.</summary>
+        private static EditView DienstagIntensiv(GalvavanForm Form)
+        {
+            Einstellung(Form, 2);                       // Zeitprogramm
+            Zeile(Form, "SettingsWindow", 0);           // Winter
+            Zeile(Form, "SettingsWindow", 1);           // bearbeiten
+            EditView Edit = Field<EditView>(Form, "EditWindow");
+            Find<ButtonWithCheckbox>(Edit, B => B.BTN_Index == 2).Single().BTN.PerformClick();    // Dienstag
+            Ok(Form);
+            Find<ZeitprogrammEditSegment>(Edit, S => S.Segment == 2).Single().BTN_Ls.PerformClick();
+            ButtonWithSelection Auswahl = Find<ButtonWithSelection>(Edit, S => true).Single();
+            Auswahl.CBOX_Selection.SelectedIndex = 4;
+            Auswahl.CBX_OnValueChangeCommitted(Auswahl.CBOX_Selection, EventArgs.Empty);
+            Ok(Form);
+            Ok(Form);
+            return Edit;
         }
 
         private static void Einstellung(GalvavanForm Form, ushort Index)
