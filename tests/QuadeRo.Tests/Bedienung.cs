@@ -109,6 +109,9 @@ namespace QuadeRo.Tests
             }
         }
 
+        // Der Timer der letzten Antwort auf einen Dateidialog
+        private static System.Windows.Forms.Timer Antwort;
+
         /// <summary>
         /// Beantwortet den naechsten Dateidialog wie der Installateur: Pfad ins Namensfeld (unter
         /// Mono das aufklappbare Eingabefeld des Dialogs), dann dessen Oeffnen/Speichern-Knopf;
@@ -116,7 +119,9 @@ namespace QuadeRo.Tests
         /// </summary>
         public static void AnswerFileDialog(string Pfad)
         {
-            System.Windows.Forms.Timer Warten = new System.Windows.Forms.Timer { Interval = 100 };
+            // Eine Antwort, deren Dialog schon ein anderer Timer beantwortet hat, beantwortete sonst den naechsten
+            Antwort?.Dispose();
+            System.Windows.Forms.Timer Warten = Antwort = new System.Windows.Forms.Timer { Interval = 100 };
             bool Beantwortet = false;
             // Solange der Dialog offen ist, bei jedem Tick erneut: ein zu frueher Klick geht unter Mono verloren
             Warten.Tick += (s, e) =>
