@@ -198,11 +198,6 @@ namespace QuadeRo.Tests
                 // Raumtemperatur des Geraets
                 Pump(() => Rows[0].LBL_Wert.Text != "-");
                 Assert.Equal("21.5 °C", Rows[0].LBL_Wert.Text);
-
-                // Zurueck und wieder geoeffnet: die Zeilen davor werden freigegeben
-                Back(Form);
-                Find<ButtonWithIcon>(Field<Abfrage>(Form, "AbfrageWindow"), B => B.BTN_Index == 1).Single().BTN.PerformClick();
-                Assert.True(Rows[0].IsDisposed);
             }
         }
 

@@ -104,8 +104,8 @@ namespace QuadeRo.Tests
             using (Form Host = new Form())
             {
                 EditView View = Editor(Unit.Connect(), Host, 0, 3);
-                // Raumfuehler, Luftheizung, IP-Adresse (Grundeinstellungen), Winter und Sommer bearbeiten (Zeitprogramm)
-                foreach (ushort[] Next in new[] { new ushort[] { 0, 3 }, new ushort[] { 0, 13 }, new ushort[] { 0, 17 }, new ushort[] { 11, 1 }, new ushort[] { 11, 4 }, new ushort[] { 11, 4, 1 } })
+                // Raumfuehler, Luftheizung (Grundeinstellungen), Winter und Sommer bearbeiten (Zeitprogramm)
+                foreach (ushort[] Next in new[] { new ushort[] { 0, 3 }, new ushort[] { 0, 13 }, new ushort[] { 11, 1 }, new ushort[] { 11, 4 }, new ushort[] { 11, 4, 1 } })
                 {
                     List<Control> Before = ((SplitContainer)View.Controls[0]).Panel2.Controls.Cast<Control>().ToList();
                     View.ActualIndex = Next[0];

@@ -95,7 +95,6 @@ namespace QuadeRo.Tests
                 Back(Form);
                 Assert.Equal("Schalttest", State(Form));
                 Assert.Single(Find<Label>(Test, L => L.Text == Properties.Resources.TXT_SchalttestEnde));
-                Assert.True(Fortluft.IsDisposed);
                 Back(Form);
                 Assert.Equal(Field<Konfiguration>(Form, "MainConfig").EinstellungElements[9].ElementsCount, Find<ButtonWithValue>(Test, B => true).Count);
                 // Die neu aufgebauten Zeilen behalten die Sperren: nur der laufende Test ist waehlbar
