@@ -29,13 +29,20 @@ namespace QuadeRo.Tests
         public static GalvavanForm ConnectByAddress()
         {
             GalvavanForm Form = Start();
-            ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-            Eth.MyIpAddr = IPAddress.Loopback;
-            Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+            PressVerbinden(Form);
             // Der Home-Screen zeigt die Werte des Geraets nach seinem ersten Timer-Tick
             ButtonWithIcon Betriebsart = HomeButton(Form, HomeScreenElements.HSE_Betriebsart);
             Pump(() => Betriebsart.BTN.Text != "-");
             return Form;
+        }
+
+        /// <summary>Der Knopf Verbinden der Ethernet-Ansicht mit der Adresse 127.0.0.1, ohne auf den Home-Screen zu warten.</summary>
+        public static ConnectionViewETH PressVerbinden(GalvavanForm Form)
+        {
+            ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
+            Eth.MyIpAddr = IPAddress.Loopback;
+            Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+            return Eth;
         }
 
         /// <summary>Installateur-Level: Einstellungen → Installateur, beliebiger Code, OK; danach im Einstellungsmenue.</summary>

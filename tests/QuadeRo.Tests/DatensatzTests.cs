@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -25,20 +24,17 @@ namespace QuadeRo.Tests
         {
             string Datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             using (UnitFixture Unit = new UnitFixture())
-            using (GalvavanForm Form = new GalvavanForm())
+            using (GalvavanForm Form = Start())
             {
-                Form.Show();
-                ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-                Eth.MyIpAddr = IPAddress.Loopback;
-                Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+                PressVerbinden(Form);
+                Konfiguration Konfig = Field<Konfiguration>(Form, "MainConfig");
                 // Installateur-Kennwort bestaetigt (wie EditView es setzt); der Home-Screen zeigt dann Datensatz
-                Field<Konfiguration>(Form, "MainConfig").IsServiceModeEnabled = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
+                Konfig.IsServiceModeEnabled = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
                 ButtonWithIcon Datensatz = HomeButton(Form, HomeScreenElements.HSE_Datensatzhandling);
                 // Das Anhalten der zyklischen Abfrage wartet auf das Ende ihres ersten Laufs
-                Pump(() => Datensatz.Visible && Field<Konfiguration>(Form, "MainConfig").MyBackgroudWorkerHasStopped);
+                Pump(() => Datensatz.Visible && Konfig.MyBackgroudWorkerHasStopped);
                 Datensatz.BTN.PerformClick();
                 DatensatzLadenSpeichernView View = Field<DatensatzLadenSpeichernView>(Form, "DatensatzHandlingView");
-                Konfiguration Konfig = Field<Konfiguration>(Form, "MainConfig");
 
                 // Misslingt das Auslesen oder Einspielen, bleibt das Geraet verbunden, die Abfrage
                 // laeuft wieder, die Knoepfe und der Grund stehen da

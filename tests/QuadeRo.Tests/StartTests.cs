@@ -48,9 +48,7 @@ namespace QuadeRo.Tests
                 HERMESParaInterface.EthernetPort = ((IPEndPoint)Free.LocalEndpoint).Port;
                 Free.Stop();
 
-                ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-                Eth.MyIpAddr = IPAddress.Loopback;
-                Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+                ConnectionViewETH Eth = PressVerbinden(Form);
 
                 Assert.StartsWith("Verbindung konnte nicht hergestellt werden", Field<Label>(Eth, "LBL_Info").Text);
                 Assert.NotEqual("Home", State(Form));
@@ -93,9 +91,7 @@ namespace QuadeRo.Tests
                 Bezeichnung.SetValue(Unit.Server, "DRATELIO GALVAVAN G4");
                 using (GalvavanForm Form = Start())
                 {
-                    ConnectionViewETH Eth = Field<ConnectionViewETH>(Form, "ConnectionViewETHPanel");
-                    Eth.MyIpAddr = IPAddress.Loopback;
-                    Eth.ConnectToDeviceByIp(Eth, EventArgs.Empty);
+                    PressVerbinden(Form);
                     Assert.NotEqual("Home", State(Form));
                 }
             }
