@@ -497,7 +497,7 @@ namespace QuadeRo
         public void OnValueSelectionInstallateurKennwortSubmit(object sender, System.EventArgs e)
         {
             EventArgsSaveSettings Args = new EventArgsSaveSettings();
-            Konfig.IsServiceModeEnabled = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
+            Konfig.ActualUserLevel = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
             Args.ParameterHasAutoStoreFunction = false;
             Args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NONE;
             OnSettingsSaved(this, Args);

@@ -889,7 +889,7 @@ namespace QuadeRo
                     });
 
                     EinstellungsWindow.MyKonfig = MainConfig;
-                    if (MainConfig.IsServiceModeEnabled == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
+                    if (MainConfig.ActualUserLevel == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
                     {
                         EinstellungsWindow.IsServiceModeEnabled = true;
                     }

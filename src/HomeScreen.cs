@@ -366,7 +366,7 @@ namespace QuadeRo
                 // In service mode four buttons are stacked with 15 px gaps. With a Panel2 height
                 // of 500 and a button height of 60, the tops are 115 (Abfrage), 190 (Einstellung),
                 // 265 (Abschluss) and 340 (Datensatzhandling).
-                if (Konfig.IsServiceModeEnabled == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
+                if (Konfig.ActualUserLevel == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
                 {
                     ButtonDesign.ButtonWithIcon TempBtn = item as ButtonDesign.ButtonWithIcon;
 
@@ -629,7 +629,7 @@ namespace QuadeRo
                             // Panel2 is laid out for the new set of buttons.
                             if ((TempBtn.BTN_Index == (ushort)HomeScreenElements.HSE_Datensatzhandling) || (TempBtn.BTN_Index == (ushort)HomeScreenElements.HSE_Abschluss))
                             {
-                                if (Konfig.IsServiceModeEnabled == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
+                                if (Konfig.ActualUserLevel == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
                                 {
                                     if (!TempBtn.Visible)
                                     {

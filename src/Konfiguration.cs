@@ -25,10 +25,7 @@ namespace QuadeRo
 
         public UInt32 GsmKonfiguriert;
 
-        /// <summary>
-        /// This holds a UserLevels value, not a Boolean, despite its name.
-        /// </summary>
-        public UserLevels IsServiceModeEnabled;
+        public UserLevels ActualUserLevel;
         public Boolean MyBackgroudWorkerHasStopped;
         public Boolean MyBackgroudWorkerStop;
 

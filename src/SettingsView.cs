@@ -150,11 +150,11 @@ namespace QuadeRo
                 {
                     // The panel is filled only when ViewSubIndex is 0. For any other sub-index it
                     // stays empty, but the timer is still restarted. Items with UserLevel service
-                    // are skipped unless IsServiceModeEnabled equals USER_LEVEL_SERVICE.
+                    // are skipped unless ActualUserLevel equals USER_LEVEL_SERVICE.
                     for (UInt16 i = 0; i < Konfig.EinstellungElements[ViewIndex].ElementsCount; i++)
                     {
                         // Service-Level anzeigen ?
-                        if ((Konfig.IsServiceModeEnabled == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
+                        if ((Konfig.ActualUserLevel == Konfiguration.UserLevels.USER_LEVEL_SERVICE)
                         ||  (Konfig.EinstellungElements[ViewIndex].Elements[i].Info.UserLevel != Konfiguration.UserLevels.USER_LEVEL_SERVICE))
                         {
 

@@ -29,7 +29,7 @@ namespace QuadeRo.Tests
                 PressVerbinden(Form);
                 Konfiguration Konfig = Field<Konfiguration>(Form, "MainConfig");
                 // Installateur-Kennwort bestaetigt (wie EditView es setzt); der Home-Screen zeigt dann Datensatz
-                Konfig.IsServiceModeEnabled = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
+                Konfig.ActualUserLevel = Konfiguration.UserLevels.USER_LEVEL_SERVICE;
                 ButtonWithIcon Datensatz = HomeButton(Form, HomeScreenElements.HSE_Datensatzhandling);
                 // Das Anhalten der zyklischen Abfrage wartet auf das Ende ihres ersten Laufs
                 Pump(() => Datensatz.Visible && Konfig.MyBackgroudWorkerHasStopped);
