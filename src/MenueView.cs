@@ -104,7 +104,7 @@ namespace QuadeRo
         {
             ButtonWithIcon btn = sender as ButtonWithIcon;
 
-            GruppeGewaehlt((UInt16)btn.BTN_Index);
+            GruppeGewaehlt(btn.BTN_Index);
 
             // Auswahl weitergeben
             OnSelection.Invoke(this, EventArgs.Empty);
