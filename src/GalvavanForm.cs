@@ -1173,9 +1173,9 @@ namespace QuadeRo
                     splitContainer2.Panel1.Show();
                     AbfrageElementShow.ResizeToFit();
                     AbfrageElementShow.Konfig = this.MainConfig;
-                    AbfrageElementShow.ActualIndexElement = (ushort)6;
-                    AbfrageElementShow.ActualSubIndexElement = (ushort)0;
-                    AbfrageElementShow.CreateFlowControlFromIndex((ushort)6, (ushort)0);
+                    AbfrageElementShow.ActualIndexElement = 6;
+                    AbfrageElementShow.ActualSubIndexElement = 0;
+                    AbfrageElementShow.CreateFlowControlFromIndex(6, 0);
                     PB_Navigation.InvokeIfRequired(() =>
                     {
                         PB_Navigation.Image = Properties.Resources.Info_Hinweis_38px;
@@ -1205,8 +1205,8 @@ namespace QuadeRo
                     AbfrageElementShow.OnFilterButtonPressed += new EventHandler(OnFilterWechselEventhandler);
                     AbfrageElementShow.Konfig = this.MainConfig;
                     AbfrageElementShow.ActualIndexElement = 7;
-                    AbfrageElementShow.ActualSubIndexElement = (ushort)0;
-                    AbfrageElementShow.CreateFlowControlFromIndex((ushort)7, (ushort)0);
+                    AbfrageElementShow.ActualSubIndexElement = 0;
+                    AbfrageElementShow.CreateFlowControlFromIndex(7, 0);
                     PB_Navigation.InvokeIfRequired(() =>
                     {
                         PB_Navigation.Image = Properties.Resources.Aendern_38px;
