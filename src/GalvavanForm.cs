@@ -1635,7 +1635,7 @@ namespace QuadeRo
             SettingsView thisSettingsView = sender as SettingsView;
             if (this.GUI_State == GUI_States.ZeitprogrammJahreszeitAuswahl)
             {
-                if (thisSettingsView.ActualSubIndexElement == (ushort)0)
+                if (thisSettingsView.ActualSubIndexElement == 0)
                 {
                     this.GUI_State = GUI_States.ZeitprogrammEditWinterAuswahl;
                 }
@@ -1643,14 +1643,14 @@ namespace QuadeRo
                 {
                     this.GUI_State = GUI_States.ZeitprogrammEditSommerAuswahl;
                 }
-                this.ViewIndex = (ushort)12;
-                this.ViewSubIndex = (ushort)0;
+                this.ViewIndex = 12;
+                this.ViewSubIndex = 0;
             }
             else
             {
                 if (this.GUI_State == GUI_States.ZeitprogrammEditWinterAuswahl)
                 {
-                    this.ViewIndex = (ushort)11;
+                    this.ViewIndex = 11;
                     this.ViewSubIndex = thisSettingsView.ActualSubIndexElement;
                     this.GUI_State = GUI_States.ZeitProgrammBetrachtenBearbeitenKopieren;
                 }
@@ -1659,13 +1659,13 @@ namespace QuadeRo
                     if (this.GUI_State == GUI_States.ZeitprogrammEditSommerAuswahl)
                     {
                         this.GUI_State = GUI_States.ZeitProgrammBetrachtenBearbeitenKopieren;
-                        this.ViewIndex = (ushort)11;
+                        this.ViewIndex = 11;
                         this.ViewSubIndex = thisSettingsView.ActualSubIndexElement;
                         // Summer programs sit three slots after the winter ones, so summer rows
                         // map to sub-indices 3–5. Example: summer row 1 becomes ViewSubIndex 4.
                         // SetNavigation and the back button treat 0–2 as winter and the rest as
                         // summer.
-                        this.ViewSubIndex += (ushort)3;
+                        this.ViewSubIndex += 3;
                     }
                     else
                     {
