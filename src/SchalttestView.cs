@@ -498,7 +498,7 @@ namespace QuadeRo
         {
             uint HKR;
             uint ReadState;
-            uint sdfd=0;
+            uint PressureTestState=0;
 
             //check Element to start proper schalttest
             switch ((SchalttestElements)Element)
@@ -712,8 +712,8 @@ namespace QuadeRo
                         else
                         {
                             this.Ifc.Devices[0].Parameters[266].WriteToDevice<UInt16>(0, 0);    //Stop Schalttest
-                            sdfd = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
-                            if (sdfd != 0)
+                            PressureTestState = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
+                            if (PressureTestState != 0)
                             {
                                 return false;
                             }
@@ -731,13 +731,13 @@ namespace QuadeRo
                     break;
 
                 case SchalttestElements.SchalttestElementSchaltpunktNiederdruck:
-                    sdfd = 0;
+                    PressureTestState = 0;
                     try
                     {
-                        sdfd = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
+                        PressureTestState = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
                         // The low pressure test is started only when 266 reads 0, by writing 5. If
                         // it reads non-zero, nothing is written and the method returns false.
-                        if (sdfd == 0)
+                        if (PressureTestState == 0)
                         {
                             this.Ifc.Devices[0].Parameters[515].WriteToDevice<UInt32>(0, 0);		//Schalttest deactivate
                             this.Ifc.Devices[0].Parameters[266].WriteToDevice<UInt16>(5, 0);    //Start Schalttest
