@@ -46,7 +46,7 @@ namespace QuadeRo
         private bool[] IsSchaltTestActive = new bool[22];
 
         // 0 -> no Cancel fuction at all, 1 -> Cancel via back button, 2 -> Cancel via home button
-        public uint CancelReason = (uint)0;
+        public uint CancelReason = 0;
 
         //0 -> Cancel from Home or back will be forced to ask, 1 -> Cancel from Home or back is allowed
         public uint CancelAllowed = 0;
