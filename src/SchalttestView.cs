@@ -384,11 +384,11 @@ namespace QuadeRo
             // still call ButtonPressed.
             timer1.Stop();
 
-            foreach (Control ControlWeek in this.flowLayoutPanel1.Controls)
+            foreach (Control control in this.flowLayoutPanel1.Controls)
             {
-                ButtonDesign.ButtonWithValue WeekButton = ControlWeek as ButtonDesign.ButtonWithValue;
-                if (WeekButton != null)
-                    WeekButton.ButtonPressed -= ButtonPressed;
+                ButtonDesign.ButtonWithValue BTN_View = control as ButtonDesign.ButtonWithValue;
+                if (BTN_View != null)
+                    BTN_View.ButtonPressed -= ButtonPressed;
             }
 
             this.flowLayoutPanel1.AutoScroll = true;
