@@ -216,7 +216,7 @@ namespace QuadeRo
             flowLayoutPanel1.Controls.Clear();
 
             // Aktueller Button
-            ActualSubIndexElement = (UInt16)btn.BTN_Index;
+            ActualSubIndexElement = btn.BTN_Index;
 
             // Selection View aufrufen
             OnSelection.Invoke( this, EventArgs.Empty );
