@@ -145,7 +145,7 @@ namespace QuadeRo
             resources.ApplyResources(this.MTB_IpAddr, "MTB_IpAddr");
             this.MTB_IpAddr.ForeColor = System.Drawing.Color.White;
             this.MTB_IpAddr.Name = "MTB_IpAddr";
-            this.MTB_IpAddr.TextChanged += new System.EventHandler(this.OnTextBoxIpAddr_KeyPress);
+            this.MTB_IpAddr.TextChanged += new System.EventHandler(this.OnTextBoxIpAddr_TextChanged);
             // 
             // BTN_Verbinden
             // 
@@ -419,7 +419,7 @@ namespace QuadeRo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnTextBoxIpAddr_KeyPress(object sender, EventArgs e)
+        private void OnTextBoxIpAddr_TextChanged(object sender, EventArgs e)
         {
             IPAddress OutIpAddress;
             
