@@ -46,7 +46,7 @@ namespace QuadeRo
         private bool[] IsSchaltTestActive = new bool[22];
 
         // 0 -> no Cancel fuction at all, 1 -> Cancel via back button, 2 -> Cancel via home button
-        public uint CancelReason = (uint)0;
+        public uint CancelReason = 0;
 
         //0 -> Cancel from Home or back will be forced to ask, 1 -> Cancel from Home or back is allowed
         public uint CancelAllowed = 0;
@@ -384,11 +384,11 @@ namespace QuadeRo
             // still call ButtonPressed.
             timer1.Stop();
 
-            foreach (Control ControlWeek in this.flowLayoutPanel1.Controls)
+            foreach (Control control in this.flowLayoutPanel1.Controls)
             {
-                ButtonDesign.ButtonWithValue WeekButton = ControlWeek as ButtonDesign.ButtonWithValue;
-                if (WeekButton != null)
-                    WeekButton.ButtonPressed -= ButtonPressed;
+                ButtonDesign.ButtonWithValue BTN_View = control as ButtonDesign.ButtonWithValue;
+                if (BTN_View != null)
+                    BTN_View.ButtonPressed -= ButtonPressed;
             }
 
             this.flowLayoutPanel1.AutoScroll = true;
@@ -498,7 +498,7 @@ namespace QuadeRo
         {
             uint HKR;
             uint ReadState;
-            uint sdfd=0;
+            uint PressureTestState=0;
 
             //check Element to start proper schalttest
             switch ((SchalttestElements)Element)
@@ -712,8 +712,8 @@ namespace QuadeRo
                         else
                         {
                             this.Ifc.Devices[0].Parameters[266].WriteToDevice<UInt16>(0, 0);    //Stop Schalttest
-                            sdfd = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
-                            if (sdfd != 0)
+                            PressureTestState = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
+                            if (PressureTestState != 0)
                             {
                                 return false;
                             }
@@ -731,13 +731,13 @@ namespace QuadeRo
                     break;
 
                 case SchalttestElements.SchalttestElementSchaltpunktNiederdruck:
-                    sdfd = 0;
+                    PressureTestState = 0;
                     try
                     {
-                        sdfd = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
+                        PressureTestState = this.Ifc.Devices[0].Parameters[266].ReadFromDevice<UInt16>(0);
                         // The low pressure test is started only when 266 reads 0, by writing 5. If
                         // it reads non-zero, nothing is written and the method returns false.
-                        if (sdfd == 0)
+                        if (PressureTestState == 0)
                         {
                             this.Ifc.Devices[0].Parameters[515].WriteToDevice<UInt32>(0, 0);		//Schalttest deactivate
                             this.Ifc.Devices[0].Parameters[266].WriteToDevice<UInt16>(5, 0);    //Start Schalttest
