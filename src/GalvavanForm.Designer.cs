@@ -251,7 +251,7 @@ namespace QuadeRo
             this.MinimumSize = new System.Drawing.Size(600, 600);
             this.Name = "GalvavanForm";
             this.Text = "DorviVo";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.GalvavanForm_Load);
             this.ResizeBegin += OnFormSizeChanged;
             this.ResizeEnd += OnFormSizeChanged;
             this.SizeChanged += OnFormSizeChanged;

@@ -264,7 +264,7 @@ namespace QuadeRo
         /// The state is set to Intro before the first ShowPanel. The intro's connect event is wired
         /// here rather than in the constructor.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void GalvavanForm_Load(object sender, EventArgs e)
         {
             GUI_State = GUI_States.Intro;
             ShowPanel();
@@ -524,7 +524,6 @@ namespace QuadeRo
 
                     this.AbschlussInfo.Ifc = ParaIfc;
                     this.AbschlussSpeichern.Ifc = ParaIfc;
-                    DatensatzHandlingView.Ifc = ParaIfc;
                     DatensatzHandlingView.Ifc = ParaIfc;
 
                     MainConfig.ReadInformation(ParaIfc);
@@ -927,7 +926,6 @@ namespace QuadeRo
                 case GUI_States.Settings:
                     SetNavigation(this.ViewIndex, this.ViewSubIndex);
                     splitContainer2.Panel1.Controls.Clear();
-                    splitContainer2.Panel1.Controls.Clear();
                     splitContainer2.Panel1.Controls.Add(SettingsWindow);
                     splitContainer2.Panel1.Show();
                     SettingsWindow.ResizeToFit();
@@ -1265,7 +1263,6 @@ namespace QuadeRo
                 case GUI_States.ZeitprogrammJahreszeitAuswahl:
                     SetNavigation(this.ViewIndex, this.ViewSubIndex);
                     splitContainer2.Panel1.Controls.Clear();
-                    splitContainer2.Panel1.Controls.Clear();
                     splitContainer2.Panel1.Controls.Add(SettingsWindow);
                     splitContainer2.Panel1.Show();
                     SettingsWindow.ResizeToFit();
@@ -1280,7 +1277,6 @@ namespace QuadeRo
                 case GUI_States.ZeitprogrammEditWinterAuswahl:
                     SetNavigation(this.ViewIndex, this.ViewSubIndex);
                     splitContainer2.Panel1.Controls.Clear();
-                    splitContainer2.Panel1.Controls.Clear();
                     splitContainer2.Panel1.Controls.Add(SettingsWindow);
                     splitContainer2.Panel1.Show();
                     SettingsWindow.ResizeToFit();
@@ -1294,7 +1290,6 @@ namespace QuadeRo
                     break;
                 case GUI_States.ZeitprogrammEditSommerAuswahl:
                     SetNavigation(this.ViewIndex, this.ViewSubIndex);
-                    splitContainer2.Panel1.Controls.Clear();
                     splitContainer2.Panel1.Controls.Clear();
                     splitContainer2.Panel1.Controls.Add(SettingsWindow);
                     splitContainer2.Panel1.Show();

@@ -224,7 +224,7 @@ namespace QuadeRo
         {
             this.ConnectionTypeUsb = true;
             this.ConnectionTypeEthernet = false;
-            // Without a check: GalvavanForm subscribes in Form1_Load.
+            // Without a check: GalvavanForm subscribes in GalvavanForm_Load.
             this.ConnectToDevice(this, EventArgs.Empty);
         }
 

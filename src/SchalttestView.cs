@@ -281,7 +281,7 @@ namespace QuadeRo
                     LBL_Text.Text = QuadeRo.Properties.Resources.TXT_SchalttestStart;
                     LBL_Text.TextAlign = ContentAlignment.MiddleLeft;
 
-                    // Display text on third third on third.
+                    // Text in the middle row of three.
                     TBL_Layout.Controls.Clear();
                     TBL_Layout.ColumnCount = 1;
                     TBL_Layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
@@ -349,7 +349,7 @@ namespace QuadeRo
                     LBL_Text.Text = QuadeRo.Properties.Resources.TXT_SchalttestEnde;
                     LBL_Text.TextAlign = ContentAlignment.MiddleLeft;
 
-                    // Display text on third third on third.
+                    // Text in the middle row of three.
                     TBL_Layout.Controls.Clear();
                     TBL_Layout.ColumnCount = 1;
                     TBL_Layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
