@@ -879,31 +879,31 @@ namespace QuadeRo
 
             switch (Value)
             {
-                case 0:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUS:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Aus;
                     break;
 
-                case 1:
+                case (ushort)Konfiguration.Wet_Betriebsart.WARMWASSER:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Warmwasser;
                     break;
 
-                case 2:
+                case (ushort)Konfiguration.Wet_Betriebsart.MANUELL:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Manuell;
                     break;
 
-                case 3:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUTO_ZEIT:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_AutoZeit;
                     break;
 
-                case 4:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUTO_SENSOR:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_AutoSensor;
                     break;
 
-                case 5:
+                case (ushort)Konfiguration.Wet_Betriebsart.FERIEN:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Ferien;
                     break;
 
-                case 6:
+                case (ushort)Konfiguration.Wet_Betriebsart.NOTFALL:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Unfall;
                     break;
 
@@ -953,23 +953,23 @@ namespace QuadeRo
             {
                 switch (Value)
                 {
-                    case 0:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Aus:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Aus;
                         break;
 
-                    case 1:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz;
                         break;
 
-                    case 2:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Reduziert:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Reduziert;
                         break;
 
-                    case 3:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Nenn:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Nenn;
                         break;
 
-                    case 4:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Intensiv:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Intensiv;
                         break;
 
