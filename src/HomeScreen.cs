@@ -41,11 +41,11 @@ namespace QuadeRo
         public void ResizeToFit()
         {
             int Zaehler;
-            int partHeight, partWidth;
+            int partHeight, BtnTop;
 
             Zaehler = 0;
             partHeight = splitContainer1.Panel2.Height;
-            partWidth = 0;
+            BtnTop = 0;
             bool odd = false;
             bool IsOutOfSpace = false;
 
@@ -164,15 +164,15 @@ namespace QuadeRo
                                 // IsOutOfSpace then stops later elements from resetting it again.
                                 // From that point on, positions are counted downwards from
                                 // partHeight in steps of Height + 15.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
@@ -180,22 +180,22 @@ namespace QuadeRo
                                 // This is the odd-count form of the same overflow rule. The reset
                                 // is to 0 and the overflowing element is placed half a button
                                 // above partHeight.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight - (TempBtn.Height / 2);
+                                    BtnTop = partHeight - (TempBtn.Height / 2);
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -206,15 +206,15 @@ namespace QuadeRo
                             {
                                 // Same overflow rule as for Temperatur, except that in the even
                                 // case Zaehler restarts at 0 rather than 1.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
@@ -222,22 +222,22 @@ namespace QuadeRo
                                 // In the odd case the overflowing element is placed half a button
                                 // below partHeight, plus Zaehler slots. Stoerung, Warnung and
                                 // Filter use the same rule.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -245,35 +245,35 @@ namespace QuadeRo
 
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -281,35 +281,35 @@ namespace QuadeRo
                         case HomeScreenElements.HSE_Warnung:
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -317,21 +317,21 @@ namespace QuadeRo
                         case HomeScreenElements.HSE_Filter:
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
@@ -339,14 +339,14 @@ namespace QuadeRo
                                         IsOutOfSpace = true;
 
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
                     }
