@@ -107,8 +107,7 @@ namespace QuadeRo
 
                 if (TempBtn != null)
                 {
-                    HomeScreenElements TempElement = (HomeScreenElements)TempBtn.BTN_Index; 
-                    switch (TempElement)
+                    switch ((HomeScreenElements)TempBtn.BTN_Index)
                     {
                         // Stacking rule for Panel1: each visible button sits one slot of Height +
                         // 15 px below the previous one. The stack starts at partHeight - (n / 2) *
@@ -372,8 +371,7 @@ namespace QuadeRo
 
                     if (TempBtn != null)
                     {
-                        HomeScreenElements TempElement = (HomeScreenElements)TempBtn.BTN_Index;
-                        switch (TempElement)
+                        switch ((HomeScreenElements)TempBtn.BTN_Index)
                         {
                             case HomeScreenElements.HSE_Abfrage:
                                 //setup the control in the middle of paren
@@ -615,8 +613,7 @@ namespace QuadeRo
         {
             if (splitContainer1 != null)
             {
-                int count = splitContainer1.Panel2.Controls.Count;
-                if (count > 0)
+                if (splitContainer1.Panel2.Controls.Count > 0)
                 {
                     foreach (Control item in splitContainer1.Panel2.Controls)
                     {
