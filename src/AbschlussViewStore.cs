@@ -99,8 +99,7 @@ namespace QuadeRo
         {
             // The caller owns the returned XGraphics and should dispose it once drawing on the
             // page is done.
-            XGraphics gfx = XGraphics.FromPdfPage(page);
-            return gfx;
+            return XGraphics.FromPdfPage(page);
         }
 
         /* Ruecksetzen des Fensterzustands auf Anfangswerte */
