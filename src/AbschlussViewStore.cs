@@ -12,7 +12,7 @@ namespace QuadeRo
         /// Layout sizes in XGraphics points for an A4 page of 595 x 842. The three header boxes add
         /// up to 135 + 300 + 135 = 570, the notes width, and MY_RECT_HALF_LINE is 570 / 2 = 285.
         /// </summary>
-        private enum ScreenDimensions_e { MY_RECT_UPPER_LEFT_WIDTH = 135, MY_RECT_UPPER_LEFT_HEIGHT = 50, MY_RECT_UPPER_MIDDLE_WIDTH = 300, MY_RECT_UPPER_MIDDLE_HEIGHT = 50, MY_RECT_UPPER_RIGHT_WIDTH = 135, MY_RECT_UPPER_RIGHT_HEIGHT = 50, MY_BLOCK_SPACE = 40, MY_LINE_SPACE = 20, MY_HEADING_SPACE = 15, MY_LINE_START = 10, MY_HEADING_TEXT_START = 20, MY_RECT_HALF_LINE = 285, MY_RECT_TEXT_LINE_HIGHT = 20, MY_NOTES_HEIGHT = 200, MY_NOTES_WIDTH = 570, MY_LETTER_SPACE = 2, MY_FOOTER_START = 810 };
+        private enum PageDimensions_e { MY_RECT_UPPER_LEFT_WIDTH = 135, MY_RECT_UPPER_LEFT_HEIGHT = 50, MY_RECT_UPPER_MIDDLE_WIDTH = 300, MY_RECT_UPPER_MIDDLE_HEIGHT = 50, MY_RECT_UPPER_RIGHT_WIDTH = 135, MY_RECT_UPPER_RIGHT_HEIGHT = 50, MY_BLOCK_SPACE = 40, MY_LINE_SPACE = 20, MY_HEADING_SPACE = 15, MY_LINE_START = 10, MY_HEADING_TEXT_START = 20, MY_RECT_HALF_LINE = 285, MY_RECT_TEXT_LINE_HIGHT = 20, MY_NOTES_HEIGHT = 200, MY_NOTES_WIDTH = 570, MY_LETTER_SPACE = 2, MY_FOOTER_START = 810 };
 
         public EventHandler OnDisplayOkButton;
         public HERMESParaInterface Ifc;
@@ -189,7 +189,7 @@ namespace QuadeRo
             NeueSeite();
 
             /* Eingegebene Daten */
-            BlockBeginnen("Projektdaten", 2 * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            BlockBeginnen("Projektdaten", 2 * (double)PageDimensions_e.MY_LINE_SPACE);
             ZeileAusgeben("Bezeichnung:", Infos.Projekt.Bezeichnung);
             ZeileAusgeben("Nummer:", Infos.Projekt.Nummer);
             BlockBeenden();
@@ -205,7 +205,7 @@ namespace QuadeRo
             }
             HardwareInfo[(int)HardwareInfo_e.INFO_FIRMWARE_VERSION] = Konfiguration.GetParameterValue_SwVersionSteuerung(Ifc.Devices[0], 2, 0);
             HardwareInfo[(int)HardwareInfo_e.INFO_SERIENNUMMER] = Infos.Geraet.Seriennummer;
-            BlockBeginnen("Gerätedaten", (1 + (int)HardwareInfo_e.INFO_COUNT) * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            BlockBeginnen("Gerätedaten", (1 + (int)HardwareInfo_e.INFO_COUNT) * (double)PageDimensions_e.MY_LINE_SPACE);
             ZeileAusgeben("Typ:", Infos.Geraet.Typ);
             for (int i = 0; i < (int)HardwareInfo_e.INFO_COUNT; i++)
             {
@@ -214,12 +214,12 @@ namespace QuadeRo
             BlockBeenden();
 
             /* Notizen im Notizfeld */
-            BlockBeginnen("Notizen", (double)ScreenDimensions_e.MY_NOTES_HEIGHT);
-            XRect NotizRect = new XRect((double)ScreenDimensions_e.MY_LINE_START, PdfZeile, (double)ScreenDimensions_e.MY_NOTES_WIDTH, (double)ScreenDimensions_e.MY_NOTES_HEIGHT);
+            BlockBeginnen("Notizen", (double)PageDimensions_e.MY_NOTES_HEIGHT);
+            XRect NotizRect = new XRect((double)PageDimensions_e.MY_LINE_START, PdfZeile, (double)PageDimensions_e.MY_NOTES_WIDTH, (double)PageDimensions_e.MY_NOTES_HEIGHT);
             PdfGfx.DrawRectangle(PdfPen, NotizRect);
-            NotizRect.Inflate(-2 * (double)ScreenDimensions_e.MY_LETTER_SPACE, -2 * (double)ScreenDimensions_e.MY_LETTER_SPACE);
+            NotizRect.Inflate(-2 * (double)PageDimensions_e.MY_LETTER_SPACE, -2 * (double)PageDimensions_e.MY_LETTER_SPACE);
             new PdfSharp.Drawing.Layout.XTextFormatter(PdfGfx).DrawString(Infos.Notizen, PdfFontText, XBrushes.Black, NotizRect, XStringFormats.TopLeft);
-            PdfZeile += (double)ScreenDimensions_e.MY_NOTES_HEIGHT;
+            PdfZeile += (double)PageDimensions_e.MY_NOTES_HEIGHT;
             BlockBeenden();
 
             /* Einstellungen des Geräts; Dummy-Gruppen werden nicht ausgegeben */
@@ -229,7 +229,7 @@ namespace QuadeRo
                 {
                     continue;
                 }
-                BlockBeginnen(Pdf_EinstellungselementeTexte[k], Konfig.EinstellungElements[k].ElementsCount * (double)ScreenDimensions_e.MY_LINE_SPACE);
+                BlockBeginnen(Pdf_EinstellungselementeTexte[k], Konfig.EinstellungElements[k].ElementsCount * (double)PageDimensions_e.MY_LINE_SPACE);
                 for (int i = 0; i < Konfig.EinstellungElements[k].ElementsCount; i++)
                 {
                     ZeileAusgeben(Konfig.EinstellungElements[k].Elements[i].Bezeichnung, Konfig.EinstellungElements[k].Elements[i].WertText);
@@ -240,7 +240,7 @@ namespace QuadeRo
             /* Abfragewerte des Geräts */
             for (int k = 0; k < Pdf_AbfrageelementeTexte.Length; k++)
             {
-                BlockBeginnen(Pdf_AbfrageelementeTexte[k], Konfig.AbfrageElements[k].ElementsCount * (double)ScreenDimensions_e.MY_LINE_SPACE);
+                BlockBeginnen(Pdf_AbfrageelementeTexte[k], Konfig.AbfrageElements[k].ElementsCount * (double)PageDimensions_e.MY_LINE_SPACE);
                 for (int i = 0; i < Konfig.AbfrageElements[k].ElementsCount; i++)
                 {
                     ZeileAusgeben(Konfig.AbfrageElements[k].Elements[i].Bezeichnung, Konfig.AbfrageElements[k].Elements[i].WertText);
@@ -272,9 +272,9 @@ namespace QuadeRo
         /* Neue Seite mit Kopf (Datum, Titel, Seitenzahl) und Fußzeile (Gerät, Projekt) */
         private void NeueSeite()
         {
-            double Links = (double)ScreenDimensions_e.MY_LINE_START;
-            double Oben = (double)ScreenDimensions_e.MY_LINE_START;
-            double Breite = (double)ScreenDimensions_e.MY_NOTES_WIDTH;
+            double Links = (double)PageDimensions_e.MY_LINE_START;
+            double Oben = (double)PageDimensions_e.MY_LINE_START;
+            double Breite = (double)PageDimensions_e.MY_NOTES_WIDTH;
 
             if (PdfGfx != null)
             {
@@ -283,9 +283,9 @@ namespace QuadeRo
             PdfGfx = CreateGraphic(CreateNewPage(PdfDoc));
             PdfSeite++;
 
-            XRect KopfLinks = new XRect(Links, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_LEFT_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_LEFT_HEIGHT);
-            XRect KopfMitte = new XRect(KopfLinks.Right, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_MIDDLE_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_MIDDLE_HEIGHT);
-            XRect KopfRechts = new XRect(KopfMitte.Right, Oben, (double)ScreenDimensions_e.MY_RECT_UPPER_RIGHT_WIDTH, (double)ScreenDimensions_e.MY_RECT_UPPER_RIGHT_HEIGHT);
+            XRect KopfLinks = new XRect(Links, Oben, (double)PageDimensions_e.MY_RECT_UPPER_LEFT_WIDTH, (double)PageDimensions_e.MY_RECT_UPPER_LEFT_HEIGHT);
+            XRect KopfMitte = new XRect(KopfLinks.Right, Oben, (double)PageDimensions_e.MY_RECT_UPPER_MIDDLE_WIDTH, (double)PageDimensions_e.MY_RECT_UPPER_MIDDLE_HEIGHT);
+            XRect KopfRechts = new XRect(KopfMitte.Right, Oben, (double)PageDimensions_e.MY_RECT_UPPER_RIGHT_WIDTH, (double)PageDimensions_e.MY_RECT_UPPER_RIGHT_HEIGHT);
             PdfGfx.DrawRectangle(XPens.Black, KopfLinks);
             PdfGfx.DrawRectangle(XPens.Black, KopfMitte);
             PdfGfx.DrawRectangle(XPens.Black, KopfRechts);
@@ -293,54 +293,54 @@ namespace QuadeRo
             PdfGfx.DrawString(PdfTitel, PdfFontTitel, XBrushes.Black, KopfMitte, XStringFormats.Center);
             PdfGfx.DrawString("Seite " + PdfSeite, PdfFontText, XBrushes.Black, KopfRechts, XStringFormats.Center);
 
-            double Fuss = (double)ScreenDimensions_e.MY_FOOTER_START;
+            double Fuss = (double)PageDimensions_e.MY_FOOTER_START;
             PdfGfx.DrawLine(XPens.Black, Links, Fuss, Links + Breite, Fuss);
-            XRect FussRect = new XRect(Links, Fuss + (double)ScreenDimensions_e.MY_LETTER_SPACE, Breite, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            XRect FussRect = new XRect(Links, Fuss + (double)PageDimensions_e.MY_LETTER_SPACE, Breite, (double)PageDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
             PdfGfx.DrawString(Ifc.Devices[0].Description, PdfFontText, XBrushes.Black, FussRect, XStringFormats.CenterLeft);
             PdfGfx.DrawString("Projekt: " + PdfInfos.Projekt.Bezeichnung, PdfFontText, XBrushes.Black, FussRect, XStringFormats.CenterRight);
 
-            PdfZeile = KopfLinks.Bottom + (double)ScreenDimensions_e.MY_LINE_SPACE;
+            PdfZeile = KopfLinks.Bottom + (double)PageDimensions_e.MY_LINE_SPACE;
         }
 
         /* Überschrift eines Blocks; passt der Block mit seinen Zeilen nicht mehr auf die Seite, beginnt eine neue */
         private void BlockBeginnen(String Ueberschrift, double Hoehe)
         {
-            if (PdfZeile + (double)ScreenDimensions_e.MY_HEADING_SPACE + Hoehe > (double)ScreenDimensions_e.MY_FOOTER_START - (double)ScreenDimensions_e.MY_LINE_SPACE)
+            if (PdfZeile + (double)PageDimensions_e.MY_HEADING_SPACE + Hoehe > (double)PageDimensions_e.MY_FOOTER_START - (double)PageDimensions_e.MY_LINE_SPACE)
             {
                 NeueSeite();
             }
-            XRect Rect = new XRect((double)ScreenDimensions_e.MY_HEADING_TEXT_START, PdfZeile, (double)ScreenDimensions_e.MY_NOTES_WIDTH, (double)ScreenDimensions_e.MY_HEADING_SPACE);
+            XRect Rect = new XRect((double)PageDimensions_e.MY_HEADING_TEXT_START, PdfZeile, (double)PageDimensions_e.MY_NOTES_WIDTH, (double)PageDimensions_e.MY_HEADING_SPACE);
             PdfGfx.DrawString(Ueberschrift, PdfFontUeberschrift, XBrushes.Black, Rect, XStringFormats.BottomLeft);
-            PdfZeile += (double)ScreenDimensions_e.MY_HEADING_SPACE + (double)ScreenDimensions_e.MY_LETTER_SPACE;
+            PdfZeile += (double)PageDimensions_e.MY_HEADING_SPACE + (double)PageDimensions_e.MY_LETTER_SPACE;
         }
 
         private void BlockBeenden()
         {
-            PdfZeile += (double)ScreenDimensions_e.MY_BLOCK_SPACE - (double)ScreenDimensions_e.MY_LINE_SPACE;
+            PdfZeile += (double)PageDimensions_e.MY_BLOCK_SPACE - (double)PageDimensions_e.MY_LINE_SPACE;
         }
 
         /* Eine Zeile: Bezeichnung in der linken, Wert in der rechten Hälfte */
         private void ZeileAusgeben(String Bezeichnung, String Wert)
         {
-            if (PdfZeile + (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT > (double)ScreenDimensions_e.MY_FOOTER_START - (double)ScreenDimensions_e.MY_LINE_SPACE)
+            if (PdfZeile + (double)PageDimensions_e.MY_RECT_TEXT_LINE_HIGHT > (double)PageDimensions_e.MY_FOOTER_START - (double)PageDimensions_e.MY_LINE_SPACE)
             {
                 NeueSeite();
             }
-            double Abstand = 2 * (double)ScreenDimensions_e.MY_LETTER_SPACE;
-            XRect Links = new XRect((double)ScreenDimensions_e.MY_LINE_START, PdfZeile, (double)ScreenDimensions_e.MY_RECT_HALF_LINE, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
-            XRect Rechts = new XRect(Links.Right, PdfZeile, (double)ScreenDimensions_e.MY_RECT_HALF_LINE, (double)ScreenDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            double Abstand = 2 * (double)PageDimensions_e.MY_LETTER_SPACE;
+            XRect Links = new XRect((double)PageDimensions_e.MY_LINE_START, PdfZeile, (double)PageDimensions_e.MY_RECT_HALF_LINE, (double)PageDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
+            XRect Rechts = new XRect(Links.Right, PdfZeile, (double)PageDimensions_e.MY_RECT_HALF_LINE, (double)PageDimensions_e.MY_RECT_TEXT_LINE_HIGHT);
             PdfGfx.DrawRectangle(PdfPen, Links);
             PdfGfx.DrawRectangle(PdfPen, Rechts);
             Links.Inflate(-Abstand, 0);
             Rechts.Inflate(-Abstand, 0);
             PdfGfx.DrawString(Bezeichnung, PdfFontText, XBrushes.Black, Links, XStringFormats.CenterLeft);
             PdfGfx.DrawString(Wert, PdfFontText, XBrushes.Black, Rechts, XStringFormats.CenterLeft);
-            PdfZeile += (double)ScreenDimensions_e.MY_LINE_SPACE;
+            PdfZeile += (double)PageDimensions_e.MY_LINE_SPACE;
         }
 
         private void AdressdatenAusgeben(String Ueberschrift, InbetriebnahmeInfoDaten Daten)
         {
-            BlockBeginnen(Ueberschrift, 8 * (double)ScreenDimensions_e.MY_LINE_SPACE);
+            BlockBeginnen(Ueberschrift, 8 * (double)PageDimensions_e.MY_LINE_SPACE);
             ZeileAusgeben("Firma:", Daten.Firma);
             ZeileAusgeben("Straße:", Daten.Strasse);
             ZeileAusgeben("PLZ/Ort:", Daten.Plz);
