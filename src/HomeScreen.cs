@@ -41,11 +41,11 @@ namespace QuadeRo
         public void ResizeToFit()
         {
             int Zaehler;
-            int partHeight, partWidth;
+            int partHeight, BtnTop;
 
             Zaehler = 0;
             partHeight = splitContainer1.Panel2.Height;
-            partWidth = 0;
+            BtnTop = 0;
             bool odd = false;
             bool IsOutOfSpace = false;
 
@@ -107,8 +107,7 @@ namespace QuadeRo
 
                 if (TempBtn != null)
                 {
-                    HomeScreenElements TempElement = (HomeScreenElements)TempBtn.BTN_Index; 
-                    switch (TempElement)
+                    switch ((HomeScreenElements)TempBtn.BTN_Index)
                     {
                         // Stacking rule for Panel1: each visible button sits one slot of Height +
                         // 15 px below the previous one. The stack starts at partHeight - (n / 2) *
@@ -164,15 +163,15 @@ namespace QuadeRo
                                 // IsOutOfSpace then stops later elements from resetting it again.
                                 // From that point on, positions are counted downwards from
                                 // partHeight in steps of Height + 15.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
@@ -180,22 +179,22 @@ namespace QuadeRo
                                 // This is the odd-count form of the same overflow rule. The reset
                                 // is to 0 and the overflowing element is placed half a button
                                 // above partHeight.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight - (TempBtn.Height / 2);
+                                    BtnTop = partHeight - (TempBtn.Height / 2);
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -206,15 +205,15 @@ namespace QuadeRo
                             {
                                 // Same overflow rule as for Temperatur, except that in the even
                                 // case Zaehler restarts at 0 rather than 1.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
@@ -222,22 +221,22 @@ namespace QuadeRo
                                 // In the odd case the overflowing element is placed half a button
                                 // below partHeight, plus Zaehler slots. Stoerung, Warnung and
                                 // Filter use the same rule.
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -245,35 +244,35 @@ namespace QuadeRo
 
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -281,35 +280,35 @@ namespace QuadeRo
                         case HomeScreenElements.HSE_Warnung:
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 0;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
 
@@ -317,21 +316,21 @@ namespace QuadeRo
                         case HomeScreenElements.HSE_Filter:
                             if (!odd)
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15));
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
                                         Zaehler = 1;
                                         IsOutOfSpace = true;
                                     }
-                                    partWidth = partHeight + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
                             else
                             {
-                                partWidth = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
-                                if (partWidth < 0)
+                                BtnTop = partHeight - ((ZaehlerActiveElement / 2) * (TempBtn.Height + 15)) + (Zaehler * (TempBtn.Height + 15)) - (TempBtn.Height / 2);
+                                if (BtnTop < 0)
                                 {
                                     if (!IsOutOfSpace)
                                     {
@@ -339,14 +338,14 @@ namespace QuadeRo
                                         IsOutOfSpace = true;
 
                                     }
-                                    partWidth = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
+                                    BtnTop = partHeight + ((TempBtn.Height / 2)) + (Zaehler * (TempBtn.Height + 15));
                                 }
                             }
 
                             //setup the control in the middle of paren
                             TempBtn.Location = new Point(
                                 ((splitContainer1.SplitterDistance / 2) - (TempBtn.Width / 2)),
-                                (partWidth)
+                                (BtnTop)
                                 );
                             break;
                     }
@@ -372,8 +371,7 @@ namespace QuadeRo
 
                     if (TempBtn != null)
                     {
-                        HomeScreenElements TempElement = (HomeScreenElements)TempBtn.BTN_Index;
-                        switch (TempElement)
+                        switch ((HomeScreenElements)TempBtn.BTN_Index)
                         {
                             case HomeScreenElements.HSE_Abfrage:
                                 //setup the control in the middle of paren
@@ -615,8 +613,7 @@ namespace QuadeRo
         {
             if (splitContainer1 != null)
             {
-                int count = splitContainer1.Panel2.Controls.Count;
-                if (count > 0)
+                if (splitContainer1.Panel2.Controls.Count > 0)
                 {
                     foreach (Control item in splitContainer1.Panel2.Controls)
                     {
@@ -879,31 +876,31 @@ namespace QuadeRo
 
             switch (Value)
             {
-                case 0:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUS:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Aus;
                     break;
 
-                case 1:
+                case (ushort)Konfiguration.Wet_Betriebsart.WARMWASSER:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Warmwasser;
                     break;
 
-                case 2:
+                case (ushort)Konfiguration.Wet_Betriebsart.MANUELL:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Manuell;
                     break;
 
-                case 3:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUTO_ZEIT:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_AutoZeit;
                     break;
 
-                case 4:
+                case (ushort)Konfiguration.Wet_Betriebsart.AUTO_SENSOR:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_AutoSensor;
                     break;
 
-                case 5:
+                case (ushort)Konfiguration.Wet_Betriebsart.FERIEN:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Ferien;
                     break;
 
-                case 6:
+                case (ushort)Konfiguration.Wet_Betriebsart.NOTFALL:
                     Strg = Properties.Resources.TXT_WET_Betriebsart_Unfall;
                     break;
 
@@ -953,23 +950,23 @@ namespace QuadeRo
             {
                 switch (Value)
                 {
-                    case 0:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Aus:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Aus;
                         break;
 
-                    case 1:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz;
                         break;
 
-                    case 2:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Reduziert:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Reduziert;
                         break;
 
-                    case 3:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Nenn:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Nenn;
                         break;
 
-                    case 4:
+                    case (byte)Konfiguration.Wet_AmiLuftstufe.Intensiv:
                         Strg = Properties.Resources.TXT_WET_Luftstufe_Intensiv;
                         break;
 
