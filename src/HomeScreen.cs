@@ -377,7 +377,7 @@ namespace QuadeRo
                                 //setup the control in the middle of paren
                                 item.Location = new Point(
                                     (((splitContainer1.SplitterDistance / 2) - (item.Width / 2))),
-                                    (((splitContainer1.Panel2.Height / 2) - ((4) * (item.Height / 2)) - 15))
+                                    (((splitContainer1.Panel2.Height / 2) - (4 * (item.Height / 2)) - 15))
                                     );
                                 break;
                             case HomeScreenElements.HSE_Einstellung:
@@ -391,7 +391,7 @@ namespace QuadeRo
                                 //setup the control in the middle of paren
                                 item.Location = new Point(
                                     (((splitContainer1.SplitterDistance / 2) - (item.Width / 2))),
-                                    (((splitContainer1.Panel2.Height / 2) - ( - 15) ))
+                                    (((splitContainer1.Panel2.Height / 2) + 15))
                                     );
                                 break;
                             case HomeScreenElements.HSE_Datensatzhandling:
