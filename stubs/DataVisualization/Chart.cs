@@ -1,4 +1,4 @@
-// Stand-in replacement for the charting parts of System.Windows.Forms.DataVisualization that
+// Stand-in for the charting parts of System.Windows.Forms.DataVisualization that
 // ZeitProgrammView uses (Mono's own assembly throws NotImplementedException in them).
 // Nur die Typen und Mitglieder, die das Programm aufruft, mit denselben Signaturen wie das
 // Original; gezeichnet werden Titel, Achsen mit Gitter und Beschriftungen und die Flächen der

@@ -1,4 +1,4 @@
-// Stand-in replacement for the maker's HERMES parameter library (the original cannot be had).
+// Stand-in for the maker's HERMES parameter library (the original is not available).
 // Ein Gerät mit seiner Parameterliste; entweder über die Verbindung erreichbar oder offline aus
 // einer Parameterdatei gelesen.
 using System;

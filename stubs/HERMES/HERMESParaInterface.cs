@@ -1,4 +1,4 @@
-// Stand-in replacement for the maker's HERMES parameter library (the original cannot be had).
+// Stand-in for the maker's HERMES parameter library (the original is not available).
 // Sucht das Gerät (den Stellvertreter in stubs/GalvavanUnit) über TCP und hält die gefundenen
 // Geräte.
 using System;

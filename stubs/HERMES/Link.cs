@@ -1,4 +1,4 @@
-// Stand-in replacement for the maker's HERMES parameter library (the original cannot be had).
+// Stand-in for the maker's HERMES parameter library (the original is not available).
 // Verbindung zum Gerät: eine TCP-Verbindung mit einem einfachen Zeilenprotokoll, je Anfrage
 // genau eine Antwortzeile.
 //   DESC                      -> OK <Beschreibung>

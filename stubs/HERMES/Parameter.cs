@@ -1,4 +1,4 @@
-// Stand-in replacement for the maker's HERMES parameter library (the original cannot be had).
+// Stand-in for the maker's HERMES parameter library (the original is not available).
 // Ein Geräteparameter mit seinen Sub-Werten. Gelesen und geschrieben wird über die Verbindung
 // des Geräts; die Werte werden in den Datentyp umgewandelt, den der Aufrufer verlangt.
 using System;
