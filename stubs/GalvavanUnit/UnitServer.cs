@@ -1,11 +1,11 @@
-// Stand-in for the ventilation unit (the real device is not available). It answers the line
-// protocol of the HERMES replacement in stubs/HERMES on 127.0.0.1, keeps the parameters listed in
-// unit-parameters.txt, stores what is written and reads it back. Simuliert wird nur: der
-// Speicherbefehl in Parameter 4 fällt nach dem Speichern auf 0 zurück, 2 in Parameter 313
-// quittiert die Störung (Parameter 300 wird 0), 1 in Parameter 241 (Filter gewechselt) löscht
-// die Filtermeldung 243 bzw. 244, ein Schreiben von Parameter 515 (Schalttest) schaltet die
-// Ausgänge des Schalttests ab, und der Soft-Reset-Wert in Parameter 28 startet das Gerät neu,
-// was alle Verbindungen trennt.
+// Stand-in for the ventilation unit (the real device is not available).
+// Beantwortet auf 127.0.0.1 das Zeilenprotokoll des HERMES-Stellvertreters in stubs/HERMES, hält
+// die in unit-parameters.txt aufgeführten Parameter, speichert Geschriebenes und liest es zurück.
+// Simuliert wird nur: der Speicherbefehl in Parameter 4 fällt nach dem Speichern auf 0 zurück, 2 in
+// Parameter 313 quittiert die Störung (Parameter 300 wird 0), 1 in Parameter 241 (Filter
+// gewechselt) löscht die Filtermeldung 243 bzw. 244, ein Schreiben von Parameter 515 (Schalttest)
+// schaltet die Ausgänge des Schalttests ab, und der Soft-Reset-Wert in Parameter 28 startet das
+// Gerät neu, was alle Verbindungen trennt.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
