@@ -91,7 +91,7 @@ namespace QuadeRo
                 IsTargetDaySelectedWinter[i] = false;
             }
             this.ZeitProgrammViewState = 0;
-            this.ZeitProgrammEditState = 0;
+            this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect;
             if (this.ZeitProgrammCopyState == 3)
             {
                 this.ZeitProgrammCopyState = 1;
@@ -181,7 +181,7 @@ namespace QuadeRo
             {
                 // Every control in Panel2 must be a ButtonWithCheckbox, because foreach casts each
                 // one and throws InvalidCastException otherwise. BTN_Index must be 0..6.
-                if (this.ZeitProgrammEditState == 1)
+                if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_DayShow)
                 {
                     foreach (ButtonWithCheckbox btn in splitContainer1.Panel2.Controls)
                     {
@@ -189,7 +189,7 @@ namespace QuadeRo
                     }
                     this.CreateView(0);
                 }
-                else if (this.ZeitProgrammEditState == 3)
+                else if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg)
                 {
                     // Only segments 1..4 are stored; any other ZeitProgrammEditSegment stores
                     // nothing but still returns to state 2. The cast to uint drops the fraction,
@@ -209,10 +209,10 @@ namespace QuadeRo
                             this.ZeitProgrammEditTag.Startzeit4 = (uint)this.ActualValue;
                             break;
                     }
-                    ZeitProgrammEditState = 2;
+                    ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                     CreateView(0);
                 }
-                else if (this.ZeitProgrammEditState == 4)
+                else if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg)
                 {
                     switch (ZeitProgrammEditSegment)
                     {
@@ -229,10 +229,10 @@ namespace QuadeRo
                             this.ZeitProgrammEditTag.Endzeit4 = (uint)ActualValue;
                             break;
                     }
-                    ZeitProgrammEditState = 2;
+                    ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                     CreateView(0);
                 }
-                else if (this.ZeitProgrammEditState == 5)
+                else if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg)
                 {
                     switch (ZeitProgrammEditSegment)
                     {
@@ -249,16 +249,16 @@ namespace QuadeRo
                             this.ZeitProgrammEditTag.Luftstufe4 = (uint)ActualValue;
                             break;
                     }
-                    ZeitProgrammEditState = 2;
+                    ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                     CreateView(0);
                 }
-                else if (this.ZeitProgrammEditState == 2)
+                else if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow)
                 {
                     // State 2 leads to state 6; only a submit in state 6 stores the schedule.
-                    ZeitProgrammEditState = 6;
+                    ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ShowEnd;
                     CreateView(0);
                 }
-                else if (this.ZeitProgrammEditState == 6)
+                else if (this.ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ShowEnd)
                 {
                     EventArgsSaveSettings args = new EventArgsSaveSettings();
                     SpeichernZeitprogramm(this.ZeitProgrammJahreszeit, this.ZeitProgrammEditDaySelection, this.ZeitProgrammEditTag);
@@ -347,27 +347,27 @@ namespace QuadeRo
                     // Both day states go back to 0. The segment edit states and ShowEnd go back to
                     // edit state 2.
                     case (uint)ZeitprogrammEditStates.ZP_EditState_DayShow:
-                        this.ZeitProgrammEditState = 0;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect;
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow:
-                        this.ZeitProgrammEditState = 0;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect;
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg:
-                        this.ZeitProgrammEditState = 2;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg:
-                        this.ZeitProgrammEditState = 2;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg:
-                        this.ZeitProgrammEditState = 2;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammEditStates.ZP_EditState_ShowEnd:
-                        this.ZeitProgrammEditState = 2;
+                        this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow;
                         bCanGoBack = false;
                         break;
                 }
