@@ -645,19 +645,19 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Geregelt);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
-            newButtonsummer.BTN_Index = 1;
+            var newButtonGeregelt = new ButtonWithoutIcon();
+            var newButtonUngeregelt = new ButtonWithoutIcon();
+            newButtonGeregelt.ButtonSelectText(Resources.TXT_WET_Geregelt);
+            newButtonGeregelt.ButtonPressed += EditViewButtonPressed;
+            newButtonGeregelt.BTN_Index = 1;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Ungeregelt);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 0;
+            newButtonUngeregelt.ButtonSelectText(Resources.TXT_WET_Ungeregelt);
+            newButtonUngeregelt.ButtonPressed += EditViewButtonPressed;
+            newButtonUngeregelt.BTN_Index = 0;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonGeregelt);
+            splitContainer1.Panel2.Controls.Add(newButtonUngeregelt);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. A T_UINT_16 value of 0xFFFF again
@@ -714,19 +714,19 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Dhcp);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
-            newButtonsummer.BTN_Index = 1;
+            var newButtonDhcp = new ButtonWithoutIcon();
+            var newButtonStatisch = new ButtonWithoutIcon();
+            newButtonDhcp.ButtonSelectText(Resources.TXT_WET_Dhcp);
+            newButtonDhcp.ButtonPressed += EditViewButtonPressed;
+            newButtonDhcp.BTN_Index = 1;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Statisch);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 0;
+            newButtonStatisch.ButtonSelectText(Resources.TXT_WET_Statisch);
+            newButtonStatisch.ButtonPressed += EditViewButtonPressed;
+            newButtonStatisch.BTN_Index = 0;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonDhcp);
+            splitContainer1.Panel2.Controls.Add(newButtonStatisch);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. Types not listed give 0.
@@ -782,23 +782,23 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
+            var newButtonLuftheizung = new ButtonWithoutIcon();
+            var newButtonTrinkwasser = new ButtonWithoutIcon();
 
 
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Luftheizung);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
+            newButtonLuftheizung.ButtonSelectText(Resources.TXT_WET_Luftheizung);
+            newButtonLuftheizung.ButtonPressed += EditViewButtonPressed;
             // Index 0 here is air heating, even though this button is added to Panel2 first like
             // the index-1 buttons in the other views.
-            newButtonsummer.BTN_Index = 0;
+            newButtonLuftheizung.BTN_Index = 0;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Trinkwasser);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 1;
+            newButtonTrinkwasser.ButtonSelectText(Resources.TXT_WET_Trinkwasser);
+            newButtonTrinkwasser.ButtonPressed += EditViewButtonPressed;
+            newButtonTrinkwasser.BTN_Index = 1;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonLuftheizung);
+            splitContainer1.Panel2.Controls.Add(newButtonTrinkwasser);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. A signed 16- or 32-bit value of -1
