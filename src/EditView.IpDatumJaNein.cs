@@ -460,17 +460,17 @@ namespace QuadeRo
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
 
-                Label LBL_IpInfo = new Label();
-                LBL_IpInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
-                LBL_IpInfo.ForeColor = System.Drawing.Color.White;
-                LBL_IpInfo.ImeMode = ImeMode.NoControl;
-                LBL_IpInfo.Name = "LBL_Meldung";
-                LBL_IpInfo.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
-                LBL_IpInfo.AutoSize = true;
-                LBL_IpInfo.TabIndex = 2;
-                LBL_IpInfo.Dock = DockStyle.Left;
-                LBL_IpInfo.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
-                LBL_IpInfo.TextAlign = ContentAlignment.MiddleLeft;
+                Label LBL_Meldung = new Label();
+                LBL_Meldung.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
+                LBL_Meldung.ForeColor = System.Drawing.Color.White;
+                LBL_Meldung.ImeMode = ImeMode.NoControl;
+                LBL_Meldung.Name = "LBL_Meldung";
+                LBL_Meldung.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
+                LBL_Meldung.AutoSize = true;
+                LBL_Meldung.TabIndex = 2;
+                LBL_Meldung.Dock = DockStyle.Left;
+                LBL_Meldung.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
+                LBL_Meldung.TextAlign = ContentAlignment.MiddleLeft;
 
 
                 TBL_Layout.Controls.Clear();
@@ -483,7 +483,7 @@ namespace QuadeRo
                 TBL_Layout.Width = splitContainer1.Panel2.Width;
                 TBL_Layout.Height = splitContainer1.Panel2.Height;
 
-                TBL_Layout.Controls.Add(LBL_IpInfo, 0, 1);
+                TBL_Layout.Controls.Add(LBL_Meldung, 0, 1);
                 TBL_Layout.Show();
 
                 splitContainer1.Panel2.Controls.Add(TBL_Layout);
@@ -548,17 +548,17 @@ namespace QuadeRo
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
 
-                Label LBL_IpInfo = new Label();
-                LBL_IpInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
-                LBL_IpInfo.ForeColor = System.Drawing.Color.White;
-                LBL_IpInfo.ImeMode = ImeMode.NoControl;
-                LBL_IpInfo.Name = "LBL_Meldung";
-                LBL_IpInfo.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
-                LBL_IpInfo.AutoSize = true;
-                LBL_IpInfo.TabIndex = 2;
-                LBL_IpInfo.Dock = DockStyle.Left;
-                LBL_IpInfo.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
-                LBL_IpInfo.TextAlign = ContentAlignment.MiddleLeft;
+                Label LBL_Meldung = new Label();
+                LBL_Meldung.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
+                LBL_Meldung.ForeColor = System.Drawing.Color.White;
+                LBL_Meldung.ImeMode = ImeMode.NoControl;
+                LBL_Meldung.Name = "LBL_Meldung";
+                LBL_Meldung.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
+                LBL_Meldung.AutoSize = true;
+                LBL_Meldung.TabIndex = 2;
+                LBL_Meldung.Dock = DockStyle.Left;
+                LBL_Meldung.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
+                LBL_Meldung.TextAlign = ContentAlignment.MiddleLeft;
 
 
                 TBL_Layout.Controls.Clear();
@@ -571,7 +571,7 @@ namespace QuadeRo
                 TBL_Layout.Width = splitContainer1.Panel2.Width;
                 TBL_Layout.Height = splitContainer1.Panel2.Height;
 
-                TBL_Layout.Controls.Add(LBL_IpInfo, 0, 1);
+                TBL_Layout.Controls.Add(LBL_Meldung, 0, 1);
                 TBL_Layout.Show();
 
                 splitContainer1.Panel2.Controls.Add(TBL_Layout);
