@@ -372,21 +372,21 @@ namespace QuadeRo
         private void CreateEditView_WerkseintsllungenZuruecksetzen()
         {
             uint WertFromDevice;
-            ButtonDesign.ButtonWithoutIcon BTN_Ja = new ButtonDesign.ButtonWithoutIcon();
-            ButtonDesign.ButtonWithoutIcon BTN_Nein = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_Kundenebene = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_KundenInstallateur = new ButtonDesign.ButtonWithoutIcon();
 
-            BTN_Ja.ButtonSelectText(Properties.Resources.TXT_WET_Kundenebene);
-            BTN_Ja.ButtonPressed += new EventHandler(EditViewButtonPressed);
-            BTN_Ja.BTN_Index = 1;
+            BTN_Kundenebene.ButtonSelectText(Properties.Resources.TXT_WET_Kundenebene);
+            BTN_Kundenebene.ButtonPressed += new EventHandler(EditViewButtonPressed);
+            BTN_Kundenebene.BTN_Index = 1;
 
-            BTN_Nein.ButtonSelectText(Properties.Resources.TXT_WET_KundenInstallateur);
-            BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
+            BTN_KundenInstallateur.ButtonSelectText(Properties.Resources.TXT_WET_KundenInstallateur);
+            BTN_KundenInstallateur.ButtonPressed += new EventHandler(EditViewButtonPressed);
             // Index 2, not 0, distinguishes the second choice from the first.
-            BTN_Nein.BTN_Index = 2;
+            BTN_KundenInstallateur.BTN_Index = 2;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(BTN_Ja);
-            splitContainer1.Panel2.Controls.Add(BTN_Nein);
+            splitContainer1.Panel2.Controls.Add(BTN_Kundenebene);
+            splitContainer1.Panel2.Controls.Add(BTN_KundenInstallateur);
             splitContainer1.Panel2.Show();
 
 
@@ -524,8 +524,8 @@ namespace QuadeRo
         {
             uint WertFromDevice;
             uint Rückmeldung = 0;
-            ButtonDesign.ButtonWithoutIcon BTN_Ja = new ButtonDesign.ButtonWithoutIcon();
-            ButtonDesign.ButtonWithoutIcon BTN_Nein = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_Kundenebene = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_KundenInstallateur = new ButtonDesign.ButtonWithoutIcon();
 
             try
             {
@@ -592,25 +592,25 @@ namespace QuadeRo
                 splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
                 this.ResizeToFit();
 
-                BTN_Ja.ButtonSelectText(Properties.Resources.TXT_KundenEbeneLaden);
+                BTN_Kundenebene.ButtonSelectText(Properties.Resources.TXT_KundenEbeneLaden);
                 // Both load buttons use EditViewButtonPressedDatensatzLaden instead of
                 // EditViewButtonPressed. Indices 4 and 5 keep them apart from the 0/1/2 indices of
                 // the other views.
-                BTN_Ja.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
-                BTN_Ja.BTN_Index = 4;
+                BTN_Kundenebene.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
+                BTN_Kundenebene.BTN_Index = 4;
                 
 
-                BTN_Nein.ButtonSelectText(Properties.Resources.TXT_KundenInstallateurEbeneLaden);
-                BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
+                BTN_KundenInstallateur.ButtonSelectText(Properties.Resources.TXT_KundenInstallateurEbeneLaden);
+                BTN_KundenInstallateur.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
                 
                 // Panel1 is reopened because the notice branch of an earlier call may have
                 // collapsed it.
                 splitContainer1.Panel1Collapsed = false;
-                BTN_Nein.BTN_Index = 5;
+                BTN_KundenInstallateur.BTN_Index = 5;
 
                 ClearPanel2();
-                splitContainer1.Panel2.Controls.Add(BTN_Ja);
-                splitContainer1.Panel2.Controls.Add(BTN_Nein);
+                splitContainer1.Panel2.Controls.Add(BTN_Kundenebene);
+                splitContainer1.Panel2.Controls.Add(BTN_KundenInstallateur);
                 splitContainer1.Panel2.Show();
 
                 // As with copying, the start value is always 0 and nothing is read from the
