@@ -198,7 +198,7 @@ namespace QuadeRo
         void CreateEditView_Lueftungsstufe()
         {
             uint Status = 0;
-            byte Stoss = 0;
+            byte Luftstufe = 0;
             byte PowerLevel = 0;
             UInt16 counter = 10;
 
@@ -213,7 +213,7 @@ namespace QuadeRo
                     // The three reads share one try block, so a failure on the second or third
                     // read leaves Status updated from that pass while the later values are not.
                     Status = Ifc.Devices[0].Parameters[522].ReadFromDevice<UInt16>(0);
-                    Stoss = Ifc.Devices[0].Parameters[226].ReadFromDevice<byte>(0);
+                    Luftstufe = Ifc.Devices[0].Parameters[226].ReadFromDevice<byte>(0);
                     PowerLevel = Ifc.Devices[0].Parameters[229].ReadFromDevice<byte>(0);
                     counter = 0;
                 }
@@ -294,14 +294,14 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Intensiv);
                     splitContainer1.Panel2.Show();
                     // A nonzero PowerLevel overrides the read level and marks Intensiv (index 4).
-                    // Otherwise the byte read into Stoss is passed unchanged as the button index.
+                    // Otherwise the byte read into Luftstufe is passed unchanged as the button index.
                     if (PowerLevel > 0)
                     {
                         UpdateButtons(4);
                     }
                     else
                     {
-                        UpdateButtons(Stoss);
+                        UpdateButtons(Luftstufe);
                     }
                     break;
                 default:
@@ -351,7 +351,7 @@ namespace QuadeRo
                     }
                     else
                     {
-                        UpdateButtons(Stoss);
+                        UpdateButtons(Luftstufe);
                     }
                     break;
             }
