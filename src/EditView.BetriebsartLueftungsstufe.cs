@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using QuadeRo.ButtonDesign;
-using ParameterHandler = HERMES.Interface.Parameter;
+using HERMES.Interface;
 
 namespace QuadeRo
 {
@@ -36,35 +36,35 @@ namespace QuadeRo
             splitContainer1.Panel2.Controls.Add(BTN_LuftOderTwa);
             splitContainer1.Panel2.Show();
 
-            ParameterHandler.DataTypes ParaDataType;
+            Parameter.DataTypes ParaDataType;
             ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
             // The read width follows the parameter's declared data type, and every result is
             // widened to uint. SIGNED8 is read as Byte, so it never goes negative.
             switch (ParaDataType)
             {
-                case ParameterHandler.DataTypes.BYTE:
+                case Parameter.DataTypes.BYTE:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER16:
+                case Parameter.DataTypes.INTEGER16:
                     // The cast runs unchecked, so a negative value wraps around. For example, -1
                     // becomes 4294967295, which equals none of the button indices.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INTEGER32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.SIGNED8:
+                case Parameter.DataTypes.SIGNED8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.WORD:
+                case Parameter.DataTypes.WORD:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UNSIGNED32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -382,33 +382,33 @@ namespace QuadeRo
             splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
             splitContainer1.Panel2.Show();
 
-            ParameterHandler.DataTypes ParaDataType;
+            Parameter.DataTypes ParaDataType;
             ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
             switch (ParaDataType)
             {
-                case ParameterHandler.DataTypes.BYTE:
+                case Parameter.DataTypes.BYTE:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER16:
+                case Parameter.DataTypes.INTEGER16:
                     // A negative value wraps on this cast, for example -1 becomes 4294967295, and
                     // then matches neither 0 nor 1.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INTEGER32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.SIGNED8:
+                case Parameter.DataTypes.SIGNED8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.WORD:
+                case Parameter.DataTypes.WORD:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UNSIGNED32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -520,33 +520,33 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
                     splitContainer1.Panel2.Show();
 
-                    ParameterHandler.DataTypes ParaDataType;
+                    Parameter.DataTypes ParaDataType;
                     ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
                     switch (ParaDataType)
                     {
-                        case ParameterHandler.DataTypes.BYTE:
+                        case Parameter.DataTypes.BYTE:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.INTEGER16:
+                        case Parameter.DataTypes.INTEGER16:
                             // A negative value wraps on this cast, for example -1 becomes
                             // 4294967295, and then matches neither button.
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.INTEGER32:
+                        case Parameter.DataTypes.INTEGER32:
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.SIGNED8:
+                        case Parameter.DataTypes.SIGNED8:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.WORD:
+                        case Parameter.DataTypes.WORD:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.UNSIGNED32:
+                        case Parameter.DataTypes.UNSIGNED32:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
