@@ -31,7 +31,7 @@ namespace QuadeRo
             // AutoSize combined with a maximum width equal to Panel2 makes long warning text wrap
             // inside the panel instead of running past its right edge. Height stops growing at 100
             // pixels.
-            label.MaximumSize = new Size(splitContainer1.Panel2.Width, 100); ;
+            label.MaximumSize = new Size(splitContainer1.Panel2.Width, 100);
             label.AutoSize = true;
             label.TabIndex = 2;
             label.Dock = DockStyle.Left;
@@ -84,7 +84,7 @@ namespace QuadeRo
             splitContainer1.Panel1.Controls.Clear();
             // LBL_BezeichnungWert is a shared label. It is moved back into Panel1 here because
             // other views may have cleared it out.
-            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
+            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
             splitContainer1.Panel1.Show();
             newButtonsummer.ButtonSelectText(Resources.TXT_WET_Jahreszeit_Sommer);
             newButtonsummer.ButtonPressed += EditViewButtonPressed;
@@ -167,7 +167,7 @@ namespace QuadeRo
             splitContainer1.Panel1Collapsed = false;
             splitContainer1.SplitterDistance = splitContainer1.Width / 2;
             splitContainer1.Panel1.Controls.Clear();
-            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
+            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
             splitContainer1.Panel1.Show();
             // If either parameter read throws, the catch empties Panel2, so no button of an
             // earlier view stays clickable, and shows the communication fault text.
