@@ -93,22 +93,22 @@ namespace QuadeRo
             ButtonWithoutIcon BTN_Deutsch = new ButtonWithoutIcon();
             BTN_Deutsch.ButtonSelectText(Properties.Resources.TXT_WET_Deutsch);
             BTN_Deutsch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Deutsch.BTN_Index = 0;
+            BTN_Deutsch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.DEUTSCH;
 
             ButtonWithoutIcon BTN_Englisch = new ButtonWithoutIcon();
             BTN_Englisch.ButtonSelectText(Properties.Resources.TXT_WET_Englisch);
             BTN_Englisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Englisch.BTN_Index = 1;
+            BTN_Englisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.ENGLISCH;
 
             ButtonWithoutIcon BTN_Franzoesisch = new ButtonWithoutIcon();
             BTN_Franzoesisch.ButtonSelectText(Properties.Resources.TXT_WET_Franzoesisch);
             BTN_Franzoesisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Franzoesisch.BTN_Index = 2;
+            BTN_Franzoesisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.FRANZOESISCH;
 
             ButtonWithoutIcon BTN_Italienisch = new ButtonWithoutIcon();
             BTN_Italienisch.ButtonSelectText(Properties.Resources.TXT_WET_Italienisch);
             BTN_Italienisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Italienisch.BTN_Index = 3;
+            BTN_Italienisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.ITALIENISCH;
 
             ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Deutsch);
@@ -136,37 +136,37 @@ namespace QuadeRo
             // Mode buttons use a separate press handler from the other screens, so every mode
             // button must be wired to EditViewButtonPressedBetriebsart.
             BTN_Betriebsart_Aus.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Aus.BTN_Index = 0;
+            BTN_Betriebsart_Aus.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUS;
 
             ButtonWithoutIcon BTN_Betriebsart_Warmwasser = new ButtonWithoutIcon();
             BTN_Betriebsart_Warmwasser.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Warmwasser);
             BTN_Betriebsart_Warmwasser.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Warmwasser.BTN_Index = 1;
+            BTN_Betriebsart_Warmwasser.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.WARMWASSER;
 
             ButtonWithoutIcon BTN_Betriebsart_Manuell = new ButtonWithoutIcon();
             BTN_Betriebsart_Manuell.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Manuell);
             BTN_Betriebsart_Manuell.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Manuell.BTN_Index = 2;
+            BTN_Betriebsart_Manuell.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.MANUELL;
 
             ButtonWithoutIcon BTN_Betriebsart_AutoZeit = new ButtonWithoutIcon();
             BTN_Betriebsart_AutoZeit.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_AutoZeit);
             BTN_Betriebsart_AutoZeit.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_AutoZeit.BTN_Index = 3;
+            BTN_Betriebsart_AutoZeit.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUTO_ZEIT;
 
             ButtonWithoutIcon BTN_Betriebsart_AutoSensor = new ButtonWithoutIcon();
             BTN_Betriebsart_AutoSensor.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_AutoSensor);
             BTN_Betriebsart_AutoSensor.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_AutoSensor.BTN_Index = 4;
+            BTN_Betriebsart_AutoSensor.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUTO_SENSOR;
 
             ButtonWithoutIcon BTN_Betriebsart_Ferien = new ButtonWithoutIcon();
             BTN_Betriebsart_Ferien.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Ferien);
             BTN_Betriebsart_Ferien.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Ferien.BTN_Index = 5;
+            BTN_Betriebsart_Ferien.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.FERIEN;
 
             ButtonWithoutIcon BTN_Betriebsart_Unfall = new ButtonWithoutIcon();
             BTN_Betriebsart_Unfall.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Unfall);
             BTN_Betriebsart_Unfall.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Unfall.BTN_Index = 6;
+            BTN_Betriebsart_Unfall.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.NOTFALL;
 
             // Only this screen shows Panel1, holding LBL_BezeichnungWert at half the width beside
             // the mode list.
