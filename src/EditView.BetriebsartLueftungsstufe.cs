@@ -264,27 +264,27 @@ namespace QuadeRo
                     ButtonWithoutIcon BTN_Luftstufe_Aus = new ButtonWithoutIcon();
                     BTN_Luftstufe_Aus.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Aus);
                     BTN_Luftstufe_Aus.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Aus.BTN_Index = 0;
+                    BTN_Luftstufe_Aus.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Aus;
 
                     ButtonWithoutIcon BTN_Luftstufe_Feuchteschutz = new ButtonWithoutIcon();
                     BTN_Luftstufe_Feuchteschutz.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz);
                     BTN_Luftstufe_Feuchteschutz.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Feuchteschutz.BTN_Index = 1;
+                    BTN_Luftstufe_Feuchteschutz.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz;
 
                     ButtonWithoutIcon BTN_Luftstufe_Reduziert = new ButtonWithoutIcon();
                     BTN_Luftstufe_Reduziert.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Reduziert);
                     BTN_Luftstufe_Reduziert.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Reduziert.BTN_Index = 2;
+                    BTN_Luftstufe_Reduziert.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Reduziert;
 
                     ButtonWithoutIcon BTN_Luftstufe_Nenn = new ButtonWithoutIcon();
                     BTN_Luftstufe_Nenn.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Nenn);
                     BTN_Luftstufe_Nenn.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Nenn.BTN_Index = 3;
+                    BTN_Luftstufe_Nenn.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Nenn;
 
                     ButtonWithoutIcon BTN_Luftstufe_Intensiv = new ButtonWithoutIcon();
                     BTN_Luftstufe_Intensiv.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Intensiv);
                     BTN_Luftstufe_Intensiv.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Intensiv.BTN_Index = 4;
+                    BTN_Luftstufe_Intensiv.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Intensiv;
 
                     ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Aus);
@@ -297,7 +297,7 @@ namespace QuadeRo
                     // Otherwise the byte read into Luftstufe is passed unchanged as the button index.
                     if (PowerLevel > 0)
                     {
-                        UpdateButtons(4);
+                        UpdateButtons((uint)Konfiguration.Wet_AmiLuftstufe.Intensiv);
                     }
                     else
                     {
@@ -308,27 +308,27 @@ namespace QuadeRo
                     ButtonWithoutIcon BTN_Luftstufe_Aus_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Aus_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Aus);
                     BTN_Luftstufe_Aus_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Aus_2.BTN_Index = 0;
+                    BTN_Luftstufe_Aus_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Aus;
 
                     ButtonWithoutIcon BTN_Luftstufe_Feuchteschutz_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Feuchteschutz_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz);
                     BTN_Luftstufe_Feuchteschutz_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Feuchteschutz_2.BTN_Index = 1;
+                    BTN_Luftstufe_Feuchteschutz_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz;
 
                     ButtonWithoutIcon BTN_Luftstufe_Reduziert_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Reduziert_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Reduziert);
                     BTN_Luftstufe_Reduziert_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Reduziert_2.BTN_Index = 2;
+                    BTN_Luftstufe_Reduziert_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Reduziert;
 
                     ButtonWithoutIcon BTN_Luftstufe_Nenn_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Nenn_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Nenn);
                     BTN_Luftstufe_Nenn_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Nenn_2.BTN_Index = 3;
+                    BTN_Luftstufe_Nenn_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Nenn;
 
                     ButtonWithoutIcon BTN_Luftstufe_Intensiv_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Intensiv_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Intensiv);
                     BTN_Luftstufe_Intensiv_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Intensiv_2.BTN_Index = 4;
+                    BTN_Luftstufe_Intensiv_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Intensiv;
 
                     ButtonWithoutIcon BTN_Luftstufe_Stoss = new ButtonWithoutIcon();
                     BTN_Luftstufe_Stoss.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Stoss);
