@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using QuadeRo.ButtonDesign;
-using ParameterHandler = HERMES.Interface.Parameter;
+using HERMES.Interface;
 
 namespace QuadeRo
 {
@@ -36,35 +36,35 @@ namespace QuadeRo
             splitContainer1.Panel2.Controls.Add(BTN_LuftOderTwa);
             splitContainer1.Panel2.Show();
 
-            ParameterHandler.DataTypes ParaDataType;
+            Parameter.DataTypes ParaDataType;
             ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
             // The read width follows the parameter's declared data type, and every result is
             // widened to uint. SIGNED8 is read as Byte, so it never goes negative.
             switch (ParaDataType)
             {
-                case ParameterHandler.DataTypes.BYTE:
+                case Parameter.DataTypes.BYTE:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER16:
+                case Parameter.DataTypes.INTEGER16:
                     // The cast runs unchecked, so a negative value wraps around. For example, -1
                     // becomes 4294967295, which equals none of the button indices.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INTEGER32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.SIGNED8:
+                case Parameter.DataTypes.SIGNED8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.WORD:
+                case Parameter.DataTypes.WORD:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UNSIGNED32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -93,22 +93,22 @@ namespace QuadeRo
             ButtonWithoutIcon BTN_Deutsch = new ButtonWithoutIcon();
             BTN_Deutsch.ButtonSelectText(Properties.Resources.TXT_WET_Deutsch);
             BTN_Deutsch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Deutsch.BTN_Index = 0;
+            BTN_Deutsch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.DEUTSCH;
 
             ButtonWithoutIcon BTN_Englisch = new ButtonWithoutIcon();
             BTN_Englisch.ButtonSelectText(Properties.Resources.TXT_WET_Englisch);
             BTN_Englisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Englisch.BTN_Index = 1;
+            BTN_Englisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.ENGLISCH;
 
             ButtonWithoutIcon BTN_Franzoesisch = new ButtonWithoutIcon();
             BTN_Franzoesisch.ButtonSelectText(Properties.Resources.TXT_WET_Franzoesisch);
             BTN_Franzoesisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Franzoesisch.BTN_Index = 2;
+            BTN_Franzoesisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.FRANZOESISCH;
 
             ButtonWithoutIcon BTN_Italienisch = new ButtonWithoutIcon();
             BTN_Italienisch.ButtonSelectText(Properties.Resources.TXT_WET_Italienisch);
             BTN_Italienisch.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-            BTN_Italienisch.BTN_Index = 3;
+            BTN_Italienisch.BTN_Index = (ushort)Konfiguration.Wet_Sprache.ITALIENISCH;
 
             ClearPanel2();
             splitContainer1.Panel2.Controls.Add(BTN_Deutsch);
@@ -136,37 +136,37 @@ namespace QuadeRo
             // Mode buttons use a separate press handler from the other screens, so every mode
             // button must be wired to EditViewButtonPressedBetriebsart.
             BTN_Betriebsart_Aus.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Aus.BTN_Index = 0;
+            BTN_Betriebsart_Aus.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUS;
 
             ButtonWithoutIcon BTN_Betriebsart_Warmwasser = new ButtonWithoutIcon();
             BTN_Betriebsart_Warmwasser.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Warmwasser);
             BTN_Betriebsart_Warmwasser.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Warmwasser.BTN_Index = 1;
+            BTN_Betriebsart_Warmwasser.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.WARMWASSER;
 
             ButtonWithoutIcon BTN_Betriebsart_Manuell = new ButtonWithoutIcon();
             BTN_Betriebsart_Manuell.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Manuell);
             BTN_Betriebsart_Manuell.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Manuell.BTN_Index = 2;
+            BTN_Betriebsart_Manuell.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.MANUELL;
 
             ButtonWithoutIcon BTN_Betriebsart_AutoZeit = new ButtonWithoutIcon();
             BTN_Betriebsart_AutoZeit.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_AutoZeit);
             BTN_Betriebsart_AutoZeit.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_AutoZeit.BTN_Index = 3;
+            BTN_Betriebsart_AutoZeit.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUTO_ZEIT;
 
             ButtonWithoutIcon BTN_Betriebsart_AutoSensor = new ButtonWithoutIcon();
             BTN_Betriebsart_AutoSensor.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_AutoSensor);
             BTN_Betriebsart_AutoSensor.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_AutoSensor.BTN_Index = 4;
+            BTN_Betriebsart_AutoSensor.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.AUTO_SENSOR;
 
             ButtonWithoutIcon BTN_Betriebsart_Ferien = new ButtonWithoutIcon();
             BTN_Betriebsart_Ferien.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Ferien);
             BTN_Betriebsart_Ferien.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Ferien.BTN_Index = 5;
+            BTN_Betriebsart_Ferien.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.FERIEN;
 
             ButtonWithoutIcon BTN_Betriebsart_Unfall = new ButtonWithoutIcon();
             BTN_Betriebsart_Unfall.ButtonSelectText(Properties.Resources.TXT_WET_Betriebsart_Unfall);
             BTN_Betriebsart_Unfall.ButtonPressed += new EventHandler(this.EditViewButtonPressedBetriebsart);
-            BTN_Betriebsart_Unfall.BTN_Index = 6;
+            BTN_Betriebsart_Unfall.BTN_Index = (ushort)Konfiguration.Wet_Betriebsart.NOTFALL;
 
             // Only this screen shows Panel1, holding LBL_BezeichnungWert at half the width beside
             // the mode list.
@@ -198,7 +198,7 @@ namespace QuadeRo
         void CreateEditView_Lueftungsstufe()
         {
             uint Status = 0;
-            byte Stoss = 0;
+            byte Luftstufe = 0;
             byte PowerLevel = 0;
             UInt16 counter = 10;
 
@@ -213,7 +213,7 @@ namespace QuadeRo
                     // The three reads share one try block, so a failure on the second or third
                     // read leaves Status updated from that pass while the later values are not.
                     Status = Ifc.Devices[0].Parameters[522].ReadFromDevice<UInt16>(0);
-                    Stoss = Ifc.Devices[0].Parameters[226].ReadFromDevice<byte>(0);
+                    Luftstufe = Ifc.Devices[0].Parameters[226].ReadFromDevice<byte>(0);
                     PowerLevel = Ifc.Devices[0].Parameters[229].ReadFromDevice<byte>(0);
                     counter = 0;
                 }
@@ -264,27 +264,27 @@ namespace QuadeRo
                     ButtonWithoutIcon BTN_Luftstufe_Aus = new ButtonWithoutIcon();
                     BTN_Luftstufe_Aus.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Aus);
                     BTN_Luftstufe_Aus.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Aus.BTN_Index = 0;
+                    BTN_Luftstufe_Aus.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Aus;
 
                     ButtonWithoutIcon BTN_Luftstufe_Feuchteschutz = new ButtonWithoutIcon();
                     BTN_Luftstufe_Feuchteschutz.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz);
                     BTN_Luftstufe_Feuchteschutz.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Feuchteschutz.BTN_Index = 1;
+                    BTN_Luftstufe_Feuchteschutz.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz;
 
                     ButtonWithoutIcon BTN_Luftstufe_Reduziert = new ButtonWithoutIcon();
                     BTN_Luftstufe_Reduziert.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Reduziert);
                     BTN_Luftstufe_Reduziert.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Reduziert.BTN_Index = 2;
+                    BTN_Luftstufe_Reduziert.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Reduziert;
 
                     ButtonWithoutIcon BTN_Luftstufe_Nenn = new ButtonWithoutIcon();
                     BTN_Luftstufe_Nenn.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Nenn);
                     BTN_Luftstufe_Nenn.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Nenn.BTN_Index = 3;
+                    BTN_Luftstufe_Nenn.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Nenn;
 
                     ButtonWithoutIcon BTN_Luftstufe_Intensiv = new ButtonWithoutIcon();
                     BTN_Luftstufe_Intensiv.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Intensiv);
                     BTN_Luftstufe_Intensiv.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Intensiv.BTN_Index = 4;
+                    BTN_Luftstufe_Intensiv.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Intensiv;
 
                     ClearPanel2();
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Aus);
@@ -294,41 +294,41 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Luftstufe_Intensiv);
                     splitContainer1.Panel2.Show();
                     // A nonzero PowerLevel overrides the read level and marks Intensiv (index 4).
-                    // Otherwise the byte read into Stoss is passed unchanged as the button index.
+                    // Otherwise the byte read into Luftstufe is passed unchanged as the button index.
                     if (PowerLevel > 0)
                     {
-                        UpdateButtons(4);
+                        UpdateButtons((uint)Konfiguration.Wet_AmiLuftstufe.Intensiv);
                     }
                     else
                     {
-                        UpdateButtons(Stoss);
+                        UpdateButtons(Luftstufe);
                     }
                     break;
                 default:
                     ButtonWithoutIcon BTN_Luftstufe_Aus_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Aus_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Aus);
                     BTN_Luftstufe_Aus_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Aus_2.BTN_Index = 0;
+                    BTN_Luftstufe_Aus_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Aus;
 
                     ButtonWithoutIcon BTN_Luftstufe_Feuchteschutz_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Feuchteschutz_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz);
                     BTN_Luftstufe_Feuchteschutz_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Feuchteschutz_2.BTN_Index = 1;
+                    BTN_Luftstufe_Feuchteschutz_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz;
 
                     ButtonWithoutIcon BTN_Luftstufe_Reduziert_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Reduziert_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Reduziert);
                     BTN_Luftstufe_Reduziert_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Reduziert_2.BTN_Index = 2;
+                    BTN_Luftstufe_Reduziert_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Reduziert;
 
                     ButtonWithoutIcon BTN_Luftstufe_Nenn_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Nenn_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Nenn);
                     BTN_Luftstufe_Nenn_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Nenn_2.BTN_Index = 3;
+                    BTN_Luftstufe_Nenn_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Nenn;
 
                     ButtonWithoutIcon BTN_Luftstufe_Intensiv_2 = new ButtonWithoutIcon();
                     BTN_Luftstufe_Intensiv_2.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Intensiv);
                     BTN_Luftstufe_Intensiv_2.ButtonPressed += new EventHandler(this.EditViewButtonPressed);
-                    BTN_Luftstufe_Intensiv_2.BTN_Index = 4;
+                    BTN_Luftstufe_Intensiv_2.BTN_Index = (ushort)Konfiguration.Wet_AmiLuftstufe.Intensiv;
 
                     ButtonWithoutIcon BTN_Luftstufe_Stoss = new ButtonWithoutIcon();
                     BTN_Luftstufe_Stoss.ButtonSelectText(Properties.Resources.TXT_WET_Luftstufe_Stoss);
@@ -351,7 +351,7 @@ namespace QuadeRo
                     }
                     else
                     {
-                        UpdateButtons(Stoss);
+                        UpdateButtons(Luftstufe);
                     }
                     break;
             }
@@ -382,33 +382,33 @@ namespace QuadeRo
             splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
             splitContainer1.Panel2.Show();
 
-            ParameterHandler.DataTypes ParaDataType;
+            Parameter.DataTypes ParaDataType;
             ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
             switch (ParaDataType)
             {
-                case ParameterHandler.DataTypes.BYTE:
+                case Parameter.DataTypes.BYTE:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER16:
+                case Parameter.DataTypes.INTEGER16:
                     // A negative value wraps on this cast, for example -1 becomes 4294967295, and
                     // then matches neither 0 nor 1.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INTEGER32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.SIGNED8:
+                case Parameter.DataTypes.SIGNED8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.WORD:
+                case Parameter.DataTypes.WORD:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case ParameterHandler.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UNSIGNED32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -520,33 +520,33 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Inaktiv);
                     splitContainer1.Panel2.Show();
 
-                    ParameterHandler.DataTypes ParaDataType;
+                    Parameter.DataTypes ParaDataType;
                     ParaDataType = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType;
                     switch (ParaDataType)
                     {
-                        case ParameterHandler.DataTypes.BYTE:
+                        case Parameter.DataTypes.BYTE:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.INTEGER16:
+                        case Parameter.DataTypes.INTEGER16:
                             // A negative value wraps on this cast, for example -1 becomes
                             // 4294967295, and then matches neither button.
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.INTEGER32:
+                        case Parameter.DataTypes.INTEGER32:
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.SIGNED8:
+                        case Parameter.DataTypes.SIGNED8:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.WORD:
+                        case Parameter.DataTypes.WORD:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case ParameterHandler.DataTypes.UNSIGNED32:
+                        case Parameter.DataTypes.UNSIGNED32:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 

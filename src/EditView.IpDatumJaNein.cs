@@ -372,21 +372,21 @@ namespace QuadeRo
         private void CreateEditView_WerkseintsllungenZuruecksetzen()
         {
             uint WertFromDevice;
-            ButtonDesign.ButtonWithoutIcon BTN_Ja = new ButtonDesign.ButtonWithoutIcon();
-            ButtonDesign.ButtonWithoutIcon BTN_Nein = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_Kundenebene = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_KundenInstallateur = new ButtonDesign.ButtonWithoutIcon();
 
-            BTN_Ja.ButtonSelectText(Properties.Resources.TXT_WET_Kundenebene);
-            BTN_Ja.ButtonPressed += new EventHandler(EditViewButtonPressed);
-            BTN_Ja.BTN_Index = 1;
+            BTN_Kundenebene.ButtonSelectText(Properties.Resources.TXT_WET_Kundenebene);
+            BTN_Kundenebene.ButtonPressed += new EventHandler(EditViewButtonPressed);
+            BTN_Kundenebene.BTN_Index = 1;
 
-            BTN_Nein.ButtonSelectText(Properties.Resources.TXT_WET_KundenInstallateur);
-            BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressed);
+            BTN_KundenInstallateur.ButtonSelectText(Properties.Resources.TXT_WET_KundenInstallateur);
+            BTN_KundenInstallateur.ButtonPressed += new EventHandler(EditViewButtonPressed);
             // Index 2, not 0, distinguishes the second choice from the first.
-            BTN_Nein.BTN_Index = 2;
+            BTN_KundenInstallateur.BTN_Index = 2;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(BTN_Ja);
-            splitContainer1.Panel2.Controls.Add(BTN_Nein);
+            splitContainer1.Panel2.Controls.Add(BTN_Kundenebene);
+            splitContainer1.Panel2.Controls.Add(BTN_KundenInstallateur);
             splitContainer1.Panel2.Show();
 
 
@@ -460,17 +460,17 @@ namespace QuadeRo
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
 
-                Label LBL_IpInfo = new Label();
-                LBL_IpInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
-                LBL_IpInfo.ForeColor = System.Drawing.Color.White;
-                LBL_IpInfo.ImeMode = ImeMode.NoControl;
-                LBL_IpInfo.Name = "LBL_Meldung";
-                LBL_IpInfo.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
-                LBL_IpInfo.AutoSize = true;
-                LBL_IpInfo.TabIndex = 2;
-                LBL_IpInfo.Dock = DockStyle.Left;
-                LBL_IpInfo.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
-                LBL_IpInfo.TextAlign = ContentAlignment.MiddleLeft;
+                Label LBL_Meldung = new Label();
+                LBL_Meldung.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
+                LBL_Meldung.ForeColor = System.Drawing.Color.White;
+                LBL_Meldung.ImeMode = ImeMode.NoControl;
+                LBL_Meldung.Name = "LBL_Meldung";
+                LBL_Meldung.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
+                LBL_Meldung.AutoSize = true;
+                LBL_Meldung.TabIndex = 2;
+                LBL_Meldung.Dock = DockStyle.Left;
+                LBL_Meldung.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
+                LBL_Meldung.TextAlign = ContentAlignment.MiddleLeft;
 
 
                 TBL_Layout.Controls.Clear();
@@ -483,7 +483,7 @@ namespace QuadeRo
                 TBL_Layout.Width = splitContainer1.Panel2.Width;
                 TBL_Layout.Height = splitContainer1.Panel2.Height;
 
-                TBL_Layout.Controls.Add(LBL_IpInfo, 0, 1);
+                TBL_Layout.Controls.Add(LBL_Meldung, 0, 1);
                 TBL_Layout.Show();
 
                 splitContainer1.Panel2.Controls.Add(TBL_Layout);
@@ -524,8 +524,8 @@ namespace QuadeRo
         {
             uint WertFromDevice;
             uint Rückmeldung = 0;
-            ButtonDesign.ButtonWithoutIcon BTN_Ja = new ButtonDesign.ButtonWithoutIcon();
-            ButtonDesign.ButtonWithoutIcon BTN_Nein = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_Kundenebene = new ButtonDesign.ButtonWithoutIcon();
+            ButtonDesign.ButtonWithoutIcon BTN_KundenInstallateur = new ButtonDesign.ButtonWithoutIcon();
 
             try
             {
@@ -548,17 +548,17 @@ namespace QuadeRo
                 splitContainer1.AutoScroll = false;
                 splitContainer1.Panel1Collapsed = true;
 
-                Label LBL_IpInfo = new Label();
-                LBL_IpInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
-                LBL_IpInfo.ForeColor = System.Drawing.Color.White;
-                LBL_IpInfo.ImeMode = ImeMode.NoControl;
-                LBL_IpInfo.Name = "LBL_Meldung";
-                LBL_IpInfo.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
-                LBL_IpInfo.AutoSize = true;
-                LBL_IpInfo.TabIndex = 2;
-                LBL_IpInfo.Dock = DockStyle.Left;
-                LBL_IpInfo.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
-                LBL_IpInfo.TextAlign = ContentAlignment.MiddleLeft;
+                Label LBL_Meldung = new Label();
+                LBL_Meldung.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold);
+                LBL_Meldung.ForeColor = System.Drawing.Color.White;
+                LBL_Meldung.ImeMode = ImeMode.NoControl;
+                LBL_Meldung.Name = "LBL_Meldung";
+                LBL_Meldung.MaximumSize = new System.Drawing.Size(splitContainer1.Panel2.Width, 100);
+                LBL_Meldung.AutoSize = true;
+                LBL_Meldung.TabIndex = 2;
+                LBL_Meldung.Dock = DockStyle.Left;
+                LBL_Meldung.Text = Properties.Resources.TXT_INFO_KeinDatensatzVorhanden;
+                LBL_Meldung.TextAlign = ContentAlignment.MiddleLeft;
 
 
                 TBL_Layout.Controls.Clear();
@@ -571,7 +571,7 @@ namespace QuadeRo
                 TBL_Layout.Width = splitContainer1.Panel2.Width;
                 TBL_Layout.Height = splitContainer1.Panel2.Height;
 
-                TBL_Layout.Controls.Add(LBL_IpInfo, 0, 1);
+                TBL_Layout.Controls.Add(LBL_Meldung, 0, 1);
                 TBL_Layout.Show();
 
                 splitContainer1.Panel2.Controls.Add(TBL_Layout);
@@ -592,25 +592,25 @@ namespace QuadeRo
                 splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
                 this.ResizeToFit();
 
-                BTN_Ja.ButtonSelectText(Properties.Resources.TXT_KundenEbeneLaden);
+                BTN_Kundenebene.ButtonSelectText(Properties.Resources.TXT_KundenEbeneLaden);
                 // Both load buttons use EditViewButtonPressedDatensatzLaden instead of
                 // EditViewButtonPressed. Indices 4 and 5 keep them apart from the 0/1/2 indices of
                 // the other views.
-                BTN_Ja.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
-                BTN_Ja.BTN_Index = 4;
+                BTN_Kundenebene.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
+                BTN_Kundenebene.BTN_Index = 4;
                 
 
-                BTN_Nein.ButtonSelectText(Properties.Resources.TXT_KundenInstallateurEbeneLaden);
-                BTN_Nein.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
+                BTN_KundenInstallateur.ButtonSelectText(Properties.Resources.TXT_KundenInstallateurEbeneLaden);
+                BTN_KundenInstallateur.ButtonPressed += new EventHandler(EditViewButtonPressedDatensatzLaden);
                 
                 // Panel1 is reopened because the notice branch of an earlier call may have
                 // collapsed it.
                 splitContainer1.Panel1Collapsed = false;
-                BTN_Nein.BTN_Index = 5;
+                BTN_KundenInstallateur.BTN_Index = 5;
 
                 ClearPanel2();
-                splitContainer1.Panel2.Controls.Add(BTN_Ja);
-                splitContainer1.Panel2.Controls.Add(BTN_Nein);
+                splitContainer1.Panel2.Controls.Add(BTN_Kundenebene);
+                splitContainer1.Panel2.Controls.Add(BTN_KundenInstallateur);
                 splitContainer1.Panel2.Show();
 
                 // As with copying, the start value is always 0 and nothing is read from the

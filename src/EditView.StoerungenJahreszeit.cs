@@ -31,7 +31,7 @@ namespace QuadeRo
             // AutoSize combined with a maximum width equal to Panel2 makes long warning text wrap
             // inside the panel instead of running past its right edge. Height stops growing at 100
             // pixels.
-            label.MaximumSize = new Size(splitContainer1.Panel2.Width, 100); ;
+            label.MaximumSize = new Size(splitContainer1.Panel2.Width, 100);
             label.AutoSize = true;
             label.TabIndex = 2;
             label.Dock = DockStyle.Left;
@@ -84,7 +84,7 @@ namespace QuadeRo
             splitContainer1.Panel1.Controls.Clear();
             // LBL_BezeichnungWert is a shared label. It is moved back into Panel1 here because
             // other views may have cleared it out.
-            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
+            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
             splitContainer1.Panel1.Show();
             newButtonsummer.ButtonSelectText(Resources.TXT_WET_Jahreszeit_Sommer);
             newButtonsummer.ButtonPressed += EditViewButtonPressed;
@@ -167,7 +167,7 @@ namespace QuadeRo
             splitContainer1.Panel1Collapsed = false;
             splitContainer1.SplitterDistance = splitContainer1.Width / 2;
             splitContainer1.Panel1.Controls.Clear();
-            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert); ;
+            splitContainer1.Panel1.Controls.Add(LBL_BezeichnungWert);
             splitContainer1.Panel1.Show();
             // If either parameter read throws, the catch empties Panel2, so no button of an
             // earlier view stays clickable, and shows the communication fault text.
@@ -645,19 +645,19 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Geregelt);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
-            newButtonsummer.BTN_Index = 1;
+            var newButtonGeregelt = new ButtonWithoutIcon();
+            var newButtonUngeregelt = new ButtonWithoutIcon();
+            newButtonGeregelt.ButtonSelectText(Resources.TXT_WET_Geregelt);
+            newButtonGeregelt.ButtonPressed += EditViewButtonPressed;
+            newButtonGeregelt.BTN_Index = 1;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Ungeregelt);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 0;
+            newButtonUngeregelt.ButtonSelectText(Resources.TXT_WET_Ungeregelt);
+            newButtonUngeregelt.ButtonPressed += EditViewButtonPressed;
+            newButtonUngeregelt.BTN_Index = 0;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonGeregelt);
+            splitContainer1.Panel2.Controls.Add(newButtonUngeregelt);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. A T_UINT_16 value of 0xFFFF again
@@ -714,19 +714,19 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Dhcp);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
-            newButtonsummer.BTN_Index = 1;
+            var newButtonDhcp = new ButtonWithoutIcon();
+            var newButtonStatisch = new ButtonWithoutIcon();
+            newButtonDhcp.ButtonSelectText(Resources.TXT_WET_Dhcp);
+            newButtonDhcp.ButtonPressed += EditViewButtonPressed;
+            newButtonDhcp.BTN_Index = 1;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Statisch);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 0;
+            newButtonStatisch.ButtonSelectText(Resources.TXT_WET_Statisch);
+            newButtonStatisch.ButtonPressed += EditViewButtonPressed;
+            newButtonStatisch.BTN_Index = 0;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonDhcp);
+            splitContainer1.Panel2.Controls.Add(newButtonStatisch);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. Types not listed give 0.
@@ -782,23 +782,23 @@ namespace QuadeRo
         {
             uint tmpvalue;
 
-            var newButtonsummer = new ButtonWithoutIcon();
-            var newButtonwinter = new ButtonWithoutIcon();
+            var newButtonLuftheizung = new ButtonWithoutIcon();
+            var newButtonTrinkwasser = new ButtonWithoutIcon();
 
 
-            newButtonsummer.ButtonSelectText(Resources.TXT_WET_Luftheizung);
-            newButtonsummer.ButtonPressed += EditViewButtonPressed;
+            newButtonLuftheizung.ButtonSelectText(Resources.TXT_WET_Luftheizung);
+            newButtonLuftheizung.ButtonPressed += EditViewButtonPressed;
             // Index 0 here is air heating, even though this button is added to Panel2 first like
             // the index-1 buttons in the other views.
-            newButtonsummer.BTN_Index = 0;
+            newButtonLuftheizung.BTN_Index = 0;
 
-            newButtonwinter.ButtonSelectText(Resources.TXT_WET_Trinkwasser);
-            newButtonwinter.ButtonPressed += EditViewButtonPressed;
-            newButtonwinter.BTN_Index = 1;
+            newButtonTrinkwasser.ButtonSelectText(Resources.TXT_WET_Trinkwasser);
+            newButtonTrinkwasser.ButtonPressed += EditViewButtonPressed;
+            newButtonTrinkwasser.BTN_Index = 1;
 
             ClearPanel2();
-            splitContainer1.Panel2.Controls.Add(newButtonsummer);
-            splitContainer1.Panel2.Controls.Add(newButtonwinter);
+            splitContainer1.Panel2.Controls.Add(newButtonLuftheizung);
+            splitContainer1.Panel2.Controls.Add(newButtonTrinkwasser);
             splitContainer1.Panel2.Show();
 
             // Same type-dependent read as in the season view. A signed 16- or 32-bit value of -1
