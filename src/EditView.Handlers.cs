@@ -285,11 +285,11 @@ namespace QuadeRo
             ZeitProgrammEditDaySelection = b.BTN_Index;
             if (ZeitProgrammJahreszeit == 0)
             {
-                ZeitProgrammCopyState = 2;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter;
             }
             else
             {
-                ZeitProgrammCopyState = 1;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
             }
             CreateView(0);
         }
@@ -304,7 +304,7 @@ namespace QuadeRo
         {
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             ZeitProgrammEditDaySelection = b.BTN_Index;
-            ZeitProgrammEditState = 1;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DayShow;
             OnValueChange(this, EventArgs.Empty);
             OnRedirektSubmitEventhandler(this, EventArgs.Empty);
         }
@@ -313,12 +313,12 @@ namespace QuadeRo
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             if (b.BTN_Index == 7)
             {
-                ZeitProgrammCopyState = 2;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter;
                 CreateView(0u);
             }
             else
             {
-                if (ZeitProgrammCopyState == 2)
+                if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
                 {
                     IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
                 }
@@ -335,13 +335,13 @@ namespace QuadeRo
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             if (b.BTN_Index == 7)
             {
-                ZeitProgrammCopyState = 1;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
                 CreateView(0u);
             }
             else
             {
 
-                if (ZeitProgrammCopyState == 2)
+                if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
                 {
                     IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
                 }

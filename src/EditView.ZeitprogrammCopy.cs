@@ -23,7 +23,7 @@ namespace QuadeRo
             // ZeitProgrammCopyState picks one of three screens: 0 for source day, 1 for targets in
             // the same season and 2 for targets in the other season. The blocks are separate ifs,
             // but only one can match at a time.
-            if (ZeitProgrammCopyState == 0)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect)
             {
                 // Copy source selection...
                 LBL_BezeichnungWert.Text = Properties.Resources.TXT_ZpQuellauswahl;
@@ -76,7 +76,7 @@ namespace QuadeRo
 
             // The schedule of the source day is reloaded into ZeitProgrammEditTag every time this
             // screen is built, before the target buttons are created.
-            if (ZeitProgrammCopyState == 1)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer)
             {
                 // Copy target selection
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -154,7 +154,7 @@ namespace QuadeRo
 
             // In the other season every day is a possible target, including the source day, so all
             // seven are added and all start unchecked.
-            if (ZeitProgrammCopyState == 2)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
             {
                 // Target selection in the other season
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -220,7 +220,7 @@ namespace QuadeRo
                 ResizeToFit();
             }
 
-            if (ZeitProgrammCopyState == 0)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect)
             {
                 // Copy source selection...
                 LBL_BezeichnungWert.Text = Properties.Resources.TXT_ZpQuellauswahl;
@@ -265,7 +265,7 @@ namespace QuadeRo
 
             // As in the summer screen, the source day is left out of this list and the 0x07 button
             // selects the other season.
-            if (ZeitProgrammCopyState == 2)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
             {
                 // Copy target selection
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -333,7 +333,7 @@ namespace QuadeRo
 
             // All seven days are offered unchecked, since the source day is also a valid target in
             // the other season.
-            if (ZeitProgrammCopyState == 1)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer)
             {
                 // Target selection in the other season
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -438,21 +438,21 @@ namespace QuadeRo
         private void OnZpEditStartButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 3;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }
         private void OnZpEditEndButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 4;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }
         private void OnZpEditLsButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 5;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }

@@ -34,7 +34,7 @@ namespace QuadeRo
             // Editieransicht: 
             // Benutzer kann einen Wochentag zur Bearbeitung aussuchen
             //###########################################################################
-            if (ZeitProgrammEditState == 0)
+            if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect)
             {
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 ButtonWithCheckbox BTN_Sonntag = new ButtonWithCheckbox();
@@ -88,7 +88,7 @@ namespace QuadeRo
             // Editieransicht: 
             // Ansicht wird gewechselt, wenn der Benutzer ein wochentag ausgewählt hat
             //#######################################################################################
-            else if (ZeitProgrammEditState == 1)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_DayShow)
             {
                 LBL_BezeichnungWert.Text = Resources.BEZ_ZeitSommerBearbeiten;
                 // Every state throws away the controls of the previous view and builds new ones.
@@ -165,7 +165,7 @@ namespace QuadeRo
             // Editieransicht: 
             // Ansicht wird gewechselt, wenn der Benutzer das Zeitprogramm angepasst hat
             //#######################################################################################
-            else if (ZeitProgrammEditState == 2)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow)
             {
                 // This state does not call LadeZeitprogrammSommer. The segments are redrawn from
                 // ZeitProgrammEditTag as it stands, so values just picked in states 3 to 5 are
@@ -228,7 +228,7 @@ namespace QuadeRo
             // Editieransicht: 
             // Ansicht wird gewechselt, wenn der Benutzer den Startwert des Zeitprogrammes sich anzeigen lässt
             //#######################################################################################
-            else if (ZeitProgrammEditState == 3)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg)
             {
                 // Panel bereinigen
                 ClearPanel2();
@@ -315,7 +315,7 @@ namespace QuadeRo
             // Editieransicht: 
             // Ansicht wird gewechselt, wenn der Benutzer den Endwert des Zeitprogrammes sich anzeigen lässt
             //#######################################################################################
-            else if (ZeitProgrammEditState == 4)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg)
             {
                 // Panel bereinigen
                 ClearPanel2();
@@ -390,7 +390,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Show();
                 return;
             }
-            else if (ZeitProgrammEditState == 5)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg)
             {
                 // Panel bereinigen
                 ClearPanel2();
@@ -444,7 +444,7 @@ namespace QuadeRo
                 return;
             }
             // Ansicht wenn man das Graphische Sommerzeitprogramm anschauen möchte.
-            else if (ZeitProgrammEditState == 6)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ShowEnd)
             {
                 // Panel bereinigen
                 ClearPanel2();
@@ -464,7 +464,7 @@ namespace QuadeRo
                 this.OnValueChange(this, EventArgs.Empty);
             }
             // Ansicht wenn man das Graphische Winterzeitprogramm anschauen möchte.
-            else if (ZeitProgrammEditState == 7)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_End)
             {
 
                 // Panel bereinigen

@@ -40,7 +40,7 @@ namespace QuadeRo
 
 
 
-            if (ZeitProgrammEditState == 0)
+            if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect)
             {
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
                 ButtonWithCheckbox MO_Button;
@@ -97,7 +97,7 @@ namespace QuadeRo
 
                 this.splitContainer1.Panel2.Show();
             }
-            else if (ZeitProgrammEditState == 1)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_DayShow)
             {
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
@@ -175,7 +175,7 @@ namespace QuadeRo
 
                 this.splitContainer1.Panel2.Show();
             }
-            else if (ZeitProgrammEditState == 2)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangedDayShow)
             {
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
 
@@ -231,7 +231,7 @@ namespace QuadeRo
                 // Of the two segment views, only state 2 raises OnValueChange.
                 OnValueChange(this, EventArgs.Empty);
             }
-            else if (ZeitProgrammEditState == 3)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg)
             {
                 ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
@@ -319,7 +319,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Show();
             }
 
-            else if (ZeitProgrammEditState == 4)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg)
             {
                 ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
@@ -397,7 +397,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Show();
             }
 
-            else if (ZeitProgrammEditState == 5)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg)
             {
                 ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
@@ -449,7 +449,7 @@ namespace QuadeRo
                 splitContainer1.Panel2.Show();
             }
 
-            else if (ZeitProgrammEditState == 6)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_ShowEnd)
             {
                 ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
@@ -469,7 +469,7 @@ namespace QuadeRo
 
                 OnValueChange(this, EventArgs.Empty);
             }
-            else if (ZeitProgrammEditState == 7)
+            else if (ZeitProgrammEditState == (uint)ZeitprogrammEditStates.ZP_EditState_End)
             {
                 ClearPanel2();
                 LBL_BezeichnungWert.Text = Properties.Resources.BEZ_ZeitWinterBearbeiten;
