@@ -586,7 +586,7 @@ namespace QuadeRo
                     {
                         button.IsSelected = true;
                         ActualValue = button.BTN_Index;
-                        if (button.BTN_Index == 5)
+                        if (button.BTN_Index == (ushort)Konfiguration.Wet_Betriebsart.FERIEN)
                         {
                             OnRedirektSubmitEventhandler(this, EventArgs.Empty);
                         }
@@ -599,7 +599,7 @@ namespace QuadeRo
                 {
                     if (button.IsSelected == true)
                     {
-                        if (button.BTN_Index == 5)
+                        if (button.BTN_Index == (ushort)Konfiguration.Wet_Betriebsart.FERIEN)
                         {
                             OnRestoreSubmitEventhandler(this, EventArgs.Empty);
                         }
