@@ -414,19 +414,19 @@ namespace QuadeRo
 
         private string ConvertZpLsToString(uint Value)
         {
-            string WochenStatusString = "";
+            string LuftstufeString = "";
             // Levels 0 to 4 map to the five fan-level texts. Any other value, such as an unset or
             // out-of-range reading, is shown as "-" instead of throwing.
             switch (Value)
             {
-                case 0: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Aus; break;
-                case 1: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz; break;
-                case 2: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Reduziert; break;
-                case 3: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Nenn; break;
-                case 4: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Intensiv; break;
-                default: WochenStatusString = "-"; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Aus: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Aus; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Reduziert: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Reduziert; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Nenn: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Nenn; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Intensiv: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Intensiv; break;
+                default: LuftstufeString = "-"; break;
             }
-            return WochenStatusString;
+            return LuftstufeString;
         }
 
         /// <summary>
