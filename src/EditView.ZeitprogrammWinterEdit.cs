@@ -251,25 +251,25 @@ namespace QuadeRo
                 // 96 quarter hours from 00:00 to 23:45, plus one last entry for 23:59, because the
                 // day ends before 24:00. Example: i = 37 gives 555 minutes, so h = 9 and m = 15,
                 // which is 09:15.
-                ComboboxTimeItem[] array = new ComboboxTimeItem[97];
+                ComboboxTimeItem[] comboItem = new ComboboxTimeItem[97];
 
                 for (i = 0; i < 96; i++)
                 {
-                    array[i] = new ComboboxTimeItem();
+                    comboItem[i] = new ComboboxTimeItem();
 
                     // Minuten berechnen
                     m = ((i * 15) % 60);
                     // Stunden berechnen
                     h = (i * 15 / 60);
 
-                    array[i].Hours = h;
-                    array[i].Minutes = m;
+                    comboItem[i].Hours = h;
+                    comboItem[i].Minutes = m;
                 }
 
                 // Index 96 is the only entry that is not on a quarter hour.
-                array[96] = new ComboboxTimeItem();
-                array[96].Hours = 23;
-                array[96].Minutes = 59;
+                comboItem[96] = new ComboboxTimeItem();
+                comboItem[96].Hours = 23;
+                comboItem[96].Minutes = 59;
 
                 switch (ZeitProgrammEditSegment)
                 {
@@ -309,7 +309,7 @@ namespace QuadeRo
                     default: break;
                 }
                 
-                SelectionButton.CBOX_Selection.Items.AddRange(array);
+                SelectionButton.CBOX_Selection.Items.AddRange(comboItem);
                 // SelectedIndex is set only after AddRange. On the empty list any index from 0 to
                 // 96 would be out of range.
                 SelectionButton.CBOX_Selection.SelectedIndex = (int)Index;
@@ -335,24 +335,24 @@ namespace QuadeRo
                 SelectionButton.CBOX_Selection.DropDownHeight = 50;
                 SelectionButton.CBX_OnValueChangeCommitted += new EventHandler(OnValueSelectionZpEndTime);
 
-                ComboboxTimeItem[] array = new ComboboxTimeItem[97];
+                ComboboxTimeItem[] comboItem = new ComboboxTimeItem[97];
 
                 for (i = 0; i < 96; i++)
                 {
-                    array[i] = new ComboboxTimeItem();
+                    comboItem[i] = new ComboboxTimeItem();
 
                     // Minuten berechnen
                     m = ((i * 15) % 60);
                     // Stunden berechnen
                     h = (i * 15 / 60);
 
-                    array[i].Hours = h;
-                    array[i].Minutes = m;
+                    comboItem[i].Hours = h;
+                    comboItem[i].Minutes = m;
                 }
 
-                array[96] = new ComboboxTimeItem();
-                array[96].Hours = 23;
-                array[96].Minutes = 59;
+                comboItem[96] = new ComboboxTimeItem();
+                comboItem[96].Hours = 23;
+                comboItem[96].Minutes = 59;
 
                 switch (ZeitProgrammEditSegment)
                 {
@@ -389,7 +389,7 @@ namespace QuadeRo
                     default: break;
                 }
 
-                SelectionButton.CBOX_Selection.Items.AddRange(array);
+                SelectionButton.CBOX_Selection.Items.AddRange(comboItem);
                 SelectionButton.CBOX_Selection.SelectedIndex = (int)Index;
 
                 splitContainer1.Panel2.Controls.Add(SelectionButton);
@@ -412,12 +412,12 @@ namespace QuadeRo
 
                 // Five fan levels, 0 to 4. Each item's Value equals its list position, so
                 // SelectedIndex can take the level directly.
-                ComboboxLsItem[] array = new ComboboxLsItem[5];
+                ComboboxLsItem[] comboItem = new ComboboxLsItem[5];
 
                 for (i = 0; i < 5; i++)
                 {
-                    array[i] = new ComboboxLsItem();
-                    array[i].Value = i;
+                    comboItem[i] = new ComboboxLsItem();
+                    comboItem[i].Value = i;
                 }
 
                 // ZeitProgrammEditSegment must be 1 to 4 here. i is reused from the loop above and
@@ -439,7 +439,7 @@ namespace QuadeRo
                     default: break;
                 }
 
-                SelectionButton.CBOX_Selection.Items.AddRange(array);
+                SelectionButton.CBOX_Selection.Items.AddRange(comboItem);
                 // The Luftstufe value must lie between 0 and 4. SelectedIndex throws
                 // ArgumentOutOfRangeException for any other value.
                 SelectionButton.CBOX_Selection.SelectedIndex = (int)i;
