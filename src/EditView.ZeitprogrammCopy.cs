@@ -305,11 +305,11 @@ namespace QuadeRo
                 BTN_Sonntag.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
                 BTN_Sonntag.BTN_Index = 0x00;
                 BTN_Sonntag.SelectState(IsTargetDaySelectedWinter[0]);
-                ButtonWithCheckbox BTN_Winter = new ButtonWithCheckbox();
-                BTN_Winter.ButtonSelectText(Properties.Resources.TXT_WET_Jahreszeit_Sommer);
-                BTN_Winter.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
-                BTN_Winter.BTN_Index = 0x07;
-                BTN_Winter.SelectState(false);
+                ButtonWithCheckbox BTN_Sommer = new ButtonWithCheckbox();
+                BTN_Sommer.ButtonSelectText(Properties.Resources.TXT_WET_Jahreszeit_Sommer);
+                BTN_Sommer.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
+                BTN_Sommer.BTN_Index = 0x07;
+                BTN_Sommer.SelectState(false);
                 ClearPanel2();
                 if (ZeitProgrammEditDaySelection != BTN_Montag.BTN_Index)
                     splitContainer1.Panel2.Controls.Add(BTN_Montag);
@@ -325,7 +325,7 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Samstag);
                 if (ZeitProgrammEditDaySelection != BTN_Sonntag.BTN_Index)
                     splitContainer1.Panel2.Controls.Add(BTN_Sonntag);
-                splitContainer1.Panel2.Controls.Add(BTN_Winter);
+                splitContainer1.Panel2.Controls.Add(BTN_Sommer);
                 splitContainer1.Panel2.Show();
                 for (uint Tag = 0; Tag < 7; ++Tag)
                     IsTargetDaySelectedSommer[Tag] = false;
