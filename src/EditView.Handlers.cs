@@ -38,34 +38,34 @@ namespace QuadeRo
         private uint ZpHoleLuftstufe(uint Value)
         {
             uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour * ((24*60 + dotsPerHour) / dotsPerHour)));
+            result = (Value / ((24*60 + minutesPerDot) / minutesPerDot * ((24*60 + minutesPerDot) / minutesPerDot)));
 
             return result;
         }
         private uint ZpHoleStartzeit(uint Value)
         {
             uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = Value % ((24*60 + dotsPerHour) / dotsPerHour);
+            result = Value % ((24*60 + minutesPerDot) / minutesPerDot);
 
             return result;
         }
         private uint ZpHoleEndzeit(uint Value)
         {
             uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour)) % ((24*60 + dotsPerHour) / dotsPerHour);
+            result = (Value / ((24*60 + minutesPerDot) / minutesPerDot)) % ((24*60 + minutesPerDot) / minutesPerDot);
 
             return result;
         }
         private UInt16 ZpSetzeSegment(uint StartZeit, uint EndZeit, uint Luftstufe)
         {
             UInt16 result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
             uint StartZ = 0;
             uint EndZ = 0;
@@ -83,7 +83,7 @@ namespace QuadeRo
             StartZ = StartZeit / 15;
             EndZ = EndZeit / 15;
 
-            result = (UInt16)(StartZ + EndZ * ((24*60 + dotsPerHour) / dotsPerHour) + LS * ((24*60 + dotsPerHour) / dotsPerHour) * ((24*60 + dotsPerHour) / dotsPerHour));
+            result = (UInt16)(StartZ + EndZ * ((24*60 + minutesPerDot) / minutesPerDot) + LS * ((24*60 + minutesPerDot) / minutesPerDot) * ((24*60 + minutesPerDot) / minutesPerDot));
             return result;
         }
 
@@ -378,10 +378,10 @@ namespace QuadeRo
         private void OnIpAddrSelection(object sender, System.EventArgs e)
         {
             IPAddress tempIP;
-            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+            ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
+            bool bRet = IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
             if (bRet == true)
             {
 
@@ -389,14 +389,14 @@ namespace QuadeRo
                 ActualValue = (float)0;
                 if (buffer != null)
                 {
-                    uint T2 = buffer[0];
-                    T2 <<= 8;
-                    T2 |= buffer[1];
-                    T2 <<= 8;
-                    T2 |= buffer[2];
-                    T2 <<= 8;
-                    T2 |= buffer[3];
-                    TempIpSubnet = T2;
+                    uint IpValue = buffer[0];
+                    IpValue <<= 8;
+                    IpValue |= buffer[1];
+                    IpValue <<= 8;
+                    IpValue |= buffer[2];
+                    IpValue <<= 8;
+                    IpValue |= buffer[3];
+                    TempIpSubnet = IpValue;
                 }
                 OnValueChange(this, EventArgs.Empty);
             }
@@ -404,10 +404,10 @@ namespace QuadeRo
         private void OnSubnetSelection(object sender, System.EventArgs e)
         {
             IPAddress tempIP;
-            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+            ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
+            bool bRet = IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
             if (bRet == true)
             {
 
@@ -416,14 +416,14 @@ namespace QuadeRo
                 ActualValue = (float)0;
                 if (Mask != null)
                 {
-                    uint T2 = Mask[0];
-                    T2 <<= 8;
-                    T2 |= Mask[1];
-                    T2 <<= 8;
-                    T2 |= Mask[2];
-                    T2 <<= 8;
-                    T2 |= Mask[3];
-                    TempIpSubnet = T2;
+                    uint MaskValue = Mask[0];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[1];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[2];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[3];
+                    TempIpSubnet = MaskValue;
 
                     if ((Mask[0] == 0xFF) && ((Mask[1] == 0xFF) || (Mask[1] == 0x00)) && ((Mask[2] == 0xFF) || (Mask[2] == 0x00)) && ((Mask[3] == 0xFF) || (Mask[3] == 0x00)))
                         OnValueChange(this, EventArgs.Empty);
@@ -486,8 +486,8 @@ namespace QuadeRo
         public void OnValueSelection(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxItem Index = item.SelectedItem as ComboboxItem;
-            ActualValue = (float)Index.Value;
+            ComboboxItem Selected = item.SelectedItem as ComboboxItem;
+            ActualValue = (float)Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
         public void OnValueSelectionInstallateurKennwort(object sender, System.EventArgs e)
@@ -505,8 +505,8 @@ namespace QuadeRo
         public void OnFerienbetriebValueSelection(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxItem Index = item.SelectedItem as ComboboxItem;
-            FerienbetriebAbsenktemperatur = (UInt16)Index.Value;
+            ComboboxItem Selected = item.SelectedItem as ComboboxItem;
+            FerienbetriebAbsenktemperatur = (UInt16)Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
 
@@ -514,8 +514,8 @@ namespace QuadeRo
         {
             uint value = 0;
             ComboBox item = sender as ComboBox;
-            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
-            value = (Index.Hours * (60)) + Index.Minutes;
+            ComboboxTimeItem Selected = item.SelectedItem as ComboboxTimeItem;
+            value = (Selected.Hours * (60)) + Selected.Minutes;
             if (value == (23 * 60 + 59))
             {
                 value = 24 * 60 + 0;
@@ -527,8 +527,8 @@ namespace QuadeRo
         {
             uint value;
             ComboBox item = sender as ComboBox;
-            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
-            value = (Index.Hours * (60)) + Index.Minutes;
+            ComboboxTimeItem Selected = item.SelectedItem as ComboboxTimeItem;
+            value = (Selected.Hours * (60)) + Selected.Minutes;
             if (value == (23 * 60 + 59))
             {
                 value = 24 * 60 + 0;
@@ -539,18 +539,18 @@ namespace QuadeRo
         public void OnValueSelectionZpLs(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxLsItem Index = item.SelectedItem as ComboboxLsItem;
-            ActualValue = Index.Value;
+            ComboboxLsItem Selected = item.SelectedItem as ComboboxLsItem;
+            ActualValue = Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
         private void EditViewButtonPressed(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {
@@ -575,12 +575,12 @@ namespace QuadeRo
         }
         private void EditViewButtonPressedBetriebsart(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {
@@ -613,12 +613,12 @@ namespace QuadeRo
         }
         private void EditViewButtonPressedDatensatzLaden(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {
