@@ -148,11 +148,11 @@ namespace QuadeRo.ButtonDesign
 
             UInt32 Hrs = 0;
             UInt32 Mins = 0;
-            double FilterStart = 0;
+            double StartHours = 0;
 
             UInt32 HrsStop = 0;
             UInt32 MinsStop = 0;
-            double FilterStop = 0;
+            double StopHours = 0;
 
             // Sets the chart backrgound
             chart1.BackColor = Color.CornflowerBlue;
@@ -186,18 +186,18 @@ namespace QuadeRo.ButtonDesign
                 // Dividing by 60.0 keeps the fraction, so 6 h 30 min becomes 6.5. Dividing by 60
                 // would drop the minutes and give 6.0. When minutes are 0, both branches give the
                 // same hours.
-                FilterStart = (Hrs + (Mins / 60.0));
+                StartHours = (Hrs + (Mins / 60.0));
             }
             else
             {
-                FilterStart = Hrs;
+                StartHours = Hrs;
             }
 
             // Add Startfunktionsstufe
-            chart1.Series["Segment1"].Points.AddXY(FilterStart, 0);
+            chart1.Series["Segment1"].Points.AddXY(StartHours, 0);
             // This point has the same X as the previous one, so the area rises vertically at the
             // start time.
-            chart1.Series["Segment1"].Points.AddXY(FilterStart, ZpTag.Luftstufe1);
+            chart1.Series["Segment1"].Points.AddXY(StartHours, ZpTag.Luftstufe1);
 
             // Calculate Stoptime
             HrsStop = ZpTag.Endzeit1 / 60;
@@ -206,15 +206,15 @@ namespace QuadeRo.ButtonDesign
 
             if (MinsStop != 0)
             {
-                FilterStop = (HrsStop + (MinsStop / 60.0));
+                StopHours = (HrsStop + (MinsStop / 60.0));
             }
             else
             {
-                FilterStop = HrsStop;
+                StopHours = HrsStop;
             }
 
             // Add Stopfunktionsstufe
-            chart1.Series["Segment1"].Points.AddXY(FilterStop, ZpTag.Luftstufe1);
+            chart1.Series["Segment1"].Points.AddXY(StopHours, ZpTag.Luftstufe1);
 
             // Segment 2
             chart1.Series.Add("Segment2");
@@ -233,16 +233,16 @@ namespace QuadeRo.ButtonDesign
 
             if (Mins != 0)
             {
-                FilterStart = (Hrs + (Mins / 60.0));
+                StartHours = (Hrs + (Mins / 60.0));
             }
             else
             {
-                FilterStart = Hrs;
+                StartHours = Hrs;
             }
 
             // Add Startfunktionsstufe
-            chart1.Series["Segment2"].Points.AddXY(FilterStart, 0);
-            chart1.Series["Segment2"].Points.AddXY(FilterStart, ZpTag.Luftstufe2);
+            chart1.Series["Segment2"].Points.AddXY(StartHours, 0);
+            chart1.Series["Segment2"].Points.AddXY(StartHours, ZpTag.Luftstufe2);
 
             // Calculate Stoptime
             HrsStop = ZpTag.Endzeit2 / 60;
@@ -250,15 +250,15 @@ namespace QuadeRo.ButtonDesign
 
             if (MinsStop != 0)
             {
-                FilterStop = (HrsStop + (MinsStop / 60.0));
+                StopHours = (HrsStop + (MinsStop / 60.0));
             }
             else
             {
-                FilterStop = HrsStop;
+                StopHours = HrsStop;
             }
 
             // Add Stopfunktionsstufe
-            chart1.Series["Segment2"].Points.AddXY(FilterStop, ZpTag.Luftstufe2);
+            chart1.Series["Segment2"].Points.AddXY(StopHours, ZpTag.Luftstufe2);
 
 
             // Segment 3
@@ -278,16 +278,16 @@ namespace QuadeRo.ButtonDesign
 
             if (Mins != 0)
             {
-                FilterStart = (Hrs + (Mins / 60.0));
+                StartHours = (Hrs + (Mins / 60.0));
             }
             else
             {
-                FilterStart = Hrs;
+                StartHours = Hrs;
             }
 
             // Add Startfunktionsstufe
-            chart1.Series["Segment3"].Points.AddXY(FilterStart, 0);
-            chart1.Series["Segment3"].Points.AddXY(FilterStart, ZpTag.Luftstufe3);
+            chart1.Series["Segment3"].Points.AddXY(StartHours, 0);
+            chart1.Series["Segment3"].Points.AddXY(StartHours, ZpTag.Luftstufe3);
 
             // Calculate Stoptime
             HrsStop = ZpTag.Endzeit3 / 60;
@@ -295,15 +295,15 @@ namespace QuadeRo.ButtonDesign
 
             if (MinsStop != 0)
             {
-                FilterStop = (HrsStop + (MinsStop / 60.0));
+                StopHours = (HrsStop + (MinsStop / 60.0));
             }
             else
             {
-                FilterStop = HrsStop;
+                StopHours = HrsStop;
             }
 
             // Add Stopfunktionsstufe
-            chart1.Series["Segment3"].Points.AddXY(FilterStop, ZpTag.Luftstufe3);
+            chart1.Series["Segment3"].Points.AddXY(StopHours, ZpTag.Luftstufe3);
 
             // Segment 4
             chart1.Series.Add("Segment4");
@@ -322,16 +322,16 @@ namespace QuadeRo.ButtonDesign
 
             if (Mins != 0)
             {
-                FilterStart = (Hrs + (Mins / 60.0));
+                StartHours = (Hrs + (Mins / 60.0));
             }
             else
             {
-                FilterStart = Hrs;
+                StartHours = Hrs;
             }
 
             // Add Startfunktionsstufe
-            chart1.Series["Segment4"].Points.AddXY(FilterStart, 0);
-            chart1.Series["Segment4"].Points.AddXY(FilterStart, ZpTag.Luftstufe4);
+            chart1.Series["Segment4"].Points.AddXY(StartHours, 0);
+            chart1.Series["Segment4"].Points.AddXY(StartHours, ZpTag.Luftstufe4);
 
             // Calculate Stoptime
             HrsStop = ZpTag.Endzeit4 / 60;
@@ -339,15 +339,15 @@ namespace QuadeRo.ButtonDesign
 
             if (MinsStop != 0)
             {
-                FilterStop = (HrsStop + (MinsStop / 60.0));
+                StopHours = (HrsStop + (MinsStop / 60.0));
             }
             else
             {
-                FilterStop = HrsStop;
+                StopHours = HrsStop;
             }
 
             // Add Stopfunktionsstufe
-            chart1.Series["Segment4"].Points.AddXY(FilterStop, ZpTag.Luftstufe4);
+            chart1.Series["Segment4"].Points.AddXY(StopHours, ZpTag.Luftstufe4);
             
             chart1.Visible = true;
             chart1.Show();
