@@ -38,8 +38,6 @@ namespace QuadeRo.ButtonDesign
         // Inits the chart or clears the chart
         public void InitChartView(bool ShowDay)
         {
-            LabelStyle LS = new LabelStyle();
-
             // Sets the chart backrgound
             chart1.BackColor = Color.CornflowerBlue;
 
@@ -144,8 +142,6 @@ namespace QuadeRo.ButtonDesign
         /// </summary>
         public void CreateChartView(ZeitProgammEditTag ZpTag)
         {
-            LabelStyle LS = new LabelStyle();
-
             UInt32 Hrs = 0;
             UInt32 Mins = 0;
             double StartHours = 0;
