@@ -37,39 +37,28 @@ namespace QuadeRo
         }
         private uint ZpHoleLuftstufe(uint Value)
         {
-            uint result = 0;
             uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + minutesPerDot) / minutesPerDot * ((24*60 + minutesPerDot) / minutesPerDot)));
-
-            return result;
+            return (Value / ((24*60 + minutesPerDot) / minutesPerDot * ((24*60 + minutesPerDot) / minutesPerDot)));
         }
         private uint ZpHoleStartzeit(uint Value)
         {
-            uint result = 0;
             uint minutesPerDot = 15;
 
-            result = Value % ((24*60 + minutesPerDot) / minutesPerDot);
-
-            return result;
+            return Value % ((24*60 + minutesPerDot) / minutesPerDot);
         }
         private uint ZpHoleEndzeit(uint Value)
         {
-            uint result = 0;
             uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + minutesPerDot) / minutesPerDot)) % ((24*60 + minutesPerDot) / minutesPerDot);
-
-            return result;
+            return (Value / ((24*60 + minutesPerDot) / minutesPerDot)) % ((24*60 + minutesPerDot) / minutesPerDot);
         }
         private UInt16 ZpSetzeSegment(uint StartZeit, uint EndZeit, uint Luftstufe)
         {
-            UInt16 result = 0;
             uint minutesPerDot = 15;
 
             uint StartZ = 0;
             uint EndZ = 0;
-            uint LS = Luftstufe;
 
             if (StartZeit == (23 * 60 + 59))
             {
@@ -83,8 +72,7 @@ namespace QuadeRo
             StartZ = StartZeit / 15;
             EndZ = EndZeit / 15;
 
-            result = (UInt16)(StartZ + EndZ * ((24*60 + minutesPerDot) / minutesPerDot) + LS * ((24*60 + minutesPerDot) / minutesPerDot) * ((24*60 + minutesPerDot) / minutesPerDot));
-            return result;
+            return (UInt16)(StartZ + EndZ * ((24*60 + minutesPerDot) / minutesPerDot) + Luftstufe * ((24*60 + minutesPerDot) / minutesPerDot) * ((24*60 + minutesPerDot) / minutesPerDot));
         }
 
         private void SpeichernZeitprogramm(uint Jahreszeit, uint Tag, ZeitProgammEditTag ZpTag)
@@ -381,8 +369,7 @@ namespace QuadeRo
             ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
-            if (bRet == true)
+            if (IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP))
             {
 
                 byte[] buffer = tempIP.GetAddressBytes();
@@ -407,8 +394,7 @@ namespace QuadeRo
             ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
-            if (bRet == true)
+            if (IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP))
             {
 
                 byte[] Mask = tempIP.GetAddressBytes();
