@@ -448,7 +448,7 @@ namespace QuadeRo
             buffer = item.Value.Year - 2000;
             result |= buffer;
 
-            FerienbetriebDateTime = Convert.ToDateTime((new DateTime(item.Value.Year, item.Value.Month, item.Value.Day)));
+            FerienbetriebDateTime = new DateTime(item.Value.Year, item.Value.Month, item.Value.Day);
             FerienbetriebDatumAnkunft = (UInt16)result;
             OnValueChange(this, EventArgs.Empty);
         }
@@ -473,7 +473,7 @@ namespace QuadeRo
         {
             ComboBox item = sender as ComboBox;
             ComboboxItem Selected = item.SelectedItem as ComboboxItem;
-            ActualValue = (float)Selected.Value;
+            ActualValue = Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
         public void OnValueSelectionInstallateurKennwort(object sender, System.EventArgs e)
