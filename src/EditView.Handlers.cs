@@ -37,39 +37,28 @@ namespace QuadeRo
         }
         private uint ZpHoleLuftstufe(uint Value)
         {
-            uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour * ((24*60 + dotsPerHour) / dotsPerHour)));
-
-            return result;
+            return (Value / ((24*60 + minutesPerDot) / minutesPerDot * ((24*60 + minutesPerDot) / minutesPerDot)));
         }
         private uint ZpHoleStartzeit(uint Value)
         {
-            uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = Value % ((24*60 + dotsPerHour) / dotsPerHour);
-
-            return result;
+            return Value % ((24*60 + minutesPerDot) / minutesPerDot);
         }
         private uint ZpHoleEndzeit(uint Value)
         {
-            uint result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
-            result = (Value / ((24*60 + dotsPerHour) / dotsPerHour)) % ((24*60 + dotsPerHour) / dotsPerHour);
-
-            return result;
+            return (Value / ((24*60 + minutesPerDot) / minutesPerDot)) % ((24*60 + minutesPerDot) / minutesPerDot);
         }
         private UInt16 ZpSetzeSegment(uint StartZeit, uint EndZeit, uint Luftstufe)
         {
-            UInt16 result = 0;
-            uint dotsPerHour = 15;
+            uint minutesPerDot = 15;
 
             uint StartZ = 0;
             uint EndZ = 0;
-            uint LS = Luftstufe;
 
             if (StartZeit == (23 * 60 + 59))
             {
@@ -83,8 +72,7 @@ namespace QuadeRo
             StartZ = StartZeit / 15;
             EndZ = EndZeit / 15;
 
-            result = (UInt16)(StartZ + EndZ * ((24*60 + dotsPerHour) / dotsPerHour) + LS * ((24*60 + dotsPerHour) / dotsPerHour) * ((24*60 + dotsPerHour) / dotsPerHour));
-            return result;
+            return (UInt16)(StartZ + EndZ * ((24*60 + minutesPerDot) / minutesPerDot) + Luftstufe * ((24*60 + minutesPerDot) / minutesPerDot) * ((24*60 + minutesPerDot) / minutesPerDot));
         }
 
         private void SpeichernZeitprogramm(uint Jahreszeit, uint Tag, ZeitProgammEditTag ZpTag)
@@ -285,11 +273,11 @@ namespace QuadeRo
             ZeitProgrammEditDaySelection = b.BTN_Index;
             if (ZeitProgrammJahreszeit == 0)
             {
-                ZeitProgrammCopyState = 2;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter;
             }
             else
             {
-                ZeitProgrammCopyState = 1;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
             }
             CreateView(0);
         }
@@ -304,7 +292,7 @@ namespace QuadeRo
         {
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             ZeitProgrammEditDaySelection = b.BTN_Index;
-            ZeitProgrammEditState = 1;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DayShow;
             OnValueChange(this, EventArgs.Empty);
             OnRedirektSubmitEventhandler(this, EventArgs.Empty);
         }
@@ -313,12 +301,12 @@ namespace QuadeRo
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             if (b.BTN_Index == 7)
             {
-                ZeitProgrammCopyState = 2;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter;
                 CreateView(0u);
             }
             else
             {
-                if (ZeitProgrammCopyState == 2)
+                if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
                 {
                     IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
                 }
@@ -335,13 +323,13 @@ namespace QuadeRo
             ButtonWithCheckbox b = sender as ButtonWithCheckbox;
             if (b.BTN_Index == 7)
             {
-                ZeitProgrammCopyState = 1;
+                ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
                 CreateView(0u);
             }
             else
             {
 
-                if (ZeitProgrammCopyState == 2)
+                if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
                 {
                     IsTargetDaySelectedWinter[(int)b.BTN_Index] = b.IsSelected;
                 }
@@ -378,25 +366,24 @@ namespace QuadeRo
         private void OnIpAddrSelection(object sender, System.EventArgs e)
         {
             IPAddress tempIP;
-            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+            ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
-            if (bRet == true)
+            if (IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP))
             {
 
                 byte[] buffer = tempIP.GetAddressBytes();
                 ActualValue = (float)0;
                 if (buffer != null)
                 {
-                    uint T2 = buffer[0];
-                    T2 <<= 8;
-                    T2 |= buffer[1];
-                    T2 <<= 8;
-                    T2 |= buffer[2];
-                    T2 <<= 8;
-                    T2 |= buffer[3];
-                    TempIpSubnet = T2;
+                    uint IpValue = buffer[0];
+                    IpValue <<= 8;
+                    IpValue |= buffer[1];
+                    IpValue <<= 8;
+                    IpValue |= buffer[2];
+                    IpValue <<= 8;
+                    IpValue |= buffer[3];
+                    TempIpSubnet = IpValue;
                 }
                 OnValueChange(this, EventArgs.Empty);
             }
@@ -404,11 +391,10 @@ namespace QuadeRo
         private void OnSubnetSelection(object sender, System.EventArgs e)
         {
             IPAddress tempIP;
-            ButtonIpSubnetAddrSelection Temp = sender as ButtonIpSubnetAddrSelection;
+            ButtonIpSubnetAddrSelection Selection = sender as ButtonIpSubnetAddrSelection;
 
             // Oktette dezimal lesen: ohne führende Nullen, die TryParse sonst oktal liest
-            bool bRet = IPAddress.TryParse(Regex.Replace(Temp.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP);
-            if (bRet == true)
+            if (IPAddress.TryParse(Regex.Replace(Selection.maskedTextBox1.Text, @"\b0+(?=\d)", ""), out tempIP))
             {
 
                 byte[] Mask = tempIP.GetAddressBytes();
@@ -416,14 +402,14 @@ namespace QuadeRo
                 ActualValue = (float)0;
                 if (Mask != null)
                 {
-                    uint T2 = Mask[0];
-                    T2 <<= 8;
-                    T2 |= Mask[1];
-                    T2 <<= 8;
-                    T2 |= Mask[2];
-                    T2 <<= 8;
-                    T2 |= Mask[3];
-                    TempIpSubnet = T2;
+                    uint MaskValue = Mask[0];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[1];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[2];
+                    MaskValue <<= 8;
+                    MaskValue |= Mask[3];
+                    TempIpSubnet = MaskValue;
 
                     if ((Mask[0] == 0xFF) && ((Mask[1] == 0xFF) || (Mask[1] == 0x00)) && ((Mask[2] == 0xFF) || (Mask[2] == 0x00)) && ((Mask[3] == 0xFF) || (Mask[3] == 0x00)))
                         OnValueChange(this, EventArgs.Empty);
@@ -462,7 +448,7 @@ namespace QuadeRo
             buffer = item.Value.Year - 2000;
             result |= buffer;
 
-            FerienbetriebDateTime = Convert.ToDateTime((new DateTime(item.Value.Year, item.Value.Month, item.Value.Day)));
+            FerienbetriebDateTime = new DateTime(item.Value.Year, item.Value.Month, item.Value.Day);
             FerienbetriebDatumAnkunft = (UInt16)result;
             OnValueChange(this, EventArgs.Empty);
         }
@@ -486,8 +472,8 @@ namespace QuadeRo
         public void OnValueSelection(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxItem Index = item.SelectedItem as ComboboxItem;
-            ActualValue = (float)Index.Value;
+            ComboboxItem Selected = item.SelectedItem as ComboboxItem;
+            ActualValue = Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
         public void OnValueSelectionInstallateurKennwort(object sender, System.EventArgs e)
@@ -505,8 +491,8 @@ namespace QuadeRo
         public void OnFerienbetriebValueSelection(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxItem Index = item.SelectedItem as ComboboxItem;
-            FerienbetriebAbsenktemperatur = (UInt16)Index.Value;
+            ComboboxItem Selected = item.SelectedItem as ComboboxItem;
+            FerienbetriebAbsenktemperatur = (UInt16)Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
 
@@ -514,8 +500,8 @@ namespace QuadeRo
         {
             uint value = 0;
             ComboBox item = sender as ComboBox;
-            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
-            value = (Index.Hours * (60)) + Index.Minutes;
+            ComboboxTimeItem Selected = item.SelectedItem as ComboboxTimeItem;
+            value = (Selected.Hours * (60)) + Selected.Minutes;
             if (value == (23 * 60 + 59))
             {
                 value = 24 * 60 + 0;
@@ -527,8 +513,8 @@ namespace QuadeRo
         {
             uint value;
             ComboBox item = sender as ComboBox;
-            ComboboxTimeItem Index = item.SelectedItem as ComboboxTimeItem;
-            value = (Index.Hours * (60)) + Index.Minutes;
+            ComboboxTimeItem Selected = item.SelectedItem as ComboboxTimeItem;
+            value = (Selected.Hours * (60)) + Selected.Minutes;
             if (value == (23 * 60 + 59))
             {
                 value = 24 * 60 + 0;
@@ -539,18 +525,18 @@ namespace QuadeRo
         public void OnValueSelectionZpLs(object sender, System.EventArgs e)
         {
             ComboBox item = sender as ComboBox;
-            ComboboxLsItem Index = item.SelectedItem as ComboboxLsItem;
-            ActualValue = Index.Value;
+            ComboboxLsItem Selected = item.SelectedItem as ComboboxLsItem;
+            ActualValue = Selected.Value;
             OnValueChange(this, EventArgs.Empty);
         }
         private void EditViewButtonPressed(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {
@@ -575,18 +561,18 @@ namespace QuadeRo
         }
         private void EditViewButtonPressedBetriebsart(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {
                         button.IsSelected = true;
                         ActualValue = button.BTN_Index;
-                        if (button.BTN_Index == 5)
+                        if (button.BTN_Index == (ushort)Konfiguration.Wet_Betriebsart.FERIEN)
                         {
                             OnRedirektSubmitEventhandler(this, EventArgs.Empty);
                         }
@@ -599,7 +585,7 @@ namespace QuadeRo
                 {
                     if (button.IsSelected == true)
                     {
-                        if (button.BTN_Index == 5)
+                        if (button.BTN_Index == (ushort)Konfiguration.Wet_Betriebsart.FERIEN)
                         {
                             OnRestoreSubmitEventhandler(this, EventArgs.Empty);
                         }
@@ -613,12 +599,12 @@ namespace QuadeRo
         }
         private void EditViewButtonPressedDatensatzLaden(object sender, System.EventArgs e)
         {
-            ButtonWithoutIcon Name = sender as ButtonWithoutIcon;
+            ButtonWithoutIcon PressedButton = sender as ButtonWithoutIcon;
             ButtonWithoutIcon button;
             foreach (Control item in splitContainer1.Panel2.Controls)
             {
                 button = (item as ButtonWithoutIcon);
-                if (button.BTN_Index == Name.BTN_Index)
+                if (button.BTN_Index == PressedButton.BTN_Index)
                 {
                     if (button.IsSelected == false)
                     {

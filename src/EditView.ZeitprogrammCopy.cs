@@ -23,7 +23,7 @@ namespace QuadeRo
             // ZeitProgrammCopyState picks one of three screens: 0 for source day, 1 for targets in
             // the same season and 2 for targets in the other season. The blocks are separate ifs,
             // but only one can match at a time.
-            if (ZeitProgrammCopyState == 0)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect)
             {
                 // Copy source selection...
                 LBL_BezeichnungWert.Text = Properties.Resources.TXT_ZpQuellauswahl;
@@ -76,7 +76,7 @@ namespace QuadeRo
 
             // The schedule of the source day is reloaded into ZeitProgrammEditTag every time this
             // screen is built, before the target buttons are created.
-            if (ZeitProgrammCopyState == 1)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer)
             {
                 // Copy target selection
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -154,7 +154,7 @@ namespace QuadeRo
 
             // In the other season every day is a possible target, including the source day, so all
             // seven are added and all start unchecked.
-            if (ZeitProgrammCopyState == 2)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
             {
                 // Target selection in the other season
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -220,7 +220,7 @@ namespace QuadeRo
                 ResizeToFit();
             }
 
-            if (ZeitProgrammCopyState == 0)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect)
             {
                 // Copy source selection...
                 LBL_BezeichnungWert.Text = Properties.Resources.TXT_ZpQuellauswahl;
@@ -265,7 +265,7 @@ namespace QuadeRo
 
             // As in the summer screen, the source day is left out of this list and the 0x07 button
             // selects the other season.
-            if (ZeitProgrammCopyState == 2)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
             {
                 // Copy target selection
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -305,11 +305,11 @@ namespace QuadeRo
                 BTN_Sonntag.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
                 BTN_Sonntag.BTN_Index = 0x00;
                 BTN_Sonntag.SelectState(IsTargetDaySelectedWinter[0]);
-                ButtonWithCheckbox BTN_Winter = new ButtonWithCheckbox();
-                BTN_Winter.ButtonSelectText(Properties.Resources.TXT_WET_Jahreszeit_Sommer);
-                BTN_Winter.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
-                BTN_Winter.BTN_Index = 0x07;
-                BTN_Winter.SelectState(false);
+                ButtonWithCheckbox BTN_Sommer = new ButtonWithCheckbox();
+                BTN_Sommer.ButtonSelectText(Properties.Resources.TXT_WET_Jahreszeit_Sommer);
+                BTN_Sommer.ButtonPressed += OnZeitprogrammCopyTargertDaySelectionWinter;
+                BTN_Sommer.BTN_Index = 0x07;
+                BTN_Sommer.SelectState(false);
                 ClearPanel2();
                 if (ZeitProgrammEditDaySelection != BTN_Montag.BTN_Index)
                     splitContainer1.Panel2.Controls.Add(BTN_Montag);
@@ -325,7 +325,7 @@ namespace QuadeRo
                     splitContainer1.Panel2.Controls.Add(BTN_Samstag);
                 if (ZeitProgrammEditDaySelection != BTN_Sonntag.BTN_Index)
                     splitContainer1.Panel2.Controls.Add(BTN_Sonntag);
-                splitContainer1.Panel2.Controls.Add(BTN_Winter);
+                splitContainer1.Panel2.Controls.Add(BTN_Sommer);
                 splitContainer1.Panel2.Show();
                 for (uint Tag = 0; Tag < 7; ++Tag)
                     IsTargetDaySelectedSommer[Tag] = false;
@@ -333,7 +333,7 @@ namespace QuadeRo
 
             // All seven days are offered unchecked, since the source day is also a valid target in
             // the other season.
-            if (ZeitProgrammCopyState == 1)
+            if (ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer)
             {
                 // Target selection in the other season
                 LadeZeitprogrammSommer(ZeitProgrammEditDaySelection, ZeitProgrammEditTag);
@@ -414,19 +414,19 @@ namespace QuadeRo
 
         private string ConvertZpLsToString(uint Value)
         {
-            string WochenStatusString = "";
+            string LuftstufeString = "";
             // Levels 0 to 4 map to the five fan-level texts. Any other value, such as an unset or
             // out-of-range reading, is shown as "-" instead of throwing.
             switch (Value)
             {
-                case 0: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Aus; break;
-                case 1: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz; break;
-                case 2: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Reduziert; break;
-                case 3: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Nenn; break;
-                case 4: WochenStatusString = Properties.Resources.TXT_WET_Luftstufe_Intensiv; break;
-                default: WochenStatusString = "-"; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Aus: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Aus; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Reduziert: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Reduziert; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Nenn: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Nenn; break;
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Intensiv: LuftstufeString = Properties.Resources.TXT_WET_Luftstufe_Intensiv; break;
+                default: LuftstufeString = "-"; break;
             }
-            return WochenStatusString;
+            return LuftstufeString;
         }
 
         /// <summary>
@@ -438,21 +438,21 @@ namespace QuadeRo
         private void OnZpEditStartButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 3;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeStartSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }
         private void OnZpEditEndButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 4;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeEndSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }
         private void OnZpEditLsButtonPressed(Object sender, EventArgs e)
         {
             ZeitprogrammEditSegment ZpEdit = sender as ZeitprogrammEditSegment;
-            ZeitProgrammEditState = 5;
+            ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_ChangeLsSeg;
             ZeitProgrammEditSegment = ZpEdit.Segment;
             CreateView(0);
         }
