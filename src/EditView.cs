@@ -92,9 +92,9 @@ namespace QuadeRo
             }
             this.ZeitProgrammViewState = 0;
             this.ZeitProgrammEditState = (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect;
-            if (this.ZeitProgrammCopyState == 3)
+            if (this.ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_End)
             {
-                this.ZeitProgrammCopyState = 1;
+                this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
             }
             for (i = 0; i < 7; i++)
             {
@@ -271,19 +271,19 @@ namespace QuadeRo
             {
                 // Both copy states run the same copy. The state is cleared before copying, so the
                 // second block can never run after the first in the same call.
-                if (this.ZeitProgrammCopyState == 1)
+                if (this.ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer)
                 {
                     EventArgsSaveSettings args = new EventArgsSaveSettings();
-                    this.ZeitProgrammCopyState = 0;
+                    this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect;
                     KopierenZeitprogramm(this.ZeitProgrammJahreszeit, this.ZeitProgrammEditDaySelection, this.IsTargetDaySelectedSommer, this.IsTargetDaySelectedWinter);
                     args.ParameterHasAutoStoreFunction = false;
                     args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
                     this.OnSettingsSaved(this, args);
                 }
-                if (this.ZeitProgrammCopyState == 2)
+                if (this.ZeitProgrammCopyState == (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter)
                 {
                     EventArgsSaveSettings args = new EventArgsSaveSettings();
-                    this.ZeitProgrammCopyState = 0;
+                    this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect;
                     KopierenZeitprogramm(this.ZeitProgrammJahreszeit, this.ZeitProgrammEditDaySelection, this.IsTargetDaySelectedSommer, this.IsTargetDaySelectedWinter);
                     args.ParameterHasAutoStoreFunction = false;
                     args.ParameterStorageRegion = Konfiguration.StorageRegion.STORAGE_REGION_NVRAM;
@@ -340,7 +340,7 @@ namespace QuadeRo
             }
             // Not an else. When several of the view, edit and copy states are nonzero, each is
             // stepped back in the same call.
-            if (this.ZeitProgrammEditState != 0)
+            if (this.ZeitProgrammEditState != (uint)ZeitprogrammEditStates.ZP_EditState_DaySelect)
             {
                 switch (this.ZeitProgrammEditState)
                 {
@@ -372,7 +372,7 @@ namespace QuadeRo
                         break;
                 }
             }
-            if (this.ZeitProgrammCopyState != 0)
+            if (this.ZeitProgrammCopyState != (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect)
             {
                 // The copy target to return to depends on ZeitProgrammJahreszeit, so the two
                 // target states swap roles between the seasons.
@@ -381,22 +381,22 @@ namespace QuadeRo
                     case (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer:
                         if (this.ZeitProgrammJahreszeit == 1)
                         {
-                            this.ZeitProgrammCopyState = 0;
+                            this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect;
                         }
                         else
                         {
-                            this.ZeitProgrammCopyState = 2;
+                            this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter;
                         }
                         bCanGoBack = false;
                         break;
                     case (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectWinter:
                         if (this.ZeitProgrammJahreszeit == 1)
                         {
-                            this.ZeitProgrammCopyState = 1;
+                            this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_TargetSelectSommer;
                         }
                         else
                         {
-                            this.ZeitProgrammCopyState = 0;
+                            this.ZeitProgrammCopyState = (uint)ZeitprogrammCopyStates.ZP_CopyState_DaySelect;
                         }
                         bCanGoBack = false;
                         break;
