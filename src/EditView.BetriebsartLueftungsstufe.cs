@@ -46,25 +46,25 @@ namespace QuadeRo
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INTEGER16:
+                case Parameter.DataTypes.SIGN16:
                     // The cast runs unchecked, so a negative value wraps around. For example, -1
                     // becomes 4294967295, which equals none of the button indices.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INT32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.SIGNED8:
+                case Parameter.DataTypes.USIGN8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.WORD:
+                case Parameter.DataTypes.USIGN16:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UINT32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -390,25 +390,25 @@ namespace QuadeRo
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INTEGER16:
+                case Parameter.DataTypes.SIGN16:
                     // A negative value wraps on this cast, for example -1 becomes 4294967295, and
                     // then matches neither 0 nor 1.
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INTEGER32:
+                case Parameter.DataTypes.INT32:
                     Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.SIGNED8:
+                case Parameter.DataTypes.USIGN8:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.WORD:
+                case Parameter.DataTypes.USIGN16:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.UNSIGNED32:
+                case Parameter.DataTypes.UINT32:
                     Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -528,25 +528,25 @@ namespace QuadeRo
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case Parameter.DataTypes.INTEGER16:
+                        case Parameter.DataTypes.SIGN16:
                             // A negative value wraps on this cast, for example -1 becomes
                             // 4294967295, and then matches neither button.
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case Parameter.DataTypes.INTEGER32:
+                        case Parameter.DataTypes.INT32:
                             Status = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Int32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case Parameter.DataTypes.SIGNED8:
+                        case Parameter.DataTypes.USIGN8:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<Byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case Parameter.DataTypes.WORD:
+                        case Parameter.DataTypes.USIGN16:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 
-                        case Parameter.DataTypes.UNSIGNED32:
+                        case Parameter.DataTypes.UINT32:
                             Status = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                             break;
 

@@ -39,11 +39,11 @@ namespace QuadeRo
             // Auslesen des aktuellen Wertes aus dem Gerät
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.UINT8:
+                case Parameter.DataTypes.USIGN8:
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INT16:
+                case Parameter.DataTypes.SIGN16:
                     // A negative INT16 reading wraps in the cast to uint: -1 becomes 4294967295.
                     // ActualValue and UpdateButtons then see that large number, not -1.
                     tempval = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
@@ -54,13 +54,13 @@ namespace QuadeRo
                     tempval = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     // Bool parameters are read as a raw byte. Whatever the device holds passes
                     // through unchanged, for example 1 stays 1.
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.UINT16:
+                case Parameter.DataTypes.USIGN16:
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
@@ -220,11 +220,11 @@ namespace QuadeRo
             // Auslesen des aktuellen Wertes aus dem Gerät
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.UINT8:
+                case Parameter.DataTypes.USIGN8:
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.INT16:
+                case Parameter.DataTypes.SIGN16:
                     // As above, a negative INT16 wraps to a large uint in this cast.
                     tempval = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
@@ -233,11 +233,11 @@ namespace QuadeRo
                     tempval = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 
-                case Parameter.DataTypes.UINT16:
+                case Parameter.DataTypes.USIGN16:
                     tempval = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
 

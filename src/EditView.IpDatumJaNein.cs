@@ -275,28 +275,28 @@ namespace QuadeRo
             // or int32 wraps in the unchecked cast; for example, -1 becomes 4294967295.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.uint8:
+                case Parameter.DataTypes.USIGN8:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int16:
+                case Parameter.DataTypes.SIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int32:
+                case Parameter.DataTypes.INT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
                 // int8 is read as byte, so its raw bit pattern is kept rather than a signed value.
-                case Parameter.DataTypes.int8:
+                case Parameter.DataTypes.BYTE:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint16:
+                case Parameter.DataTypes.USIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint32:
+                case Parameter.DataTypes.UINT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
@@ -335,27 +335,27 @@ namespace QuadeRo
 
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.uint8:
+                case Parameter.DataTypes.USIGN8:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int16:
+                case Parameter.DataTypes.SIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int32:
+                case Parameter.DataTypes.INT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int8:
+                case Parameter.DataTypes.BYTE:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint16:
+                case Parameter.DataTypes.USIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint32:
+                case Parameter.DataTypes.UINT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
@@ -392,27 +392,27 @@ namespace QuadeRo
 
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.uint8:
+                case Parameter.DataTypes.USIGN8:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int16:
+                case Parameter.DataTypes.SIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int32:
+                case Parameter.DataTypes.INT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.int8:
+                case Parameter.DataTypes.BYTE:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint16:
+                case Parameter.DataTypes.USIGN16:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt16>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.uint32:
+                case Parameter.DataTypes.UINT32:
                     WertFromDevice = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID]
                         .ReadFromDevice<UInt32>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;

@@ -105,12 +105,12 @@ namespace QuadeRo
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
                 // T_UINT_08 and T_UINT_8 are read the same way, as one unsigned byte (0 to 255).
-                case Parameter.DataTypes.T_UINT_08:
+                case Parameter.DataTypes.BYTE:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         // The device value is read as a signed short, and the cast to uint
                         // sign-extends it. 0x7FFF gives 32767, but 0xFFFF reads as -1 and becomes
@@ -118,24 +118,24 @@ namespace QuadeRo
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_32:
+                case Parameter.DataTypes.INT32:
                     {
                         // Read as a signed int, then reinterpreted bit for bit. -1 becomes
                         // 4294967295; non-negative values stay unchanged.
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_8:
+                case Parameter.DataTypes.USIGN8:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U32:
+                case Parameter.DataTypes.UINT32:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
@@ -664,32 +664,32 @@ namespace QuadeRo
             // becomes 4294967295.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.T_UINT_08:
+                case Parameter.DataTypes.BYTE:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_32:
+                case Parameter.DataTypes.INT32:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_8:
+                case Parameter.DataTypes.USIGN8:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U32:
+                case Parameter.DataTypes.UINT32:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
@@ -732,32 +732,32 @@ namespace QuadeRo
             // Same type-dependent read as in the season view. Types not listed give 0.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.T_UINT_08:
+                case Parameter.DataTypes.BYTE:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_32:
+                case Parameter.DataTypes.INT32:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_8:
+                case Parameter.DataTypes.USIGN8:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U32:
+                case Parameter.DataTypes.UINT32:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
@@ -805,32 +805,32 @@ namespace QuadeRo
             // becomes 4294967295.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.T_UINT_08:
+                case Parameter.DataTypes.BYTE:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_32:
+                case Parameter.DataTypes.INT32:
                     {
                         tmpvalue = (uint)Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_8:
+                case Parameter.DataTypes.USIGN8:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;
                     }
-                case Parameter.DataTypes.T_UINT_U32:
+                case Parameter.DataTypes.UINT32:
                     {
                         tmpvalue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                         break;

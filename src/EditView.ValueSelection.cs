@@ -448,25 +448,25 @@ namespace QuadeRo
             // this method.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.HE_BYTE:
+                case Parameter.DataTypes.BYTE:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT16:
+                case Parameter.DataTypes.SIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT32:
+                case Parameter.DataTypes.INT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UBYTE:
+                case Parameter.DataTypes.USIGN8:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT16:
+                case Parameter.DataTypes.USIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT32:
+                case Parameter.DataTypes.UINT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_FLOAT32:
+                case Parameter.DataTypes.FLOAT766:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<float>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
                 // An unknown data type yields 0. That selects the 0 item only if the range
@@ -614,25 +614,25 @@ namespace QuadeRo
             // from parameter 220, and is read without the retry loop.
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.HE_BYTE:
+                case Parameter.DataTypes.BYTE:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT16:
+                case Parameter.DataTypes.SIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT32:
+                case Parameter.DataTypes.INT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UBYTE:
+                case Parameter.DataTypes.USIGN8:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT16:
+                case Parameter.DataTypes.USIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT32:
+                case Parameter.DataTypes.UINT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_FLOAT32:
+                case Parameter.DataTypes.FLOAT766:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<float>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
                 default:
@@ -763,25 +763,25 @@ namespace QuadeRo
             float CurrentItemValue;
             switch (Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].DataType)
             {
-                case Parameter.DataTypes.HE_BYTE:
+                case Parameter.DataTypes.BYTE:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT16:
+                case Parameter.DataTypes.SIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<short>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_INT32:
+                case Parameter.DataTypes.INT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<int>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UBYTE:
+                case Parameter.DataTypes.USIGN8:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<byte>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT16:
+                case Parameter.DataTypes.USIGN16:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<ushort>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_UINT32:
+                case Parameter.DataTypes.UINT32:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<uint>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
-                case Parameter.DataTypes.HE_FLOAT32:
+                case Parameter.DataTypes.FLOAT766:
                     CurrentItemValue = Ifc.Devices[0].Parameters[Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.ParaID].ReadFromDevice<float>(Konfig.EinstellungElements[ActualIndex].Elements[ActualSubIndex].Info.SubID);
                     break;
                 default:

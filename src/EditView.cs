@@ -499,15 +499,15 @@ namespace QuadeRo
                     {
                         switch (this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].DataType)
                         {
-                            case Parameter.DataTypes.DATATYPE_8BIT:
+                            case Parameter.DataTypes.USIGN8:
                                 bTemp = Convert.ToByte(this.ActualValue);
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(bTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
-                            case Parameter.DataTypes.DATATYPE_SIGNED16:
+                            case Parameter.DataTypes.SIGN16:
                                 wSigndedTemp = Convert.ToInt16(this.ActualValue);
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(wSigndedTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
-                            case Parameter.DataTypes.DATATYPE_SIGNED32:
+                            case Parameter.DataTypes.INT32:
                                 dwSigndedTemp = Convert.ToInt32(this.ActualValue);
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(dwSigndedTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
@@ -532,15 +532,15 @@ namespace QuadeRo
                                     bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(bTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 }
                                 break;
-                            case Parameter.DataTypes.DATATYPE_16BIT:
+                            case Parameter.DataTypes.USIGN16:
                                 wTemp = Convert.ToUInt16(this.ActualValue);
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(wTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
-                            case Parameter.DataTypes.DATATYPE_32BIT:
+                            case Parameter.DataTypes.UINT32:
                                 dwTemp = Convert.ToUInt32(this.ActualValue);
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(dwTemp, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
-                            case Parameter.DataTypes.DATATYPE_FLOAT:
+                            case Parameter.DataTypes.FLOAT766:
                                 bSuccessfullWritten = this.Ifc.Devices[0].Parameters[this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.ParaID].WriteToDevice(this.ActualValue, this.Konfig.EinstellungElements[this.ActualIndex].Elements[this.ActualSubIndex].Info.SubID);
                                 break;
                             // Enum parameters are written as text, always with sub-index 0,
