@@ -53,26 +53,26 @@ namespace QuadeRo
         {
             // Stays false on any read failure, so a missing device reports no filter message.
             bool Aktiv = false;
-            byte il_status_AreliStatus = 0;
-            byte il_status_AriqHoma = 0;
+            byte il_MeldungFilterVerschmutzt = 0;
+            byte il_MeldungFrostSchutzFilter = 0;
 
             try
             {
                 // Message filter soiling
-                il_status_AreliStatus = dev.Parameters[243 /*'GalvavanPHK/AreliStatus/TXT_MeldungFilterVerschmutzt'*/].ReadFromDevice<byte>(0);
+                il_MeldungFilterVerschmutzt = dev.Parameters[243 /*'GalvavanPHK/AreliStatus/TXT_MeldungFilterVerschmutzt'*/].ReadFromDevice<byte>(0);
                 // Message frost protection filter
-                il_status_AriqHoma = dev.Parameters[244 /*'GalvavanPHK/AriqHoma/TXT_MeldungFrostSchutzFilter'*/].ReadFromDevice<byte>(0);
+                il_MeldungFrostSchutzFilter = dev.Parameters[244 /*'GalvavanPHK/AriqHoma/TXT_MeldungFrostSchutzFilter'*/].ReadFromDevice<byte>(0);
             }
             catch
             {
                 // Both values are reset even if the first read succeeded, so a failure on the
                 // second read discards the first result as well.
-                il_status_AriqHoma = 0;
-                il_status_AreliStatus = 0;
+                il_MeldungFrostSchutzFilter = 0;
+                il_MeldungFilterVerschmutzt = 0;
             }
 
             // Message: 'Filter overhaul'
-            if (il_status_AreliStatus > 0 || il_status_AriqHoma > 0)
+            if (il_MeldungFilterVerschmutzt > 0 || il_MeldungFrostSchutzFilter > 0)
             {
                 Aktiv = true;
             }
@@ -104,7 +104,7 @@ namespace QuadeRo
                 // never counts.
                 UInt32 il_MeldungStatusWw = dev.Parameters[521 /*'luftheizung/MeldungStatusWw/TXT_Wet_MeldungStatusWW'*/].ReadFromDevice<uint>(0);
                 UInt32 il_MeldungStatus = dev.Parameters[520 /*'luftheizung/Meldungen/TXT_Wet_MeldungStatus'*/].ReadFromDevice<uint>(0);
-                UInt32 il_AreliStatus = dev.Parameters[1200 /*'GalvavanPHK/AreliStatus/TXT_WET_ALERTSTATUS'*/].ReadFromDevice<uint>(0);
+                UInt32 il_AlertStatus = dev.Parameters[1200 /*'GalvavanPHK/AreliStatus/TXT_WET_ALERTSTATUS'*/].ReadFromDevice<uint>(0);
                 UInt32 il_CurrentError = dev.Parameters[813 /*'Zugriff/CommunicationState/TXT_Wet_CurrentError'*/].ReadFromDevice<uint>(0);
 
                 // HC out of function
@@ -143,11 +143,11 @@ namespace QuadeRo
                     // These three checks exclude each other, so an active current error adds at
                     // most one warning. It adds one when the alert status is 0, 1, 2 or 3. A
                     // status of 4 or above adds nothing, even with an error present.
-                    if (il_AreliStatus == 2) // fatal error
+                    if (il_AlertStatus == 2) // fatal error
                     { il_WarningCount++; }
-                    if (il_AreliStatus == 3) // limited shutdown -> burner/heating circuit off
+                    if (il_AlertStatus == 3) // limited shutdown -> burner/heating circuit off
                     { il_WarningCount++; }
-                    if (il_AreliStatus <= 1) // unknown state, but there is an present error
+                    if (il_AlertStatus <= 1) // unknown state, but there is an present error
                     { il_WarningCount++; }
                 }
             }
