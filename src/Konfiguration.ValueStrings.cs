@@ -791,9 +791,8 @@ namespace QuadeRo
             // Always reads sub-parameter 0 as UInt16, ignoring SubId and the declared data type.
             // Unknown language codes show as German.
             UInt16 intermediate_uint16 = dev.Parameters[ParaId].ReadFromDevice<UInt16>(0);
-            UInt16 value = intermediate_uint16;
 
-            switch (value)
+            switch (intermediate_uint16)
             {
                 case (UInt16)Wet_Sprache.DEUTSCH:
                     retval = Properties.Resources.TXT_WET_Deutsch;
@@ -821,9 +820,8 @@ namespace QuadeRo
             // language and sensor helpers, which fall back to a default text. NOTFALL maps to the
             // TXT_WET_Betriebsart_Unfall resource.
             UInt16 intermediate_uint16 = dev.Parameters[ParaId].ReadFromDevice<UInt16>(0);
-            UInt16 value = intermediate_uint16;
 
-            switch (value)
+            switch (intermediate_uint16)
             {
                 case (UInt16)Wet_Betriebsart.AUS:
                     retval = Properties.Resources.TXT_WET_Betriebsart_Aus;
@@ -859,9 +857,8 @@ namespace QuadeRo
             // Always reads sub-parameter 0 as UInt16. Unknown sensor codes show as the control
             // panel text.
             UInt16 intermediate_uint16 = dev.Parameters[ParaId].ReadFromDevice<UInt16>(0);
-            UInt16 value = intermediate_uint16;
 
-            switch (value)
+            switch (intermediate_uint16)
             {
                 case (UInt16)Wet_Raumfuehler.BEDIENTEIL:
                     retval = Properties.Resources.TXT_WET_Bedienteil;
