@@ -763,7 +763,7 @@ namespace QuadeRo
                     {
                         try
                         {
-                            Result = ParaIfc.Devices[0].Parameters[SolarElementInfo[1].ParaID].ReadFromDevice<byte>(0);
+                            Result = ParaIfc.Devices[0].Parameters[SolarElementInfo[(int)SolarElements.ELE_SolarRegelungUWP].ParaID].ReadFromDevice<byte>(0);
                             Retry = 0;
                         }
                         catch
@@ -806,7 +806,7 @@ namespace QuadeRo
                     {
                         try
                         {
-                            SolarKollektorAktiv = ParaIfc.Devices[0].Parameters[SolarElementInfo[7].ParaID].ReadFromDevice<ushort>(0);
+                            SolarKollektorAktiv = ParaIfc.Devices[0].Parameters[SolarElementInfo[(int)SolarElements.ELE_KollektorSchutzJaNein].ParaID].ReadFromDevice<ushort>(0);
                             Retry = 0;
                         }
                         catch
@@ -848,7 +848,7 @@ namespace QuadeRo
                     {
                         try
                         {
-                            Result = ParaIfc.Devices[0].Parameters[SolarElementInfo[5].ParaID].ReadFromDevice<byte>(0);
+                            Result = ParaIfc.Devices[0].Parameters[SolarElementInfo[(int)SolarElements.ELE_SolarTendenzJaNein].ParaID].ReadFromDevice<byte>(0);
                             Retry = 0;
                         }
                         catch
@@ -891,7 +891,7 @@ namespace QuadeRo
                     {
                         try
                         {
-                            Result = ParaIfc.Devices[0].Parameters[OfenElementInfo[1].ParaID].ReadFromDevice<byte>(0);
+                            Result = ParaIfc.Devices[0].Parameters[OfenElementInfo[(int)OfenElements.ELE_OfenRegelungUWP].ParaID].ReadFromDevice<byte>(0);
                             Retry = 0;
                         }
                         catch
@@ -932,7 +932,7 @@ namespace QuadeRo
                     {
                         try
                         {
-                            Result = ParaIfc.Devices[0].Parameters[SoleEwtElementInfo[1].ParaID].ReadFromDevice<byte>(0);
+                            Result = ParaIfc.Devices[0].Parameters[SoleEwtElementInfo[(int)SoleEwtElements.ELE_SoleEwtRegelungUWP].ParaID].ReadFromDevice<byte>(0);
                             Retry = 0;
                         }
                         catch
