@@ -965,13 +965,13 @@ namespace QuadeRo
             // For all other features, the enum value is the bit index in DeviceFeatureWord, e.g.
             // value 3 tests mask 8. C# masks an int shift count to 5 bits, so a value of 32 would
             // test bit 0 again.
-            uint DevType = (uint)1 << (int)Feature;
+            uint FeatureMask = (uint)1 << (int)Feature;
             // GALVAVAN_A_FEAT_ENDE is reported as present whatever the device sends.
             if (Feature == DeviceFeatures.GALVAVAN_A_FEAT_ENDE)
             {
                 return true; // Basisbit der Systemsparameter erfassen
             }
-            if ((DeviceFeatureWord & DevType) == DevType)
+            if ((DeviceFeatureWord & FeatureMask) == FeatureMask)
             {
                 return true; // von Ger채t angegeben
             }
