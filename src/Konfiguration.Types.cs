@@ -647,19 +647,19 @@ namespace QuadeRo
 
             switch (Value)
             {
-                case 0:
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Aus:
                     retStr = Properties.Resources.TXT_WET_Luftstufe_Aus;
                     break;
-                case 1:
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Feuchteschutz:
                     retStr = Properties.Resources.TXT_WET_Luftstufe_Feuchteschutz;
                     break;
-                case 2:
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Reduziert:
                     retStr = Properties.Resources.TXT_WET_Luftstufe_Reduziert;
                     break;
-                case 3:
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Nenn:
                     retStr = Properties.Resources.TXT_WET_Luftstufe_Nenn;
                     break;
-                case 4:
+                case (uint)Konfiguration.Wet_AmiLuftstufe.Intensiv:
                     retStr = Properties.Resources.TXT_WET_Luftstufe_Intensiv;
                     break;
             }
