@@ -949,13 +949,13 @@ namespace QuadeRo
         // Grund
 
 
-    EinstellungElements[0].Elements = new Element[24];
+    EinstellungElements[0].Elements = new Element[(int)GrundElements.ELE_Count];
     // ElementsCount repeats Elements.Length. The array size, this count, the loop bound and the
     // lengths of both source tables (24 here) all have to agree.
-    EinstellungElements[0].ElementsCount = 24;
+    EinstellungElements[0].ElementsCount = (ushort)GrundElements.ELE_Count;
     // A source table shorter than the bound throws IndexOutOfRangeException in this loop. Rows
     // beyond the bound never reach the menu.
-    for (ushort rInd = 0; rInd < 24; rInd++)
+    for (ushort rInd = 0; rInd < (int)GrundElements.ELE_Count; rInd++)
     {
         // Labels and ElementInfo rows are paired only by the index rInd; no key links a text to
         // its ParaID.
@@ -990,11 +990,11 @@ namespace QuadeRo
 
 
     // Luft
-    EinstellungElements[1].Elements = new Element[23];
-    EinstellungElements[1].ElementsCount = 23;
+    EinstellungElements[1].Elements = new Element[(int)LuftElements.ELE_Count];
+    EinstellungElements[1].ElementsCount = (ushort)LuftElements.ELE_Count;
     // 23 rows. SubIDs are copied unchanged, so several rows in this group share ParaID 211, 207,
     // 220, 247, 246 or 222.
-    for (ushort rInd = 0; rInd < 23; rInd++)
+    for (ushort rInd = 0; rInd < (int)LuftElements.ELE_Count; rInd++)
     {
         EinstellungElements[1].Elements[rInd].Bezeichnung = LuftTexte[rInd];
         EinstellungElements[1].Elements[rInd].WertText = "-";
@@ -1016,10 +1016,10 @@ namespace QuadeRo
     }
 
     // Zeit_Sommer_Winter
-    EinstellungElements[2].Elements = new Element[2];
-    EinstellungElements[2].ElementsCount = 2;
+    EinstellungElements[2].Elements = new Element[(int)ZeitLuftSoWiElements.ELE_Count];
+    EinstellungElements[2].ElementsCount = (ushort)ZeitLuftSoWiElements.ELE_Count;
     // Both rows copy ParaID 0 and EditViewType_None.
-    for (ushort rInd = 0; rInd < 2; rInd++)
+    for (ushort rInd = 0; rInd < (int)ZeitLuftSoWiElements.ELE_Count; rInd++)
     {
         EinstellungElements[2].Elements[rInd].Bezeichnung = ZeitLuftSoWiTexte[rInd];
         EinstellungElements[2].Elements[rInd].WertText = "-";
@@ -1041,10 +1041,10 @@ namespace QuadeRo
     }
 
     // Temperaturen
-    EinstellungElements[3].Elements = new Element[8];
-    EinstellungElements[3].ElementsCount = 8;
+    EinstellungElements[3].Elements = new Element[(int)TemperaturenElements.ELE_Count];
+    EinstellungElements[3].ElementsCount = (ushort)TemperaturenElements.ELE_Count;
     // 8 rows; the bound must equal the lengths of TemperaturenTexte and TemperaturenElementInfo.
-    for (ushort rInd = 0; rInd < 8; rInd++)
+    for (ushort rInd = 0; rInd < (int)TemperaturenElements.ELE_Count; rInd++)
     {
         EinstellungElements[3].Elements[rInd].Bezeichnung = TemperaturenTexte[rInd];
         EinstellungElements[3].Elements[rInd].WertText = "-";
@@ -1066,10 +1066,10 @@ namespace QuadeRo
     }
 
     // Solar
-    EinstellungElements[4].Elements = new Element[11];
-    EinstellungElements[4].ElementsCount = 11;
+    EinstellungElements[4].Elements = new Element[(int)SolarElements.ELE_Count];
+    EinstellungElements[4].ElementsCount = (ushort)SolarElements.ELE_Count;
     // 11 rows; every copied UserLevel is the zero value, since SolarElementInfo sets none.
-    for (ushort rInd = 0; rInd < 11; rInd++)
+    for (ushort rInd = 0; rInd < (int)SolarElements.ELE_Count; rInd++)
     {
         EinstellungElements[4].Elements[rInd].Bezeichnung = SolarTexte[rInd];
         EinstellungElements[4].Elements[rInd].WertText = "-";
@@ -1091,10 +1091,10 @@ namespace QuadeRo
     }
 
     // SoleEwt
-    EinstellungElements[5].Elements = new Element[7];
-    EinstellungElements[5].ElementsCount = 7;
+    EinstellungElements[5].Elements = new Element[(int)SoleEwtElements.ELE_Count];
+    EinstellungElements[5].ElementsCount = (ushort)SoleEwtElements.ELE_Count;
     // 7 rows, matching SoleEwtTexte and SoleEwtElementInfo.
-    for (ushort rInd = 0; rInd < 7; rInd++)
+    for (ushort rInd = 0; rInd < (int)SoleEwtElements.ELE_Count; rInd++)
     {
         EinstellungElements[5].Elements[rInd].Bezeichnung = SoleEwtTexte[rInd];
         EinstellungElements[5].Elements[rInd].WertText = "-";
@@ -1116,10 +1116,10 @@ namespace QuadeRo
     }
 
     // Ofen
-    EinstellungElements[6].Elements = new Element[7];
-    EinstellungElements[6].ElementsCount = 7;
+    EinstellungElements[6].Elements = new Element[(int)OfenElements.ELE_Count];
+    EinstellungElements[6].ElementsCount = (ushort)OfenElements.ELE_Count;
     // 7 rows; as in Solar, no UserLevel is set in the source table.
-    for (ushort rInd = 0; rInd < 7; rInd++)
+    for (ushort rInd = 0; rInd < (int)OfenElements.ELE_Count; rInd++)
     {
         EinstellungElements[6].Elements[rInd].Bezeichnung = OfenTexte[rInd];
         EinstellungElements[6].Elements[rInd].WertText = "-";
@@ -1141,10 +1141,10 @@ namespace QuadeRo
     }
 
     // Gsm
-    EinstellungElements[7].Elements = new Element[8];
-    EinstellungElements[7].ElementsCount = 8;
+    EinstellungElements[7].Elements = new Element[(int)GsmElements.ELE_Count];
+    EinstellungElements[7].ElementsCount = (ushort)GsmElements.ELE_Count;
     // 8 rows, matching the eight entries of GsmTexte including the one before the trailing comma.
-    for (ushort rInd = 0; rInd < 8; rInd++)
+    for (ushort rInd = 0; rInd < (int)GsmElements.ELE_Count; rInd++)
     {
         EinstellungElements[7].Elements[rInd].Bezeichnung = GsmTexte[rInd];
         EinstellungElements[7].Elements[rInd].WertText = "-";
@@ -1166,10 +1166,10 @@ namespace QuadeRo
     }
 
     // Knx
-    EinstellungElements[8].Elements = new Element[1];
-    EinstellungElements[8].ElementsCount = 1;
+    EinstellungElements[8].Elements = new Element[(int)KnxElements.ELE_Count];
+    EinstellungElements[8].ElementsCount = (ushort)KnxElements.ELE_Count;
     // Single row; the loop runs exactly once.
-    for (ushort rInd = 0; rInd < 1; rInd++)
+    for (ushort rInd = 0; rInd < (int)KnxElements.ELE_Count; rInd++)
     {
         EinstellungElements[8].Elements[rInd].Bezeichnung = KnxTexte[rInd];
         EinstellungElements[8].Elements[rInd].WertText = "-";
@@ -1191,10 +1191,10 @@ namespace QuadeRo
     }
 
     // Schalttest
-    EinstellungElements[9].Elements = new Element[16];
-    EinstellungElements[9].ElementsCount = 16;
+    EinstellungElements[9].Elements = new Element[(int)SchalttestElements.ELE_Count];
+    EinstellungElements[9].ElementsCount = (ushort)SchalttestElements.ELE_Count;
     // 16 rows. The two ParaID 266 rows are copied as separate elements with their own getters.
-    for (ushort rInd = 0; rInd < 16; rInd++)
+    for (ushort rInd = 0; rInd < (int)SchalttestElements.ELE_Count; rInd++)
     {
         EinstellungElements[9].Elements[rInd].Bezeichnung = SchalttestTexte[rInd];
         EinstellungElements[9].Elements[rInd].WertText = "-";
@@ -1216,10 +1216,10 @@ namespace QuadeRo
     }
 
     // Grundansicht
-    EinstellungElements[10].Elements = new Element[5];
-    EinstellungElements[10].ElementsCount = 5;
+    EinstellungElements[10].Elements = new Element[(int)GrundansichtElements.ELE_Count];
+    EinstellungElements[10].ElementsCount = (ushort)GrundansichtElements.ELE_Count;
     // 5 rows; every copied ShowNummeration is false.
-    for (ushort rInd = 0; rInd < 5; rInd++)
+    for (ushort rInd = 0; rInd < (int)GrundansichtElements.ELE_Count; rInd++)
     {
         EinstellungElements[10].Elements[rInd].Bezeichnung = GrundansichtTexte[rInd];
         EinstellungElements[10].Elements[rInd].WertText = "-";
@@ -1241,10 +1241,10 @@ namespace QuadeRo
     }
 
     // Zeit_Sommer_Winter_Luft
-    EinstellungElements[11].Elements = new Element[6];
-    EinstellungElements[11].ElementsCount = 6;
+    EinstellungElements[11].Elements = new Element[(int)ZeitLuftElements.ELE_Count];
+    EinstellungElements[11].ElementsCount = (ushort)ZeitLuftElements.ELE_Count;
     // 6 rows; all ParaIDs are 0, and the copied EditViewType is the only difference between rows.
-    for (ushort rInd = 0; rInd < 6; rInd++)
+    for (ushort rInd = 0; rInd < (int)ZeitLuftElements.ELE_Count; rInd++)
     {
         EinstellungElements[11].Elements[rInd].Bezeichnung = ZeitLuftTexte[rInd];
         EinstellungElements[11].Elements[rInd].WertText = "-";
@@ -1266,10 +1266,10 @@ namespace QuadeRo
     }
 
     // Zeit_Luft_**_Edit
-    EinstellungElements[12].Elements = new Element[3];
-    EinstellungElements[12].ElementsCount = 3;
+    EinstellungElements[12].Elements = new Element[(int)ZeitLuftEditElements.ELE_Count];
+    EinstellungElements[12].ElementsCount = (ushort)ZeitLuftEditElements.ELE_Count;
     // 3 rows with ParaID 0 and EditViewType_None.
-    for (ushort rInd = 0; rInd < 3; rInd++)
+    for (ushort rInd = 0; rInd < (int)ZeitLuftEditElements.ELE_Count; rInd++)
     {
         EinstellungElements[12].Elements[rInd].Bezeichnung = ZeitLuftEditTexte[rInd];
         EinstellungElements[12].Elements[rInd].WertText = "-";
@@ -1291,10 +1291,10 @@ namespace QuadeRo
     }
 
     // Installateur_Kennwort
-    EinstellungElements[13].Elements = new Element[1];
-    EinstellungElements[13].ElementsCount = 1;
+    EinstellungElements[13].Elements = new Element[(int)InstallateurKennwortElements.ELE_Count];
+    EinstellungElements[13].ElementsCount = (ushort)InstallateurKennwortElements.ELE_Count;
     // Single row; the copied GetParameterValue is null.
-    for (ushort rInd = 0; rInd < 1; rInd++)
+    for (ushort rInd = 0; rInd < (int)InstallateurKennwortElements.ELE_Count; rInd++)
     {
         EinstellungElements[13].Elements[rInd].Bezeichnung = InstallateurKennwortTexte[rInd];
         EinstellungElements[13].Elements[rInd].WertText = "-";
@@ -1316,13 +1316,13 @@ namespace QuadeRo
     }
 
     // Abfrage Luft
-    AbfrageElements[0].Elements = new Element[10];
-    AbfrageElements[0].ElementsCount = 10;
+    AbfrageElements[0].Elements = new Element[(int)AbfrageLuftElements.ABFRAGE_ELE_Count];
+    AbfrageElements[0].ElementsCount = (ushort)AbfrageLuftElements.ABFRAGE_ELE_Count;
     // Query loops copy eleven fields and stop after ShowNummeration. HasAutostoreFuncion and
     // Section are left out here and in the seven loops below, and none of the query tables sets
     // them, so Info keeps their default values for every query row. 10 rows; the bound must equal
     // the lengths of AbfrageLuftTexte and AbfrageLuftElementInfo.
-    for (ushort rInd = 0; rInd < 10; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageLuftElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[0].Elements[rInd].Bezeichnung = AbfrageLuftTexte[rInd];
         AbfrageElements[0].Elements[rInd].WertText = "-";
@@ -1342,10 +1342,10 @@ namespace QuadeRo
     }
 
     // Abfrage Temp
-    AbfrageElements[1].Elements = new Element[13];
-    AbfrageElements[1].ElementsCount = 13;
+    AbfrageElements[1].Elements = new Element[(int)AbfrageTempElements.ABFRAGE_ELE_Count];
+    AbfrageElements[1].ElementsCount = (ushort)AbfrageTempElements.ABFRAGE_ELE_Count;
     // 13 rows, matching AbfrageTempTexte and AbfrageTempElementInfo.
-    for (ushort rInd = 0; rInd < 13; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageTempElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[1].Elements[rInd].Bezeichnung = AbfrageTempTexte[rInd];
         AbfrageElements[1].Elements[rInd].WertText = "-";
@@ -1365,11 +1365,11 @@ namespace QuadeRo
     }
 
     // Abfrage Schalt
-    AbfrageElements[2].Elements = new Element[22];
-    AbfrageElements[2].ElementsCount = 22;
+    AbfrageElements[2].Elements = new Element[(int)AbfrageSchaltElements.ABFRAGE_ELE_Count];
+    AbfrageElements[2].ElementsCount = (ushort)AbfrageSchaltElements.ABFRAGE_ELE_Count;
     // 22 rows. SubIDs are copied unchanged, so up to twelve rows share ParaID 108 and seven share
     // 109.
-    for (ushort rInd = 0; rInd < 22; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageSchaltElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[2].Elements[rInd].Bezeichnung = AbfrageSchaltTexte[rInd];
         AbfrageElements[2].Elements[rInd].WertText = "-";
@@ -1389,10 +1389,10 @@ namespace QuadeRo
     }
 
     // Abfrage Betriebsstunden
-    AbfrageElements[3].Elements = new Element[14];
-    AbfrageElements[3].ElementsCount = 14;
+    AbfrageElements[3].Elements = new Element[(int)AbfrageBetriebsstundenElements.ABFRAGE_ELE_Count];
+    AbfrageElements[3].ElementsCount = (ushort)AbfrageBetriebsstundenElements.ABFRAGE_ELE_Count;
     // 14 rows, matching both operating-hours tables.
-    for (ushort rInd = 0; rInd < 14; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageBetriebsstundenElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[3].Elements[rInd].Bezeichnung = AbfrageBetriebsstundenTexte[rInd];
         AbfrageElements[3].Elements[rInd].WertText = "-";
@@ -1412,10 +1412,10 @@ namespace QuadeRo
     }
 
     // Abfrage Software
-    AbfrageElements[4].Elements = new Element[3];
-    AbfrageElements[4].ElementsCount = 3;
+    AbfrageElements[4].Elements = new Element[(int)AbfrageSwVersionElements.ABFRAGE_ELE_Count];
+    AbfrageElements[4].ElementsCount = (ushort)AbfrageSwVersionElements.ABFRAGE_ELE_Count;
     // 3 rows, matching both software-version tables.
-    for (ushort rInd = 0; rInd < 3; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageSwVersionElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[4].Elements[rInd].Bezeichnung = AbfrageSwVersionTexte[rInd];
         AbfrageElements[4].Elements[rInd].WertText = "-";
@@ -1435,10 +1435,10 @@ namespace QuadeRo
     }
 
     // Abfrage Störung
-    AbfrageElements[5].Elements = new Element[5];
-    AbfrageElements[5].ElementsCount = 5;
+    AbfrageElements[5].Elements = new Element[(int)AbfrageStoerungenElements.ABFRAGE_ELE_Count];
+    AbfrageElements[5].ElementsCount = (ushort)AbfrageStoerungenElements.ABFRAGE_ELE_Count;
     // 5 rows; the rows differ only in the copied SubID.
-    for (ushort rInd = 0; rInd < 5; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageStoerungenElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[5].Elements[rInd].Bezeichnung = AbfrageStoerungenTexte[rInd];
         AbfrageElements[5].Elements[rInd].WertText = "-";
@@ -1458,10 +1458,10 @@ namespace QuadeRo
     }
 
     // Abfrage Hinweis
-    AbfrageElements[6].Elements = new Element[5];
-    AbfrageElements[6].ElementsCount = 5;
+    AbfrageElements[6].Elements = new Element[(int)AbfrageHinweisElements.ABFRAGE_ELE_Count];
+    AbfrageElements[6].ElementsCount = (ushort)AbfrageHinweisElements.ABFRAGE_ELE_Count;
     // 5 rows; same layout as the fault group.
-    for (ushort rInd = 0; rInd < 5; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageHinweisElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[6].Elements[rInd].Bezeichnung = AbfrageHinweisTexte[rInd];
         AbfrageElements[6].Elements[rInd].WertText = "-";
@@ -1481,10 +1481,10 @@ namespace QuadeRo
     }
 
     // Abfrage Filter
-    AbfrageElements[7].Elements = new Element[2];
-    AbfrageElements[7].ElementsCount = 2;
+    AbfrageElements[7].Elements = new Element[(int)AbfrageFilterElements.ABFRAGE_ELE_Count];
+    AbfrageElements[7].ElementsCount = (ushort)AbfrageFilterElements.ABFRAGE_ELE_Count;
     // 2 rows. The copied EditViewType and UserLevel are set only in this query group.
-    for (ushort rInd = 0; rInd < 2; rInd++)
+    for (ushort rInd = 0; rInd < (int)AbfrageFilterElements.ABFRAGE_ELE_Count; rInd++)
     {
         AbfrageElements[7].Elements[rInd].Bezeichnung = AbfrageFilterTexte[rInd];
         AbfrageElements[7].Elements[rInd].WertText = "-";
