@@ -67,32 +67,32 @@ namespace QuadeRo
                     {
                         return Result;
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(0);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(0);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(0);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
@@ -122,32 +122,32 @@ namespace QuadeRo
                     {
                         return Result;
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(0);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(0);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(0);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
@@ -177,32 +177,32 @@ namespace QuadeRo
                     {
                         return Result;
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(0);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(0);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(0);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(0);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(0);
                         break;
@@ -253,16 +253,16 @@ namespace QuadeRo
             switch (dev.Parameters[ParaId].DataType)
             {
                 default: Val = 0; break;
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     Val = (UInt32)dev.Parameters[ParaId].ReadFromDevice<Int32>(SubId); break;
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     Val = dev.Parameters[ParaId].ReadFromDevice<UInt32>(SubId); break;
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     Val = (UInt32)dev.Parameters[ParaId].ReadFromDevice<Int16>(SubId); break;
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     Val = (UInt32)dev.Parameters[ParaId].ReadFromDevice<UInt16>(SubId); break;
-                case Parameter.DataTypes.Bool:
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.BYTE:
+                case Parameter.DataTypes.USIGN8:
                     Val = (UInt32)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId); break;
             }
             if (Val > 0)
@@ -516,39 +516,39 @@ namespace QuadeRo
                     {
                         return Result = "-";
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
                 // A float is cut toward zero before the test, so 0.7 counts as 0 and shows closed.
                 // Any non-zero integer value, including a negative one, shows open.
-                case Parameter.DataTypes.Float:
+                case Parameter.DataTypes.FLOAT766:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<float>(SubId);
                         break;
@@ -574,37 +574,37 @@ namespace QuadeRo
                     {
                         return Result = "-";
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Float:
+                case Parameter.DataTypes.FLOAT766:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<float>(SubId);
                         break;
@@ -632,37 +632,37 @@ namespace QuadeRo
                     {
                         return Result = "-";
                     }
-                case Parameter.DataTypes.Int32:
+                case Parameter.DataTypes.INT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int32>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Int16:
+                case Parameter.DataTypes.SIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<Int16>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Byte:
+                case Parameter.DataTypes.USIGN8:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt32:
+                case Parameter.DataTypes.UINT32:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<uint>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.UInt16:
+                case Parameter.DataTypes.USIGN16:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<ushort>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Bool:
+                case Parameter.DataTypes.BYTE:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<byte>(SubId);
                         break;
                     }
-                case Parameter.DataTypes.Float:
+                case Parameter.DataTypes.FLOAT766:
                     {
                         ParaVal = (uint)dev.Parameters[ParaId].ReadFromDevice<float>(SubId);
                         break;

@@ -10,7 +10,7 @@ namespace HERMES.Interface
     public class Parameter
     {
         /// <summary>
-        /// Datentypen der Parameter. Die Namensfamilien sind Aliasnamen derselben Werte.
+        /// Datentypen der Parameter.
         /// </summary>
         public enum DataTypes
         {
@@ -23,53 +23,6 @@ namespace HERMES.Interface
             FLOAT766 = 8,
             DATATYPE_STRING = 9,            // Bytefolge, ein Byte je SubID (z.B. IP-Adresse)
             DATATYPE_ENUM = 10,             // Text
-
-            Bool = BYTE,
-            Byte = USIGN8,
-            Int16 = SIGN16,
-            UInt16 = USIGN16,
-            Int32 = INT32,
-            UInt32 = UINT32,
-            Float = FLOAT766,
-
-            HE_BYTE = BYTE,
-            HE_UBYTE = USIGN8,
-            HE_INT16 = SIGN16,
-            HE_UINT16 = USIGN16,
-            HE_INT32 = INT32,
-            HE_UINT32 = UINT32,
-            HE_FLOAT32 = FLOAT766,
-
-            int8 = BYTE,
-            uint8 = USIGN8,
-            int16 = SIGN16,
-            uint16 = USIGN16,
-            int32 = INT32,
-            uint32 = UINT32,
-
-            T_UINT_08 = BYTE,
-            T_UINT_8 = USIGN8,
-            T_UINT_16 = SIGN16,
-            T_UINT_U16 = USIGN16,
-            T_UINT_32 = INT32,
-            T_UINT_U32 = UINT32,
-
-            UINT8 = USIGN8,
-            INT16 = SIGN16,
-            UINT16 = USIGN16,
-
-            SIGNED8 = USIGN8,
-            INTEGER16 = SIGN16,
-            WORD = USIGN16,
-            INTEGER32 = INT32,
-            UNSIGNED32 = UINT32,
-
-            DATATYPE_8BIT = USIGN8,
-            DATATYPE_SIGNED16 = SIGN16,
-            DATATYPE_16BIT = USIGN16,
-            DATATYPE_SIGNED32 = INT32,
-            DATATYPE_32BIT = UINT32,
-            DATATYPE_FLOAT = FLOAT766,
         }
 
         /// <summary>
