@@ -1,4 +1,3 @@
-using System.Windows;
 
 namespace QuadeRo.Properties {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
