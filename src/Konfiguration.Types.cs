@@ -63,11 +63,11 @@ namespace QuadeRo
             public UserLevels UserLevel;
 
             public bool ShowNummeration;
+            public bool HasAutostoreFuncion;
             /// <summary>
             /// Section gives the storage region the parameter belongs to. STORAGE_REGION_NONE is
             /// the value-0 default.
             /// </summary>
-            public bool HasAutostoreFuncion;
             public StorageRegion Section;
         }
         
